@@ -1,0 +1,162 @@
+namespace ZalneRia.LoginControl
+{
+    partial class UserLoginPhoneControl
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.panelUserCode = new System.Windows.Forms.Panel();
+            this.lblGetCode = new System.Windows.Forms.Label();
+            this.lblUserCode = new System.Windows.Forms.Label();
+            this.txtUserCode = new System.Windows.Forms.TextBox();
+            this.panelUserPhone = new System.Windows.Forms.Panel();
+            this.lblUserPhone = new System.Windows.Forms.Label();
+            this.txtUserPhone = new System.Windows.Forms.TextBox();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.panelUserCode.SuspendLayout();
+            this.panelUserPhone.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panelUserCode
+            // 
+            this.panelUserCode.BackgroundImage = global::ZalneRia.Properties.Resources.kuang;
+            this.panelUserCode.Controls.Add(this.lblGetCode);
+            this.panelUserCode.Controls.Add(this.lblUserCode);
+            this.panelUserCode.Controls.Add(this.txtUserCode);
+            this.panelUserCode.Location = new System.Drawing.Point(0, 60);
+            this.panelUserCode.Name = "panelUserCode";
+            this.panelUserCode.Size = new System.Drawing.Size(265, 42);
+            this.panelUserCode.TabIndex = 7;
+            // 
+            // lblGetCode
+            // 
+            this.lblGetCode.AutoSize = true;
+            this.lblGetCode.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblGetCode.Font = new System.Drawing.Font("微软雅黑", 10.5F);
+            this.lblGetCode.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(178)))), ((int)(((byte)(253)))));
+            this.lblGetCode.Location = new System.Drawing.Point(173, 13);
+            this.lblGetCode.Name = "lblGetCode";
+            this.lblGetCode.Size = new System.Drawing.Size(79, 20);
+            this.lblGetCode.TabIndex = 2;
+            this.lblGetCode.Text = "获取验证码";
+            this.lblGetCode.Click += new System.EventHandler(this.lblGetCode_Click);
+            // 
+            // lblUserCode
+            // 
+            this.lblUserCode.AutoSize = true;
+            this.lblUserCode.Font = new System.Drawing.Font("微软雅黑", 10.5F);
+            this.lblUserCode.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(158)))), ((int)(((byte)(158)))), ((int)(((byte)(158)))));
+            this.lblUserCode.Location = new System.Drawing.Point(18, 13);
+            this.lblUserCode.Name = "lblUserCode";
+            this.lblUserCode.Size = new System.Drawing.Size(93, 20);
+            this.lblUserCode.TabIndex = 1;
+            this.lblUserCode.Text = "请输入验证码";
+            this.lblUserCode.Click += new System.EventHandler(this.lblUserCode_Click);
+            // 
+            // txtUserCode
+            // 
+            this.txtUserCode.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.txtUserCode.Font = new System.Drawing.Font("微软雅黑", 10.5F);
+            this.txtUserCode.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(158)))), ((int)(((byte)(158)))), ((int)(((byte)(158)))));
+            this.txtUserCode.Location = new System.Drawing.Point(17, 13);
+            this.txtUserCode.MaxLength = 6;
+            this.txtUserCode.Name = "txtUserCode";
+            this.txtUserCode.Size = new System.Drawing.Size(150, 19);
+            this.txtUserCode.TabIndex = 0;
+            this.txtUserCode.TextChanged += new System.EventHandler(this.txtUserCode_TextChanged);
+            this.txtUserCode.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtUserCode_KeyPress);
+            this.txtUserCode.Leave += new System.EventHandler(this.txtUserCode_Leave);
+            // 
+            // panelUserPhone
+            // 
+            this.panelUserPhone.BackgroundImage = global::ZalneRia.Properties.Resources.kuang;
+            this.panelUserPhone.Controls.Add(this.lblUserPhone);
+            this.panelUserPhone.Controls.Add(this.txtUserPhone);
+            this.panelUserPhone.Location = new System.Drawing.Point(0, 0);
+            this.panelUserPhone.Name = "panelUserPhone";
+            this.panelUserPhone.Size = new System.Drawing.Size(265, 42);
+            this.panelUserPhone.TabIndex = 6;
+            // 
+            // lblUserPhone
+            // 
+            this.lblUserPhone.AutoSize = true;
+            this.lblUserPhone.Font = new System.Drawing.Font("微软雅黑", 10.5F);
+            this.lblUserPhone.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(158)))), ((int)(((byte)(158)))), ((int)(((byte)(158)))));
+            this.lblUserPhone.Location = new System.Drawing.Point(18, 13);
+            this.lblUserPhone.Name = "lblUserPhone";
+            this.lblUserPhone.Size = new System.Drawing.Size(93, 20);
+            this.lblUserPhone.TabIndex = 1;
+            this.lblUserPhone.Text = "请输入手机号";
+            this.lblUserPhone.Click += new System.EventHandler(this.lblUserPhone_Click);
+            // 
+            // txtUserPhone
+            // 
+            this.txtUserPhone.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.txtUserPhone.Font = new System.Drawing.Font("微软雅黑", 10.5F);
+            this.txtUserPhone.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(158)))), ((int)(((byte)(158)))), ((int)(((byte)(158)))));
+            this.txtUserPhone.Location = new System.Drawing.Point(17, 13);
+            this.txtUserPhone.MaxLength = 11;
+            this.txtUserPhone.Name = "txtUserPhone";
+            this.txtUserPhone.Size = new System.Drawing.Size(222, 19);
+            this.txtUserPhone.TabIndex = 0;
+            this.txtUserPhone.TextChanged += new System.EventHandler(this.txtUserPhone_TextChanged);
+            this.txtUserPhone.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtUserPhone_KeyPress);
+            this.txtUserPhone.Leave += new System.EventHandler(this.txtUserPhone_Leave);
+            // 
+            // timer1
+            // 
+            this.timer1.Interval = 1000;
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            // 
+            // UserLoginPhoneControl
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.BackColor = System.Drawing.Color.Transparent;
+            this.Controls.Add(this.panelUserCode);
+            this.Controls.Add(this.panelUserPhone);
+            this.Name = "UserLoginPhoneControl";
+            this.Size = new System.Drawing.Size(265, 131);
+            this.Load += new System.EventHandler(this.UserLoginPhoneControl_Load);
+            this.panelUserCode.ResumeLayout(false);
+            this.panelUserCode.PerformLayout();
+            this.panelUserPhone.ResumeLayout(false);
+            this.panelUserPhone.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Panel panelUserPhone;
+        private System.Windows.Forms.Label lblUserPhone;
+        private System.Windows.Forms.TextBox txtUserPhone;
+        private System.Windows.Forms.Panel panelUserCode;
+        private System.Windows.Forms.Label lblUserCode;
+        private System.Windows.Forms.TextBox txtUserCode;
+        private System.Windows.Forms.Label lblGetCode;
+        private System.Windows.Forms.Timer timer1;
+    }
+}
