@@ -8,7 +8,6 @@ using System.Xml;
 using System.IO;
 using System.Text;
 using ZalneRia.Model;
-using ZalneRia.Util;
 using ZalneRia.Properties;
 using System.Drawing;
 
