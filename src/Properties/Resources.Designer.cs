@@ -896,5 +896,19 @@ namespace ZalneRia.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        internal static System.Drawing.Bitmap goBack_on {
+            get {
+                object obj = ResourceManager.GetObject("goBack_on", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap pbCourseUrlEnter {
+            get {
+                object obj = ResourceManager.GetObject("pbCourseUrlEnter", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }
