@@ -2,16 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Zenretro.Helpers;
 using ZalneRia.BLL;
 using ZalneRia.Model;
 using Newtonsoft.Json.Linq;
 
 using ZalneRia.LoginControl;
-using ZalneRia.ExtendForms;
-using ZalneRia.Controls;
-using ZalneRia.Models;
-using Zenretro.Model;
 
 namespace ZalneRia.LoginControl
 {

@@ -1,0 +1,21 @@
+using System.Windows.Forms;
+
+namespace ZalneRia
+{
+    /// <summary>
+    /// 提示框，点“确定”返回 OK
+    /// </summary>
+    public partial class FormShow : Form
+    {
+        public FormShow(string message)
+        {
+            InitializeComponent();
+            lblMessage.Text = message;
+        }
+
+        private void lblOK_MouseClick(object sender, MouseEventArgs e)
+        {
+            this.DialogResult = DialogResult.OK;
+        }
+    }
+}
