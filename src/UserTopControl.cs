@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ZalneRia;
 using System.Threading;
 using Newtonsoft.Json;
-using ZalneRia.Factory;
 using Zenretro_Uitl;
 using System.Diagnostics;
 using ZalneRia.LoginControl;
