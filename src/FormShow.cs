@@ -13,7 +13,7 @@ namespace ZalneRia
             lblMessage.Text = message;
         }
 
-        private void lblOK_MouseClick(object sender, MouseEventArgs e)
+        protected virtual void lblOK_MouseClick(object sender, MouseEventArgs e)
         {
             this.DialogResult = DialogResult.OK;
         }
