@@ -25,7 +25,9 @@ namespace ZalneRia.BLL
         {
             lock (locker)
             {
-                File.WriteAllText(xmlPath, xml, Encoding.UTF8);
+                // 先写临时文件再替换，写到一半中断时原文件不受影响
+                File.WriteAllText(xmlPath + ".tmp", xml, Encoding.UTF8);
+                File.Replace(xmlPath + ".tmp", xmlPath, null);
             }
         }
 
