@@ -340,6 +340,14 @@ namespace ZalneRia
                 html_Click(sender, e);
             }
         }
+        // FormPlayH5 is opened in a method of its own, so that a runtime without WPF (Mono) only
+        // loads it when an HTML5 lesson is really opened, not whenever Play runs.
+        private void ShowPlayH5(CourseModel model)
+        {
+            FormPlayH5 formPlaySwf = new FormPlayH5(model, 2);
+            formPlaySwf.Show();
+        }
+
         public void Play(string courseID)
         {
             string newCourseid = courseID;
@@ -525,15 +533,13 @@ namespace ZalneRia
                                 }
                                 else
                                 {
-                                    FormPlayH5 formPlaySwf = new FormPlayH5(model, 2);
-                                    formPlaySwf.Show();
+                                    ShowPlayH5(model);
                                     Visible = true;
                                 }
                             }
                             else
                             {
-                                FormPlayH5 formPlaySwf = new FormPlayH5(model, 2);
-                                formPlaySwf.Show();
+                                ShowPlayH5(model);
                                 Visible = true;
                             }
                         }
