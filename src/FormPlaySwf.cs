@@ -129,7 +129,7 @@ namespace ZalneRia
                 }
 
                 Wpr = new FlaWndProc(FlashWndProc);
-                OldWndProc = SetWindowLong(asfPlay.Handle, GWL_WNDPROC, Wpr);
+                try { OldWndProc = SetWindowLong(asfPlay.Handle, GWL_WNDPROC, Wpr); } catch (TypeLoadException) { } // Mono 下没有 user32
 
                 this.WindowState = FormWindowState.Maximized;
                 beginTime = DateTime.Now;
