@@ -7,10 +7,12 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using AxShockwaveFlashObjects;
 using Newtonsoft.Json.Linq;
 using Xunit;
 using ZalneRia.BLL;
 using ZalneRia.Model;
+using Zenretro_Uitl;
 using Timer = System.Windows.Forms.Timer;
 
 namespace ZalneRia.Tests
@@ -206,6 +208,23 @@ namespace ZalneRia.Tests
             return info[0];
         }
 
+        private static string Movie(Form player)
+        {
+            return ((AxShockwaveFlash)player.Controls.Find("asfPlay", true)[0]).Movie;
+        }
+
+        /// <summary>
+        /// Clicks the card's title in my courses; returns the movie of the player it opened (non-modal) and closes it
+        /// </summary>
+        private static string Played(Panel card, params Action<Form>[] steps)
+        {
+            Click(card.Controls.OfType<Label>().Single(l => l.Name == Cover(card).Name), steps);
+            FormPlaySwf player = Application.OpenForms.OfType<FormPlaySwf>().Single();
+            string movie = Movie(player);
+            player.Close();
+            return movie;
+        }
+
         [Fact]
         public void CatalogueListsCoursesAndFiltersBySubjectAndEdition()
         {
@@ -290,8 +309,10 @@ namespace ZalneRia.Tests
             Assert.Equal(1, logins);
             Assert.Equal("1301a", (string)server.Call("user/GetCourse?userid=" + userid + "&flag=false").Single()["CourseID"]);
 
-            // the rebuilt page (as after the sign-in refresh) studies: it asks which disc to play
-            Assert.Equal(new[] { "FormMessageTo" }, Click(Page(Open(3)).Controls.Find("pbCourseUrl", true)[0]));
+            // the rebuilt page (as after the sign-in refresh) studies: it asks which disc, then plays that disc online
+            Assert.Equal(new[] { "FormMessageTo", "FormPlaySwf" }, Click(Page(Open(3)).Controls.Find("pbCourseUrl", true)[0],
+                ask => Click(ask.Controls.Find("btnCD2", true)[0]),
+                player => Assert.Equal(StaticPropertiesUitl.Path + "flashs/1301a/2/start.swf", Movie(player))));
             // and my courses list it, bought for good (no dates)
             UserCourseCatalogControl mine = Open(1);
             Shows(mine, new[] { "1301a" });
@@ -309,6 +330,19 @@ namespace ZalneRia.Tests
             DateTime from = (DateTime)activation["ActivateTime"], to = (DateTime)activation["Indate"];
             Assert.Equal(new[] { "有效期:" + from.Month + "月" + from.Day + "日-" + to.Month + "月" + to.Day + "日", "一年级上册数学·精装版" },
                 Cards(cat)[0].Controls.OfType<Label>().Select(l => l.Text));
+        }
+
+        [Fact]
+        public void MyCoursesPlayAnOwnedCourseOnline()
+        {
+            string userid = SignIn();
+            server.Call("test/AddActivation?userid=" + userid + "&courseid=1201a");
+            server.Call("test/AddActivation?userid=" + userid + "&courseid=1301a");
+            UserCourseCatalogControl cat = Open(1);
+            Shows(cat, new[] { "1201a", "1301a" });
+            Assert.Equal(StaticPropertiesUitl.Path + "flashs/1201a/start.swf", Played(Cards(cat)[0]));
+            // a course on two discs asks which one
+            Assert.Equal(StaticPropertiesUitl.Path + "flashs/1301a/2/start.swf", Played(Cards(cat)[1], ask => Click(ask.Controls.Find("btnCD2", true)[0])));
         }
 
         [Fact]
