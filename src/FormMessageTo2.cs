@@ -1,25 +1,15 @@
-using System;
-using System.Windows.Forms;
-
 namespace ZalneRia
 {
     /// <summary>
-    /// 弟子规三碟装选光盘：选中的光盘序号（1 起）放在 CDIndex，作为 flashs/课程ID/CDIndex/start.swf 的目录名
+    /// 弟子规三碟装选光盘：与 FormMessageTo3 相同（三张光盘，序号放在 CDIndex），只是标题不同
     /// </summary>
-    public partial class FormMessageTo2 : Form
+    public class FormMessageTo2 : FormMessageTo3
     {
-        public static int CDIndex = 1;
-
         public FormMessageTo2()
         {
-            InitializeComponent();
-        }
-
-        //选光盘：按钮的 Tag 是光盘序号
-        private void btnCD_Click(object sender, EventArgs e)
-        {
-            CDIndex = Convert.ToInt32(((Button)sender).Tag);
-            DialogResult = DialogResult.OK;
+            this.Name = "FormMessageTo2";
+            this.Text = "弟子规";
+            this.lblTitle.Text = "请选择要学习的弟子规光盘：";
         }
     }
 }

@@ -119,7 +119,7 @@ namespace ZalneRia
 
         #endregion
 
-        private System.Windows.Forms.Label lblTitle;
+        protected System.Windows.Forms.Label lblTitle;
         private System.Windows.Forms.Button btnCD1;
         private System.Windows.Forms.Button btnCD2;
         private System.Windows.Forms.Button btnCD3;
