@@ -1,8 +1,7 @@
 using System;
-using System.Text;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
-using Zenretro_Uitl;
+using ZalneRia.BLL;
 
 namespace ZalneRia
 {
@@ -18,11 +17,9 @@ namespace ZalneRia
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            string url = StaticPropertiesUitl.AdminUrl + "user/Activate?userid=" + Uri.EscapeDataString(FormUserLogin.userid)
-                + "&code=" + Uri.EscapeDataString(txtCode.Text.Trim());
             try
             {
-                JObject obj = JObject.Parse(HttpHelper.SendRequest(url, Encoding.UTF8));
+                JObject obj = NUserBLL.Send("user/Activate", "userid", FormUserLogin.userid, "code", txtCode.Text.Trim());
                 if ((string)obj["issuccess"] == "1")
                 {
                     this.DialogResult = DialogResult.OK;
@@ -34,7 +31,7 @@ namespace ZalneRia
             }
             catch
             {
-                //SendRequest 失败时返回 ""
+                //无应答时 obj 为 null
                 lblMsg.Text = "网络连接不可用";
             }
         }

@@ -1,8 +1,6 @@
 using System;
-using System.Text;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
-using Zenretro_Uitl;
 using ZalneRia.BLL;
 using ZalneRia.Model;
 
@@ -34,7 +32,7 @@ namespace ZalneRia
                 lblCourseName.Text = model.CourseName;
                 lblMoney.Text = "￥" + model.CourseMoney;
 
-                JObject json = JObject.Parse(HttpHelper.SendRequest(StaticPropertiesUitl.AdminUrl + "order/Create?userid=" + Uri.EscapeDataString(userid) + "&courseid=" + Uri.EscapeDataString(courseId), Encoding.UTF8));
+                JObject json = NUserBLL.Send("order/Create", "userid", userid, "courseid", courseId);
                 if (json["issuccess"].ToString() == "1")
                 {
                     orderid = json["message"].ToString();
@@ -60,7 +58,7 @@ namespace ZalneRia
             }
             try
             {
-                JObject json = JObject.Parse(HttpHelper.SendRequest(StaticPropertiesUitl.AdminUrl + "order/State?orderid=" + Uri.EscapeDataString(orderid), Encoding.UTF8));
+                JObject json = NUserBLL.Send("order/State", "orderid", orderid);
                 if (json["issuccess"].ToString() == "1")
                 {
                     DialogResult = DialogResult.OK;

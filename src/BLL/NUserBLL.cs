@@ -47,7 +47,10 @@ namespace ZalneRia.BLL
             return sb.ToString();
         }
 
-        private static JObject Send(string action, params string[] args)
+        /// <summary>
+        /// GET AdminUrl + action，args 为成对的参数名与值；无应答或应答不是 JSON 时为 null
+        /// </summary>
+        public static JObject Send(string action, params string[] args)
         {
             string str = HttpHelper.SendRequest(Url(action, args), Encoding.UTF8);
             try
