@@ -82,6 +82,9 @@ namespace StandIn
             return "1|" + u.UserID + "," + u.UserName + "," + u.UserRole + "," + u.UserScore;
         }
 
+        // 改动账号、订单或激活数据的接口：只有它们的应答之后才写回文件（登录状态每秒查询一次，不必写）
+        private static readonly string[] Writes = { "user/login", "user/phonelogin", "user/insertuser", "user/updateuser", "user/updateuserpassto", "order/create", "test/markpaid", "test/addactivation" };
+
         /// <summary>
         /// 账号、订单接口的应答，不是这些接口时为 null
         /// </summary>
@@ -94,7 +97,8 @@ namespace StandIn
                     return null;
                 if (reply.StartsWith("[") || reply.StartsWith("{"))
                     return reply;
-                File.WriteAllText(file, JsonConvert.SerializeObject(data, Formatting.Indented));
+                if (Writes.Contains(path))
+                    File.WriteAllText(file, JsonConvert.SerializeObject(data, Formatting.Indented));
                 string[] parts = reply.Split(new[] { '|' }, 2);
                 return Reply(parts[0], parts[1]);
             }
