@@ -133,7 +133,10 @@ namespace ZalneRia
 
             CefSharp.CefSettings settings = new CefSharp.CefSettings();
             settings.CefCommandLineArgs["disable-web-security"] = "1";
-            CefSharp.Cef.Initialize(settings);
+            if (!CefSharp.Cef.IsInitialized)
+            {
+                CefSharp.Cef.Initialize(settings);
+            }
 
             courseModel = model;//课程对象
             playType = _playType;//播放类型
@@ -680,6 +683,8 @@ namespace ZalneRia
                         }
                         catch
                         {
+                            FormMessage msg = new FormMessage("保存失败！", "确定", "", 1, false);
+                            msg.ShowDialog();
                         }
                         break;
                     }
@@ -688,6 +693,10 @@ namespace ZalneRia
                         try
                         {
                             string filePath = Application.StartupPath + "\\data\\" + args[0].ToString() + ".txt";
+                            if (!IsInsideFolder(Application.StartupPath + "\\data", filePath))
+                            {
+                                throw new UnauthorizedAccessException();
+                            }
                             FileInfo info = new FileInfo(filePath);
                             filePath = filePath.Replace(info.Name, "");
                             if (!Directory.Exists(filePath))
@@ -718,6 +727,10 @@ namespace ZalneRia
                         {
                             string res = "";
                             string filePath = Application.StartupPath + "\\data\\" + args[0].ToString() + ".txt";
+                            if (!IsInsideFolder(Application.StartupPath + "\\data", filePath))
+                            {
+                                throw new UnauthorizedAccessException();
+                            }
 
                             using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
                             {
@@ -808,17 +821,42 @@ namespace ZalneRia
         /// <param name="fileUrl">文件目录</param>
         private void GetFlashFiles(string fileUrl)
         {
-            sfdFiles.Filter = "压缩文件(*.rar)|*.rar|压缩文件(*.zip)|*.zip|所有文件(*.*)|*.*;";// 设置文件类型   
-            DirectoryInfo dir = new DirectoryInfo(fileUrl);
-            sfdFiles.FileName = dir.Name;//设置默认文件名
-
-            fileUrl = Directory.GetParent(courseModel.CoursePlay).FullName + "\\" + fileUrl.Replace("/", "\\");
-            DialogResult res = sfdFiles.ShowDialog();
-
-            if (res == DialogResult.OK)
+            try
             {
-                File.Copy(fileUrl, sfdFiles.FileName, true);
+                sfdFiles.Filter = "压缩文件(*.rar)|*.rar|压缩文件(*.zip)|*.zip|所有文件(*.*)|*.*;";// 设置文件类型   
+                DirectoryInfo dir = new DirectoryInfo(fileUrl);
+                sfdFiles.FileName = dir.Name;//设置默认文件名
+
+                fileUrl = Directory.GetParent(courseModel.CoursePlay).FullName + "\\" + fileUrl.Replace("/", "\\");
+                if (!IsInsideFolder(Directory.GetParent(courseModel.CoursePlay).FullName, fileUrl))
+                {
+                    throw new UnauthorizedAccessException();
+                }
+                DialogResult res = sfdFiles.ShowDialog();
+
+                if (res == DialogResult.OK)
+                {
+                    File.Copy(fileUrl, sfdFiles.FileName, true);
+                }
             }
+            catch
+            {
+                FormMessage msg = new FormMessage("试卷正在更新,请稍候下载!", "确定", "", 1, false);
+                msg.ShowDialog();
+            }
+        }
+
+        /// <summary>
+        /// 路径是否在指定文件夹内
+        /// </summary>
+        /// <param name="baseFolder">文件夹</param>
+        /// <param name="fileName">文件路径</param>
+        /// <returns></returns>
+        private static bool IsInsideFolder(string baseFolder, string fileName)
+        {
+            string root = Path.GetFullPath(baseFolder).TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
+            string full = Path.GetFullPath(fileName);
+            return full.StartsWith(root, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>

@@ -468,6 +468,7 @@ namespace ZalneRia
                     if (arrPara[0].ToString().IndexOf("http://") == -1)
                     {
                         string filePath = "file://////" + UserBottomControl.drives;
+                        string folder = UserBottomControl.drives;
                         string cdId = UserBottomControl.courseModel.CourseID;
                         if (cdId.Substring(0, 2) == "14" || cdId.Substring(0, 2) == "15"
                             || cdId.Substring(0, 2) == "16" || cdId.Substring(0, 2) == "17"
@@ -476,14 +477,18 @@ namespace ZalneRia
                             || cdId.Substring(0, 3) == "c16" || cdId.Substring(0, 3) == "c17"
                             || cdId.Substring(0, 3) == "c24")
                         {
+                            folder += courseModel.CourseID;
                             filePath = filePath + courseModel.CourseID + "/" + arrPara[0].ToString();
                         }
                         else
                         {
                             filePath += arrPara[0].ToString();
                         }
-                        filePath = filePath.Replace("\\", "/").Replace("//", "/");
-                        System.Diagnostics.Process.Start(filePath);
+                        if (IsInsideFolder(folder, filePath.Substring("file://////".Length)))
+                        {
+                            filePath = filePath.Replace("\\", "/").Replace("//", "/");
+                            System.Diagnostics.Process.Start(filePath);
+                        }
                     }
                     else
                     {
@@ -508,7 +513,11 @@ namespace ZalneRia
                             }
                         }
                     }
-                    catch { }
+                    catch
+                    {
+                        FormMessage fm = new FormMessage("保存失败！", "确定", "", (int)ActionResult.Yes, false);
+                        fm.ShowDialog();
+                    }
                     break;
                 case "FlashWriteFile":
                     try

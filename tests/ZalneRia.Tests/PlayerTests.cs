@@ -155,6 +155,28 @@ namespace ZalneRia.Tests
         }
 
         [Fact]
+        public void AttachmentsOpenOnlyFromTheDisc()
+        {
+            string drives = UserBottomControl.drives;
+            CourseModel disc = UserBottomControl.courseModel;
+            UserBottomControl.drives = Path.Combine(Path.GetTempPath(), notes) + Path.DirectorySeparatorChar;
+            UserBottomControl.courseModel = Course();
+            try
+            {
+                AxShockwaveFlash asf = Open();
+
+                // Mono here has no program to open a file:// link with: an open that reaches the shell throws
+                Assert.IsType<System.ComponentModel.Win32Exception>(Record.Exception(() => Raise(asf, "OpenFlashFiles", "files\\lesson1.doc")));
+                Assert.Null(Record.Exception(() => Raise(asf, "OpenFlashFiles", "..\\lesson1.doc")));
+            }
+            finally
+            {
+                UserBottomControl.drives = drives;
+                UserBottomControl.courseModel = disc;
+            }
+        }
+
+        [Fact]
         public void TheMovieClosesThePlayer()
         {
             AxShockwaveFlash asf = Open();
