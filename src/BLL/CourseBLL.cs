@@ -31,8 +31,9 @@ namespace ZalneRia.BLL
             List<CourseModel> list = new List<CourseModel>();
             List<CourseModel> newList = GetCourseListByType();
             // Starts the result with the trial courses so they come before the activated ones; the
-            // de-duplication below depends on this order.
-            list = (list.Union(newList)).ToList();
+            // de-duplication below depends on this order. When the catalogue cannot be read
+            // (null), only the activated courses are listed.
+            list = (list.Union(newList ?? new List<CourseModel>())).ToList();
             // "0" means no edition filter.
             if (!Edition.Equals("0"))
             {
@@ -69,7 +70,7 @@ namespace ZalneRia.BLL
             list = list.Where((x, i) => list.FindIndex(n => n.CourseID == x.CourseID) == i).ToList();
             if (!Edition.Equals("0"))
             {
-                list = list.Where(it => it.CourseID.Contains(Edition + "0")).ToList();
+                list = list.Where(it => it.CourseID.Substring(1, 1).Equals(Edition)).ToList();
             }
             if (!Subject.Equals("0"))
             {
@@ -463,8 +464,8 @@ namespace ZalneRia.BLL
             }
             catch
             {
-                // Any error yields null instead of a list. GetCourseListBySubjectByUserID passes
-                // this result straight into Union.
+                // Any error yields null instead of a list. GetCourseListBySubjectByUserID then
+                // lists only the activated courses.
                 cList = null;
             }
             return cList;

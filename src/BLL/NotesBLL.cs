@@ -27,7 +27,7 @@ namespace ZalneRia.BLL
 
                 // Position-based layout: users are the children of Platform's second child, and
                 // each user's notes sit under that user's third child. A missing Platform or a
-                // non-element node here throws, and the catch swallows it.
+                // non-element node here throws, and the catch returns null.
                 var nl = xd.SelectSingleNode("Platform").ChildNodes.Item(1).ChildNodes;
                 foreach (XmlNode xn in nl)
                 {
@@ -52,9 +52,10 @@ namespace ZalneRia.BLL
             }
             catch
             {
+                lstNotes = null;
             }
 
-            // On an exception the notes collected before the failure are still returned.
+            // On an exception null is returned, not the notes collected before the failure.
             return lstNotes;
         }
 
@@ -104,6 +105,7 @@ namespace ZalneRia.BLL
             }
             catch
             {
+                notes = null;
             }
 
             return notes;
@@ -135,6 +137,7 @@ namespace ZalneRia.BLL
                     if (userId == xe.GetAttribute("UserID"))
                     {
                         XmlNodeList funcs = xe.ChildNodes.Item(2).ChildNodes;
+                        bool found = false;
                         foreach (XmlNode xn2 in funcs)
                         {
                             var xe2 = (XmlElement) xn2;
@@ -142,6 +145,7 @@ namespace ZalneRia.BLL
                             {
                                 // Stops before copying the target, so notes holds the note before
                                 // it.
+                                found = true;
                                 break;
                             }
                             notes.NotesID = xe2.GetAttribute("NotesID");
@@ -149,12 +153,16 @@ namespace ZalneRia.BLL
                             notes.NotesContent = xe2.InnerText;
                             notes.NotesTime = xe2.GetAttribute("NotesTime");
                         }
+                        // An ID that is not among the notes has no previous note.
+                        if (!found)
+                            notes = new NotesModel();
                         break;
                     }
                 }
             }
             catch
             {
+                notes = null;
             }
 
             return notes;
@@ -205,6 +213,7 @@ namespace ZalneRia.BLL
             }
             catch
             {
+                throw;
             }
         }
 
@@ -246,6 +255,7 @@ namespace ZalneRia.BLL
             }
             catch
             {
+                throw;
             }
         }
 
@@ -299,6 +309,7 @@ namespace ZalneRia.BLL
             }
             catch
             {
+                throw;
             }
         }
 
@@ -330,6 +341,7 @@ namespace ZalneRia.BLL
             }
             catch
             {
+                throw;
             }
         }
 

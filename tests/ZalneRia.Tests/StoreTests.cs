@@ -84,6 +84,32 @@ namespace ZalneRia.Tests
         }
 
         [Fact]
+        public void MyCoursesListActivationsWhenTheCatalogueCannotBeRead()
+        {
+            SqlHelper.SetXml("<Platform />");
+            List<CourseActivates> activated = new List<CourseActivates> { new CourseActivates { CourseID = "1201a" } };
+            Assert.Equal(new[] { "1201a" }, Ids(CourseBLL.GetCourseListBySubjectByUserID("0", "0", activated)));
+        }
+
+        [Fact]
+        public void MyCoursesFilterTheEditionByItsPlaceInTheId()
+        {
+            // a teacher's-edition course with a year suffix, and an activation whose third character is not 0
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(SqlHelper.GetXml());
+            XmlElement course = (XmlElement)doc.SelectSingleNode("//*[@CourseID='1301a']");
+            XmlElement year = (XmlElement)course.CloneNode(false);
+            year.SetAttribute("CourseID", "1301a_2019");
+            course.ParentNode.AppendChild(year);
+            SqlHelper.SetXml(doc.OuterXml);
+            CourseBLL.UpdateCourseType(Unlock("1301a_2019"), 0);
+
+            List<CourseActivates> activated = new List<CourseActivates> { new CourseActivates { CourseID = "2211a" } };
+            Assert.Equal(new[] { "2211a" }, Ids(CourseBLL.GetCourseListBySubjectByUserID("2", "0", activated)));
+            Assert.Equal(new[] { "1301a_2019" }, Ids(CourseBLL.GetCourseListBySubjectByUserID("3", "0", activated)));
+        }
+
+        [Fact]
         public void CourseByIdReadsTheStoredCourse()
         {
             CourseModel model = CourseBLL.GetCourseByID("6202a");
@@ -113,6 +139,24 @@ namespace ZalneRia.Tests
             NotesBLL.DelStudyNotesXml("7", new ArrayList { "1" });
             Assert.Equal(new[] { "2" }, NotesBLL.GetStudyNotesList("7").Select(n => n.NotesID).ToArray());
             Assert.Empty(NotesBLL.GetStudyNotesList("8"));
+        }
+
+        [Fact]
+        public void NoteChangesThatFailReachTheCaller()
+        {
+            // a user whose notes list is missing
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(SqlHelper.GetXml());
+            XmlElement user = doc.CreateElement("User");
+            user.SetAttribute("UserID", "7");
+            doc.DocumentElement.ChildNodes[1].AppendChild(user);
+            SqlHelper.SetXml(doc.OuterXml);
+
+            NotesModel note = new NotesModel { NotesID = "1", NotesTitle = "第一课", NotesContent = "读三遍", NotesTime = "2024-05-01 08:00:00" };
+            Assert.ThrowsAny<Exception>(() => NotesBLL.AddStudyNotes("7", note));
+            Assert.ThrowsAny<Exception>(() => NotesBLL.UpdateStudyNotes("7", note));
+            Assert.ThrowsAny<Exception>(() => NotesBLL.DelStudyNotesXml("7", new ArrayList { "1" }));
+            Assert.ThrowsAny<Exception>(() => NotesBLL.DelAllStudyNotesXml("7"));
         }
     }
 
