@@ -141,7 +141,7 @@ namespace ZalneRia.LoginControl
                 else
                 {
                     // 验证手机号是否合法
-                    string strRegex = @"(\d{3}-|\d{4}-)?(\d{8}|\d{7})?";
+                    string strRegex = @"^\d{11}$";
                     Regex re = new Regex(strRegex);
                     if (re.IsMatch(str_UserPhone))
                     {

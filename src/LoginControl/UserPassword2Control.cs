@@ -150,6 +150,7 @@ namespace ZalneRia.LoginControl
                     {
                         FormUserLogin.lblShowMsg.Text = "密码修改失败！";
                         FormUserLogin.lblShowMsg.Visible = true;
+                        IsNext = true;
                     }
                 }
                 else

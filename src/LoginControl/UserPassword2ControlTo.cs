@@ -152,6 +152,7 @@ namespace ZalneRia.LoginControl
                     {
                         FormSetPassword.lblMsg.Text = "密码修改失败！";
                         FormSetPassword.lblMsg.Visible = true;
+                        IsNext = true;
                     }
                 }
                 else

@@ -177,12 +177,12 @@ namespace ZalneRia.LoginControl
                 }
                 else
                 {
-                    String pattern = @"(\d{3}-|\d{4}-)?(\d{8}|\d{7})?";
+                    String pattern = @"^\d{11}$";
                     Regex r = new Regex(pattern);
                     if (r.IsMatch(PhoneNo))
                     {
                         JObject dj = NUserBLL.GetPhoneCode(PhoneNo, "3");
-                        if (dj != null)
+                        if (dj != null && dj["issuccess"].ToString() == "1")
                         {
                             // Timer Interval is 1000 ms. Ticks show 59 through 1, and the 60th
                             // tick restores the request text and stops the timer.
@@ -192,7 +192,7 @@ namespace ZalneRia.LoginControl
                         }
                         else
                         {
-                            FormUserLogin.lblShowMsg.Text = dj["message"].ToString();
+                            FormUserLogin.lblShowMsg.Text = dj != null ? dj["message"].ToString() : "网络异常";
                             FormUserLogin.lblShowMsg.Visible = true;
                         }
                     }

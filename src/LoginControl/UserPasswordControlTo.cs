@@ -180,12 +180,12 @@ namespace ZalneRia.LoginControl
                 }
                 else
                 {
-                    String pattern = @"(\d{3}-|\d{4}-)?(\d{8}|\d{7})?";
+                    String pattern = @"^\d{11}$";
                     Regex r = new Regex(pattern);
                     if (r.IsMatch(PhoneNo))
                     {
                         JObject dj = NUserBLL.GetPhoneCode(PhoneNo, "3");
-                        if (dj != null)
+                        if (dj != null && dj["issuccess"].ToString() == "1")
                         {
                             // With the 1000 ms timer, the label shows 59 down to 1 at one step per
                             // second. The 60th tick restores "获取验证码", so a new request is possible
@@ -196,8 +196,8 @@ namespace ZalneRia.LoginControl
                         }
                         else
                         {
-                            FormUserLogin.lblShowMsg.Text = dj["message"].ToString();
-                            FormUserLogin.lblShowMsg.Visible = true;
+                            FormSetPassword.lblMsg.Text = dj != null ? dj["message"].ToString() : "网络异常";
+                            FormSetPassword.lblMsg.Visible = true;
                         }
                     }
                     else

@@ -84,16 +84,20 @@ namespace ZalneRia.LoginControl
             switch (Sender.Name)
             {
                 case "pbStudent":
-                    pbStudent.BackgroundImage = PlatformDataBLL.GetImageByName("student-off");
+                    if (lblUserRole.Text != "学生")
+                        pbStudent.BackgroundImage = PlatformDataBLL.GetImageByName("student-off");
                     break;
                 case "pbParent":
-                    pbParent.BackgroundImage = PlatformDataBLL.GetImageByName("parent-off");
+                    if (lblUserRole.Text != "家长")
+                        pbParent.BackgroundImage = PlatformDataBLL.GetImageByName("parent-off");
                     break;
                 case "pbTeacher":
-                    pbTeacher.BackgroundImage = PlatformDataBLL.GetImageByName("teacher-off");
+                    if (lblUserRole.Text != "教师")
+                        pbTeacher.BackgroundImage = PlatformDataBLL.GetImageByName("teacher-off");
                     break;
                 case "pbSchool":
-                    pbSchool.BackgroundImage = PlatformDataBLL.GetImageByName("school-off");
+                    if (lblUserRole.Text != "学校")
+                        pbSchool.BackgroundImage = PlatformDataBLL.GetImageByName("school-off");
                     break;
                 
             }
@@ -334,8 +338,9 @@ namespace ZalneRia.LoginControl
                         FormUserLogin.userrole = MagSplit[2];
                         FormUserLogin.usersrcore = MagSplit[3];
                         FormShow frmShow = new FormShow("注册成功");
-                        UserBLL.setAddress(Convert.ToInt16(userId));
+                        UserBLL.setAddress(Convert.ToInt32(userId));
                         DialogResult dResult = frmShow.ShowDialog();
+                        frmShow.Dispose();
                         if (dResult == DialogResult.OK)
                         {
                             if (picBoxOk != null)

@@ -106,7 +106,7 @@ namespace ZalneRia.LoginControl
         {
             switch (CheckYes)
             {
-                case "0": CheckYes = "1"; IsNext = true; pbSaveLogin.BackgroundImage = PlatformDataBLL.GetImageByName("sframe-on"); break;
+                case "0": CheckYes = "1"; IsNext = txtUserPhone.Text.Length == 11 && txtUserCode.Text.Length == 6; pbSaveLogin.BackgroundImage = PlatformDataBLL.GetImageByName("sframe-on"); break;
                 case "1": CheckYes = "0"; pbSaveLogin.BackgroundImage = PlatformDataBLL.GetImageByName("sframe-off"); break;
             }
         }
@@ -222,7 +222,7 @@ namespace ZalneRia.LoginControl
                 }
                 else
                 {
-                    string temp = @"(\d{3}-|\d{4}-)?(\d{8}|\d{7})?";
+                    string temp = @"^\d{11}$";
                     System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(temp);
                     if (reg.IsMatch(userPhone))
                     {

@@ -1,9 +1,15 @@
 using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using StandIn;
 using Xunit;
 using ZalneRia.BLL;
 using ZalneRia.LoginControl;
+using Zenretro_Uitl;
 
 namespace ZalneRia.Tests
 {
@@ -16,6 +22,8 @@ namespace ZalneRia.Tests
     {
         private readonly ServerFixture server;
         private readonly string saved = SqlHelper.GetXml();
+        // a stand-in a test starts of its own, stopped afterwards
+        private WebServer large;
 
         public LoginFormTests(ServerFixture server)
         {
@@ -26,6 +34,11 @@ namespace ZalneRia.Tests
         public void Dispose()
         {
             SqlHelper.SetXml(saved);
+            if (large != null)
+            {
+                large.Stop();
+                StaticPropertiesUitl.AdminUrl = server.Url;
+            }
         }
 
         private static void Type(Form form, string name, string text)
@@ -60,6 +73,18 @@ namespace ZalneRia.Tests
             if (error != null)
                 throw new Exception("dialog step failed", error);
             return result;
+        }
+
+        /// <summary>
+        /// A free loopback port (nothing listens on it)
+        /// </summary>
+        private static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
         }
 
         /// <summary>
@@ -113,10 +138,22 @@ namespace ZalneRia.Tests
         public void RegisterInTwoSteps()
         {
             string phone = server.NewPhone(), name = "r" + phone, message = null;
+            // a stand-in of its own, whose next user id (40001) is above 32767
+            string dir = Path.Combine(server.DataDir, "large");
+            Directory.CreateDirectory(dir);
+            foreach (string file in new[] { "courses.json", "adverts.json" })
+                File.Copy(Path.Combine(server.DataDir, file), Path.Combine(dir, file));
+            File.WriteAllText(Path.Combine(dir, "accounts.json"), "{\"Users\":[{\"UserID\":40000}]}");
+            int port = FreePort();
+            large = new WebServer(dir);
+            large.Start(port);
+            StaticPropertiesUitl.AdminUrl = "http://127.0.0.1:" + port + "/";
             DialogResult result = Run(new FormUserLogin(), f =>
             {
                 Click(f, "lblRegister");
-                EnterCode(f, phone);
+                Type(f, "txtUserPhone", phone);
+                Click(f, "lblGetCode");
+                Type(f, "txtUserCode", Regex.Match(File.ReadAllText(Path.Combine(dir, "server.log")), "SMS " + phone + " code (\\d{6})").Groups[1].Value);
                 Click(f, "pbRegister");
 
                 Type(f, "txtUserName", name);
@@ -144,8 +181,32 @@ namespace ZalneRia.Tests
 
             Assert.Equal(DialogResult.OK, result);
             Assert.Equal("注册成功", message);
-            Assert.Equal(new[] { name, "3" }, new[] { FormUserLogin.username, FormUserLogin.userrole });
+            Assert.Equal(new[] { "40001", name, "3" }, new[] { FormUserLogin.userid, FormUserLogin.username, FormUserLogin.userrole });
+            Assert.Contains("UserID=\"40001\"", SqlHelper.GetXml());
             Assert.Equal("1", NUserBLL.UserLogin(phone, NUserBLL.GetMD5("pw1234"))["issuccess"].ToString());
+        }
+
+        [Fact]
+        public void ResetCodeRequestShowsWhyItFailed()
+        {
+            // a phone that is not registered, then no reply at all
+            string phone = server.NewPhone(), closed = "http://127.0.0.1:" + FreePort() + "/";
+            Action<Form, Func<string>> steps = (f, shown) =>
+            {
+                Type(f, "txtUserPhone", phone);
+                Click(f, "lblGetCode");
+                Assert.Equal("该手机号未注册", shown());
+                StaticPropertiesUitl.AdminUrl = closed;
+                try { Click(f, "lblGetCode"); }
+                finally { StaticPropertiesUitl.AdminUrl = server.Url; }
+                Assert.Equal("网络异常", shown());
+            };
+            Run(new FormUserLogin(), f =>
+            {
+                Click(f, "lblPassUp");
+                steps(f, () => FormUserLogin.lblShowMsg.Text);
+            });
+            Run(new FormSetPassword(), f => steps(f, () => FormSetPassword.lblMsg.Text));
         }
 
         [Fact]
