@@ -85,7 +85,7 @@ namespace ZalneRia
                 #region 清除上一界面的某些控件
 
                 // These fields hold only the controls of the last card built. The other cards are
-                // removed from the control by Controls.Clear below.
+                // disposed before Controls.Clear below.
                 if (panel != null)
                 { panel.Dispose(); }
                 if (pictureBox != null)
@@ -119,6 +119,10 @@ namespace ZalneRia
                 #region 生成课程展示
                 // Clearing happens after the course list is fetched, so the old cards stay visible
                 // while the data loads.
+                foreach (Control card in this.Controls.Cast<Control>().ToArray())
+                {
+                    card.Dispose();
+                }
                 this.Controls.Clear();
                 // Row and column counts come from the control's current size, with 241 px per row
                 // and 210 px per column. At the designer size of 650x487 this gives 2 rows and 3
@@ -273,9 +277,10 @@ namespace ZalneRia
                         #region 课程是否有效
                         // bjudge stays true only when the course ID matches nothing in
                         // NUserBLL.list or in the GetCourseListByType courses. Only such courses
-                        // without an Indate get the free-offer label.
+                        // without an Indate get the free-offer label. The disc courses are added
+                        // to a copy, so NUserBLL.list keeps only the user's own courses.
                         bool bjudge = true;
-                        List<CourseActivates> NCourseArray = NUserBLL.list;
+                        List<CourseActivates> NCourseArray = new List<CourseActivates>(NUserBLL.list);
                         foreach (CourseModel item in CourseBLL.GetCourseListByType())
                         {
                             NCourseArray.Add(new CourseActivates { CourseID = item.CourseID });
@@ -403,6 +408,10 @@ namespace ZalneRia
                 }
                 #endregion
                 #region 生成课程展示
+                foreach (Control card in this.Controls.Cast<Control>().ToArray())
+                {
+                    card.Dispose();
+                }
                 this.Controls.Clear();
                 int rowCount = this.Height / 241;
                 int columnCount = this.Width / 210;
@@ -537,7 +546,7 @@ namespace ZalneRia
                             panel.Controls.Add(label);
                         }
                         bool bjudge = true;
-                        List<CourseActivates> NCourseArray = NUserBLL.list;
+                        List<CourseActivates> NCourseArray = new List<CourseActivates>(NUserBLL.list);
                         foreach (CourseModel item in CourseBLL.GetCourseListByType())
                         {
                             NCourseArray.Add(new CourseActivates { CourseID = item.CourseID });
@@ -619,12 +628,16 @@ namespace ZalneRia
             {
                 #region 清除上一界面的某些控件
 
-                if (panel != null)
-                { panel.Dispose(); }
-                if (pictureBox != null)
-                { pictureBox.Dispose(); }
-                if (lblName != null)
-                { lblName.Dispose(); }
+                // This runs off the UI thread, so the controls are disposed there through Invoke.
+                this.Invoke(new EventHandler(delegate
+                {
+                    if (panel != null)
+                    { panel.Dispose(); }
+                    if (pictureBox != null)
+                    { pictureBox.Dispose(); }
+                    if (lblName != null)
+                    { lblName.Dispose(); }
+                }));
                 #endregion
 
                 #region 拿到课程
@@ -667,7 +680,14 @@ namespace ZalneRia
                 }
                 #endregion
                 #region 生成课程展示
-                this.Controls.Clear();
+                this.Invoke(new EventHandler(delegate
+                {
+                    foreach (Control card in this.Controls.Cast<Control>().ToArray())
+                    {
+                        card.Dispose();
+                    }
+                    this.Controls.Clear();
+                }));
                 int rowCount = this.Height / 241;
                 int columnCount = this.Width / 210;
                 if (rowCount * columnCount < xmlCourseList.Count)
@@ -796,7 +816,7 @@ namespace ZalneRia
                             panel.Controls.Add(label);
                         }
                         bool bjudge = true;
-                        List<CourseActivates> NCourseArray = NUserBLL.list;
+                        List<CourseActivates> NCourseArray = new List<CourseActivates>(NUserBLL.list);
                         foreach (CourseModel item in CourseBLL.GetCourseListByType())
                         {
                             NCourseArray.Add(new CourseActivates { CourseID = item.CourseID });
@@ -864,12 +884,16 @@ namespace ZalneRia
             {
                 #region 清除上一界面的某些控件
 
-                if (panel != null)
-                { panel.Dispose(); }
-                if (pictureBox != null)
-                { pictureBox.Dispose(); }
-                if (lblName != null)
-                { lblName.Dispose(); }
+                // This runs off the UI thread, so the controls are disposed there through Invoke.
+                this.Invoke(new EventHandler(delegate
+                {
+                    if (panel != null)
+                    { panel.Dispose(); }
+                    if (pictureBox != null)
+                    { pictureBox.Dispose(); }
+                    if (lblName != null)
+                    { lblName.Dispose(); }
+                }));
                 #endregion
 
                 #region 拿到课程
@@ -893,7 +917,14 @@ namespace ZalneRia
                 #endregion
 
                 #region 生成课程展示
-                this.Controls.Clear();
+                this.Invoke(new EventHandler(delegate
+                {
+                    foreach (Control card in this.Controls.Cast<Control>().ToArray())
+                    {
+                        card.Dispose();
+                    }
+                    this.Controls.Clear();
+                }));
                 int rowCount = this.Height / 241;
                 int columnCount = this.Width / 210;
                 int j = 0;
@@ -908,9 +939,10 @@ namespace ZalneRia
                 {
                     for (int col = 0; col < columnCount; col++)
                     {
-                        // This exits the whole method, not just the inner loop.
+                        // This leaves the inner loop; the later rows leave at once, and the
+                        // method goes on to set MyCourse.
                         if (j == xmlCourseList.Count)
-                        { return; }
+                        { break; }
                         // A course's image is downloaded only once per process. MyTemporaryList is
                         // static and shared by every instance. The value stored is what
                         // DynamicDownImg returns, and the pause after each download slows the loop
@@ -1037,7 +1069,7 @@ namespace ZalneRia
 
                         #region 课程是否有效
                         bool bjudge = true;
-                        List<CourseActivates> NCourseArray = NUserBLL.list;
+                        List<CourseActivates> NCourseArray = new List<CourseActivates>(NUserBLL.list);
                         foreach (CourseModel item in CourseBLL.GetCourseListByType())
                         {
                             NCourseArray.Add(new CourseActivates { CourseID = item.CourseID });

@@ -24,6 +24,11 @@ namespace ZalneRia
             {
                 components.Dispose();
             }
+            // The advert timer is not in components, so it is stopped and released here.
+            if (disposing)
+            {
+                timer1.Dispose();
+            }
             base.Dispose(disposing);
         }
 

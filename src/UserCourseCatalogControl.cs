@@ -472,11 +472,12 @@ namespace ZalneRia
                             // The string is "directory,filename" and is split on the comma by
                             // PlayEXE2, so neither part may contain a comma. GetCourse gets the
                             // first character of courseID as rewritten above. The local-copy
-                            // branch below uses newCourseid instead.
+                            // branch below uses newCourseid instead, or courseID when an exact
+                            // disc match has emptied newCourseid.
                             string EXENumber = UserBottomControl.drives + "," + GetCourse(courseID.Substring(0, 1));
                             if (Directory.Exists(filedir))
                             {
-                                EXENumber = filedir + "," + GetCourse(newCourseid.Substring(0, 1));
+                                EXENumber = filedir + "," + GetCourse((newCourseid == "" ? courseID : newCourseid).Substring(0, 1));
                             }
                             // ShowDialog returns only once the wait form has closed, so the launch
                             // thread starts after it.
@@ -760,11 +761,11 @@ namespace ZalneRia
             {
                 string number = EXENumber.ToString();
                 string[] EXENumbers = number.Split(',');
-                // The process name is the second backslash-separated segment of directory + file,
+                // The process name is the last backslash-separated segment of directory + file,
                 // without its extension. For a directory of E:\ and yuwen.exe, the joined
-                // E:\yuwen.exe gives "yuwen".
+                // E:\yuwen.exe gives "yuwen", and so does a local course folder.
                 string[] EXENumberss = (EXENumbers[0] + EXENumbers[1]).Split('\\');
-                string EXENumbersss = EXENumberss[1].Split('.')[0];
+                string EXENumbersss = EXENumberss[EXENumberss.Length - 1].Split('.')[0];
                 Process[] process = Process.GetProcessesByName(EXENumbersss);
                 // A running instance is brought to the front instead of starting a second copy.
                 if (process.Length != 0)
@@ -1328,7 +1329,7 @@ namespace ZalneRia
                 {
                     System.Diagnostics.Process.Start(info.Link);
                 }
-                HttpHelper.SendRequest(StaticPropertiesUitl.AdminUrl + "/Advertising/SetPV?id=" + info.Id, Encoding.UTF8);
+                HttpHelper.SendRequest(StaticPropertiesUitl.AdminUrl + "Advertising/SetPV?id=" + info.Id, Encoding.UTF8);
             }  
         } 
         private void timer1_Tick(object sender, EventArgs e)

@@ -22,6 +22,8 @@ namespace ZalneRia
         private List<CourseModel> xmlCourseList = new List<CourseModel>();
 
         static List<String> TemporaryList = new List<string>();
+        // Held by a loader while it clears and builds the cards, so two loads never interleave.
+        private readonly object loading = new object();
         public static int Initial = 0;
         /// <summary>
         /// The width and height given here replace the designer's 650 x 487 and decide the number
@@ -229,31 +231,35 @@ namespace ZalneRia
             // Declared outside the try so the catch can log the index of the course that failed.
             // An exception stops the loop, and the cards after that index are not added.
             int pageIndex = 0;
+            Monitor.Enter(loading);
             try
             {
                 // These fields hold only the most recently built card's controls. Earlier cards
-                // leave this control through Controls.Clear below.
-                if (panel != null)
+                // are disposed with Controls.Clear below. Both run on the UI thread through Invoke.
+                this.Invoke(new EventHandler(delegate
                 {
-                    panel.Dispose();
-                }
-                if (pictureBox != null)
-                {
-                    pictureBox.Dispose();
-                }
-                if (lblName != null)
-                {
-                    lblName.Dispose();
-                }
+                    if (panel != null)
+                    {
+                        panel.Dispose();
+                    }
+                    if (pictureBox != null)
+                    {
+                        pictureBox.Dispose();
+                    }
+                    if (lblName != null)
+                    {
+                        lblName.Dispose();
+                    }
+                }));
                 var courseActivateList = new List<CourseActivates>();//激活课程列表
                 if (FormUserLogin.userid != "")
                 {
                     courseActivateList = NUserBLL.GetCourseByUserID(FormUserLogin.userid, false);
                 }
                 xmlCourseList = CourseBLL.GetCourseListBySubject(Edition, Subject);
-                // A null or empty list returns before Controls.Clear, so the cards already shown
-                // stay in place.
-                if (xmlCourseList == null || xmlCourseList.Count < 1) return;
+                // A null list (no answer) returns before Controls.Clear, so the cards already shown
+                // stay in place. An empty list clears them and builds none.
+                if (xmlCourseList == null) return;
                 // Runs until one full download pass has completed in this process.
                 // GetSingleCourseListXml sets PurchaseCourse to 1 only at the end of its loop, so
                 // a pass that throws leaves it below 1, and the next load checks the covers again.
@@ -270,7 +276,14 @@ namespace ZalneRia
                         return;
                     }
                 }
-                this.Controls.Clear();
+                this.Invoke(new EventHandler(delegate
+                {
+                    foreach (Control card in this.Controls.Cast<Control>().ToArray())
+                    {
+                        card.Dispose();
+                    }
+                    this.Controls.Clear();
+                }));
                 //横向列数
                 int rows = this.Height / 241;
                 int columns = this.Width / 210;
@@ -455,27 +468,42 @@ namespace ZalneRia
             {
                 Console.WriteLine(ex + "索引：" + pageIndex);
             }
+            finally
+            {
+                Monitor.Exit(loading);
+            }
         }
         /// <summary>
         /// 下载课程封面
         /// </summary>
         private void GetSingleCourseListXml()
         {
+            Monitor.Enter(loading);
             try
             {
-                panel?.Dispose();
-                pictureBox?.Dispose();
-                lblName?.Dispose();
+                this.Invoke(new EventHandler(delegate
+                {
+                    panel?.Dispose();
+                    pictureBox?.Dispose();
+                    lblName?.Dispose();
+                }));
                 var courseActivateList = new List<CourseActivates>();//激活课程列表
                 if (FormUserLogin.userid != "")
                 {
                     courseActivateList = NUserBLL.GetCourseByUserID(FormUserLogin.userid, false);
                 }
                 xmlCourseList = CourseBLL.GetCourseListBySubject(Edition, Subject);
-                // Unlike the threaded loader, an empty list still clears the current cards and
+                // As in the threaded loader, an empty list still clears the current cards; here it
                 // then marks the download pass done.
                 if (xmlCourseList == null) return;
-                this.Controls.Clear();
+                this.Invoke(new EventHandler(delegate
+                {
+                    foreach (Control card in this.Controls.Cast<Control>().ToArray())
+                    {
+                        card.Dispose();
+                    }
+                    this.Controls.Clear();
+                }));
                 //横向列数
                 int rows = this.Height / 241;
                 int columns = this.Width / 210;
@@ -656,6 +684,10 @@ namespace ZalneRia
             {
                 Console.WriteLine(ex);
             }
+            finally
+            {
+                Monitor.Exit(loading);
+            }
         }
 
         /// <summary>
@@ -711,8 +743,9 @@ namespace ZalneRia
                         list.Add(xmlCourseList[l].CourseImage);
                     }
                 }
-                ConfigurationManager.AppSettings.Set("Initial", "1");
-                string initial = ConfigurationManager.AppSettings["Initial"];
+                // The run-time AppSettings are read-only, so the mark is kept in Initial.
+                Initial = 1;
+                string initial = Initial.ToString();
                 // flage counts the courses whose cover was found; list collects the rest but is
                 // not read afterwards.
                 isOverReasources = (flage + 5 < xmlCourseList.Count) ? false : true;//判断缺失课程封面，如缺少5个封面，默认重新下载

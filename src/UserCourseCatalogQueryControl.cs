@@ -220,7 +220,7 @@ namespace ZalneRia
                             String ID = model.CourseID.ToString();
                             // The first two characters of the course ID choose which disc picker
                             // is shown. After OK, its static CDIndex names the disc folder.
-                            if (ID.Substring(0, 2) == "13" || ID.Substring(0, 2) == "23" || ID.Substring(0, 2) == "23" || ID.Substring(0, 2) == "33" || ID.Substring(0, 2) == "42" ||  ID.Substring(0,2)=="52")
+                            if (ID.Substring(0, 2) == "13" || ID.Substring(0, 2) == "23" || ID.Substring(0, 2) == "23" || ID.Substring(0, 2) == "33" || ID.Substring(0, 2) == "42")
                             {
                                 FormMessageTo from = new FormMessageTo();
                                 var result = from.ShowDialog();
@@ -371,7 +371,7 @@ namespace ZalneRia
             {
                 // The chapter list is fetched from AdminUrl by model.Id, not by the courseid
                 // folder key.
-                string url = StaticPropertiesUitl.AdminUrl + "/Chapter/Index?id=" + id;
+                string url = StaticPropertiesUitl.AdminUrl + "Chapter/Index?id=" + id;
                 Bitmap image = WebSnapshotsHelper.GetWebSiteThumbnail(url, 600, 2000, 600, 2000);
                 panelConent.BackgroundImage = image;
             }
@@ -422,7 +422,7 @@ namespace ZalneRia
                 String localPath = "";
                 beginIndex = datacontentstr.IndexOf("<img src=\"", 0);
                 endIndex = datacontentstr.IndexOf("\" alt=\"\">", beginIndex + 1);
-                while (true)
+                while (beginIndex != -1 && endIndex != -1)
                 {
                     // The name starts 19 characters after the match: the 10 characters of `<img
                     // src="` plus 9 more. It ends just before `" alt="">`.
@@ -446,7 +446,7 @@ namespace ZalneRia
                     }
 
                     // The next search starts past the previous end. The loop stops when no further
-                    // `<img src="` follows.
+                    // `<img src="`, or no `" alt="">` after it, follows.
                     beginIndex = datacontentstr.IndexOf("<img src=\"", endIndex + 1);
                     if (beginIndex == -1)
                     {
@@ -456,6 +456,8 @@ namespace ZalneRia
                 }
 
                 //保存html文本内容到本地
+                // The folder is made here too, for a page with no images to download.
+                Directory.CreateDirectory(Application.StartupPath + "/html/" + courseid);
                 byte[] datacontentBytes = System.Text.Encoding.UTF8.GetBytes(datacontentstr);
                 // FileMode.Create truncates, so index.html is rewritten on every run.
                 using (FileStream fs = new FileStream(Application.StartupPath + "/html/" + courseid + "/index.html", FileMode.Create))

@@ -37,6 +37,8 @@ namespace ZalneRia.Tests
         private readonly string[] strs = UserBottomControl.strs;
         private readonly int tab = UserTopControl.SelectTab;
         private readonly List<CourseActivates> list = NUserBLL.list;
+        private readonly int purchase = StaticLoad.PurchaseCourse, mine = StaticLoad.MyCourse;
+        private readonly bool crossThread = Control.CheckForIllegalCrossThreadCalls;
 
         public CatalogTests(ServerFixture server)
         {
@@ -71,6 +73,9 @@ namespace ZalneRia.Tests
             UserBottomControl.IsHttp = http;
             UserBottomControl.strs = strs;
             UserTopControl.SelectTab = tab;
+            StaticLoad.PurchaseCourse = purchase;
+            StaticLoad.MyCourse = mine;
+            Control.CheckForIllegalCrossThreadCalls = crossThread;
         }
 
         /// <summary>
@@ -138,6 +143,41 @@ namespace ZalneRia.Tests
             return courses.Select(c => (string)c["CourseNameFrom"]).Where(which).ToArray();
         }
 
+        /// <summary>
+        /// Lets posted work (late cards of a load) reach the screen
+        /// </summary>
+        private static void Settle()
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < 500)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
+        /// Makes a folder or file beside the program for the test; returns an action that removes what it made
+        /// </summary>
+        private static Action Beside(string name, string text)
+        {
+            string path = Path.Combine(Application.StartupPath, name), top = Path.Combine(Application.StartupPath, name.Split('/')[0]);
+            bool existed = File.Exists(top) || Directory.Exists(top);
+            if (text == null)
+                Directory.CreateDirectory(path);
+            else
+                File.WriteAllText(path, text);
+            return () =>
+            {
+                if (existed)
+                    return;
+                if (Directory.Exists(top))
+                    Directory.Delete(top, true);
+                else
+                    File.Delete(top);
+            };
+        }
+
         private static UserCourseCatalogQueryControl Page(UserCourseCatalogControl cat)
         {
             Until(() => View(cat) is UserCourseCatalogQueryControl);
@@ -154,6 +194,18 @@ namespace ZalneRia.Tests
         /// next modal dialog it opens; a dialog left open is cancelled. Returns the dialogs' names.
         /// </summary>
         private static List<string> Click(Control c, params Action<Form>[] steps)
+        {
+            return Run(() =>
+            {
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+                typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+            }, steps);
+        }
+
+        /// <summary>
+        /// Runs the action with the dialog steps of Click; returns the dialogs' names
+        /// </summary>
+        private static List<string> Run(Action action, params Action<Form>[] steps)
         {
             List<string> opened = new List<string>();
             HashSet<Form> seen = new HashSet<Form>();
@@ -181,8 +233,7 @@ namespace ZalneRia.Tests
             timer.Start();
             try
             {
-                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
-                typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                action();
             }
             finally
             {
@@ -352,6 +403,116 @@ namespace ZalneRia.Tests
             // a disc of 2201a unlocks it in the platform store
             CourseBLL.UpdateCourseType(new CourseModel { CourseID = "2201a", CoursePlay = "E:\\2201a\\start.swf", CourseTime = "2024-05-01 08:00:00", CourseType = "true" }, 0);
             Assert.Equal(new[] { "2201a" }, Codes(Open(1)));
+        }
+    
+        [Fact]
+        public void MyCoursesKeepTheSignedInUsersCoursesAndTheCoverPassRebuildsTheCards()
+        {
+            string userid = SignIn();
+            server.Call("test/AddActivation?userid=" + userid + "&courseid=1201a");
+            // a disc of 2201a unlocks it in the platform store
+            CourseBLL.UpdateCourseType(new CourseModel { CourseID = "2201a", CoursePlay = "E:\\2201a\\start.swf", CourseTime = "2024-05-01 08:00:00", CourseType = "true" }, 0);
+            UserCourseCatalogControl cat = Open(1);
+            Until(() => Codes(cat).Length == 2);
+            Assert.Equal(new[] { "1201a", "2201a" }, Codes(cat).OrderBy(c => c));
+            // the unlocked course is no course of the user's
+            Assert.Equal(new[] { "1201a" }, NUserBLL.list.Select(c => c.CourseID));
+
+            // covers missing and no download pass yet: the pass rebuilds the cards from its own thread
+            Panel[] before = Cards(cat);
+            Control.CheckForIllegalCrossThreadCalls = true;
+            StaticLoad.MyCourse = 0;
+            ((UserCourseCatalogBListControl)View(cat)).GetCourseListXml_beifen();
+            Until(() => before.All(c => c.IsDisposed) && Codes(cat).Length == 2);
+            Assert.True(before.All(c => c.IsDisposed));
+            Assert.Equal(new[] { "1201a", "2201a" }, Codes(cat).OrderBy(c => c));
+            Assert.Equal(new[] { "1201a" }, NUserBLL.list.Select(c => c.CourseID));
+        }
+
+        [Fact]
+        public void DiscCourseWithALocalCopyStartsItsSubjectProgram()
+        {
+            // behind the disc check: the scan found the disc of 3103a, a local copy is installed
+            // and the subject programs are chosen
+            Action course = Beside("Course/3103a", null), flag = Beside("isFlash.txt", "true");
+            try
+            {
+                UserBottomControl.strs = new[] { "3103a", "" };
+                UserCourseCatalogControl cat = Open(1);
+                Assert.Equal(new[] { "FormShow" }, Run(() => cat.Play("3103a"),
+                    wait => Assert.Equal("正在读取课程，请稍后...", Text(wait, "lblMessage"))));
+            }
+            finally
+            {
+                course();
+                flag();
+            }
+        }
+
+        [Fact]
+        public void CatalogueWithItsCoversOnDiskSkipsTheDownloadPass()
+        {
+            Directory.CreateDirectory(Path.Combine(temp, "Image"));
+            using (Bitmap cover = new Bitmap(1, 1))
+                foreach (string code in Stocked(c => true))
+                    cover.Save(Path.Combine(temp, "Image", code + ".png"), System.Drawing.Imaging.ImageFormat.Png);
+            StaticLoad.PurchaseCourse = 0;
+            UserCourseCatalogControl cat = Open(3);
+            Shows(cat, Stocked(c => true));
+            Settle();
+            // the download pass marks itself done when it ends
+            Assert.Equal(0, StaticLoad.PurchaseCourse);
+        }
+
+        [Fact]
+        public void CoursePageStudiesAnOlympiadCourseFromOneOfItsThreeDiscs()
+        {
+            string userid = SignIn();
+            server.Call("test/AddActivation?userid=" + userid + "&courseid=5201a");
+            UserCourseCatalogControl cat = Open(3);
+            string[] all = Stocked(c => true);
+            Shows(cat, all);
+            Click(Cover(Cards(cat)[Array.IndexOf(all, "5201a")]));
+            Assert.Equal(new[] { "FormMessageTo3", "FormPlaySwf" }, Click(Page(cat).Controls.Find("pbCourseUrl", true)[0],
+                ask => Click(ask.Controls.Find("btnCD3", true)[0]),
+                player => Assert.Equal(StaticPropertiesUitl.Path + "flashs/5201a/3/start.swf", Movie(player))));
+        }
+
+        [Fact]
+        public void CoursePageWithoutImagesIsSavedBesideTheProgram()
+        {
+            UserCourseCatalogControl cat = Open(3);
+            string[] all = Stocked(c => true);
+            Shows(cat, all);
+            Click(Cover(Cards(cat)[Array.IndexOf(all, "1201a")]));
+            UserCourseCatalogQueryControl page = Page(cat);
+            Action html = Beside("html", null);
+            try
+            {
+                typeof(UserCourseCatalogQueryControl).GetMethod("UploadCourseHtml", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, null);
+                Assert.Equal(File.ReadAllText(Path.Combine(server.DataDir, "www", "webs", "1201a", "index.html")),
+                    File.ReadAllText(Path.Combine(Application.StartupPath, "html", "1201a", "index.html")));
+            }
+            finally
+            {
+                html();
+            }
+        }
+
+        [Fact]
+        public void EditionLabelsClickedInTurnReloadTheCatalogueOnce()
+        {
+            UserCourseCatalogControl cat = Open(3);
+            Shows(cat, Stocked(c => true));
+            UserCourseCatalogListControl list = (UserCourseCatalogListControl)View(cat);
+            Control.CheckForIllegalCrossThreadCalls = true;
+            foreach (string label in new[] { "lblClothbound_Click", "lblTeacher_Click", "lblSimple_Click" })
+                typeof(UserCourseCatalogListControl).GetMethod(label, BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(list, new object[] { list, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+            string[] simple = Stocked(c => c[1] == '1');
+            Shows(cat, simple);
+            Settle();
+            Assert.Equal(simple, Codes(cat));
         }
     }
 }
