@@ -693,7 +693,7 @@ namespace ZalneRia
                         try
                         {
                             string filePath = Application.StartupPath + "\\data\\" + args[0].ToString() + ".txt";
-                            if (!IsInsideFolder(Application.StartupPath + "\\data", filePath))
+                            if (!FormPlaySwf.IsInsideFolder(Application.StartupPath + "\\data", filePath))
                             {
                                 throw new UnauthorizedAccessException();
                             }
@@ -727,7 +727,7 @@ namespace ZalneRia
                         {
                             string res = "";
                             string filePath = Application.StartupPath + "\\data\\" + args[0].ToString() + ".txt";
-                            if (!IsInsideFolder(Application.StartupPath + "\\data", filePath))
+                            if (!FormPlaySwf.IsInsideFolder(Application.StartupPath + "\\data", filePath))
                             {
                                 throw new UnauthorizedAccessException();
                             }
@@ -828,7 +828,7 @@ namespace ZalneRia
                 sfdFiles.FileName = dir.Name;//设置默认文件名
 
                 fileUrl = Directory.GetParent(courseModel.CoursePlay).FullName + "\\" + fileUrl.Replace("/", "\\");
-                if (!IsInsideFolder(Directory.GetParent(courseModel.CoursePlay).FullName, fileUrl))
+                if (!FormPlaySwf.IsInsideFolder(Directory.GetParent(courseModel.CoursePlay).FullName, fileUrl))
                 {
                     throw new UnauthorizedAccessException();
                 }
@@ -844,19 +844,6 @@ namespace ZalneRia
                 FormMessage msg = new FormMessage("试卷正在更新,请稍候下载!", "确定", "", 1, false);
                 msg.ShowDialog();
             }
-        }
-
-        /// <summary>
-        /// 路径是否在指定文件夹内
-        /// </summary>
-        /// <param name="baseFolder">文件夹</param>
-        /// <param name="fileName">文件路径</param>
-        /// <returns></returns>
-        private static bool IsInsideFolder(string baseFolder, string fileName)
-        {
-            string root = Path.GetFullPath(baseFolder).TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
-            string full = Path.GetFullPath(fileName);
-            return full.StartsWith(root, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>

@@ -658,7 +658,7 @@ namespace ZalneRia
             }
         }
 
-        private static bool IsInsideFolder(string baseFolder, string fileName)
+        internal static bool IsInsideFolder(string baseFolder, string fileName)
         {
             string root = Path.GetFullPath(baseFolder).TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
             string full = Path.GetFullPath(fileName);
