@@ -231,6 +231,8 @@ namespace ZalneRia
                     this.WindowState = FormWindowState.Maximized;
                     // setWindow is the state restored when the form comes back from the tray.
                     setWindow = FormWindowState.Maximized;
+                    // pMaxBox is otherwise set only when the pointer first enters the button.
+                    pMaxBox = (PictureBox)formTop.Controls.Find("pbMax", true)[0];
                     pMaxBox.BackgroundImage = ZalneRia.Properties.Resources.topMax;
                 }
             }
@@ -273,6 +275,12 @@ namespace ZalneRia
             {
                 p = e.Location;
                 p1 = e.Location;
+                // The pending targets start at the present bounds, so a release without a drag
+                // leaves the window where and as it is.
+                MouseX = Left;
+                MouseY = Top;
+                SizeX = Width;
+                SizeY = Height;
             }
         }
 
@@ -450,9 +458,8 @@ namespace ZalneRia
                     Location = new Point(MouseX, MouseY);
                 }          
                 this.Cursor = Cursors.Arrow; //设置鼠标指针
-                // The targets are not reset after release, so a release without a drag reapplies
-                // the previous ones. SizeX and SizeY start at 900×722, which WinForms raises to
-                // the MinimumSize of 1058×700, giving 1058×722.
+                // MouseDown sets the targets to the present bounds, so a release without a drag
+                // reapplies those.
                 Size = new Size(SizeX, SizeY);
                 m_MousePointPosition = EnumMousePointPosition.MouseSizeNone;
                 // Setting Size already raises SizeChanged, which rebuilds the content; this call
@@ -805,50 +812,62 @@ namespace ZalneRia
                     case "pbChinese1a":
                         FormCourse2 formCourse2 = new FormCourse2();
                         formCourse2.ShowDialog();
+                        formCourse2.Dispose();
                         break;
                     case "pbChinese1b":
                         FormCourse formCourse = new FormCourse("s1201b");
                         formCourse.ShowDialog();
+                        formCourse.Dispose();
                         break;
                     case "pbChinese2a":
                         FormCourse formCourse1 = new FormCourse("s1202a");
                         formCourse1.ShowDialog();
+                        formCourse1.Dispose();
                         break;
                     case "pbChinese2b":
                         FormCourse formCours2 = new FormCourse("s1202b");
                         formCours2.ShowDialog();
+                        formCours2.Dispose();
                         break;
                     case "pbChinese3a":
                         FormCourse formCourse3 = new FormCourse("s1203a");
                         formCourse3.ShowDialog();
+                        formCourse3.Dispose();
                         break;
                     case "pbChinese3b":
                         FormCourse formCourse4 = new FormCourse("s1203b");
                         formCourse4.ShowDialog();
+                        formCourse4.Dispose();
                         break;
                     case "pbChinese4a":
                         FormCourse formCours5 = new FormCourse("s1204a");
                         formCours5.ShowDialog();
+                        formCours5.Dispose();
                         break;
                     case "pbChinese4b":
                         FormCourse formCourse5 = new FormCourse("s1204b");
                         formCourse5.ShowDialog();
+                        formCourse5.Dispose();
                         break;
                     case "pbChinese5a":
                         FormCourse formCours = new FormCourse("s1205a");
                         formCours.ShowDialog();
+                        formCours.Dispose();
                         break;
                     case "pbChinese5b":
                         FormCourse formCours1 = new FormCourse("s1205b");
                         formCours1.ShowDialog();
+                        formCours1.Dispose();
                         break;
                     case "pbChinese6a":
                         FormCourse formCours3 = new FormCourse("s1206a");
                         formCours3.ShowDialog();
+                        formCours3.Dispose();
                         break;
                     case "pbChinese6b":
                         FormCourse4 formCours4 = new FormCourse4();
                         formCours4.ShowDialog();
+                        formCours4.Dispose();
                         break;
                 }
             }
@@ -859,50 +878,62 @@ namespace ZalneRia
                     case "pbChinese1a":
                         FormCourse5 formCourse = new FormCourse5("s2201a");
                         formCourse.ShowDialog();
+                        formCourse.Dispose();
                         break;
                     case "pbChinese1b":
                         FormCourse5 formCourse1 = new FormCourse5("s2201b");
                         formCourse1.ShowDialog();
+                        formCourse1.Dispose();
                         break;
                     case "pbChinese2a":
                         FormCourse5 formCourse2 = new FormCourse5("s2202a");
                         formCourse2.ShowDialog();
+                        formCourse2.Dispose();
                         break;
                     case "pbChinese2b":
                         FormCourse5 formCourse4 = new FormCourse5("s2202b");
                         formCourse4.ShowDialog();
+                        formCourse4.Dispose();
                         break;
                     case "pbChinese3a":
                         FormCourse5 formCourse5 = new FormCourse5("s2203a");
                         formCourse5.ShowDialog();
+                        formCourse5.Dispose();
                         break;
                     case "pbChinese3b":
                         FormCourse5 formCourse6 = new FormCourse5("s2203b");
                         formCourse6.ShowDialog();
+                        formCourse6.Dispose();
                         break;
                     case "pbChinese4a":
                         FormCourse5 formCourse7 = new FormCourse5("s2204a");
                         formCourse7.ShowDialog();
+                        formCourse7.Dispose();
                         break;
                     case "pbChinese4b":
                         FormCourse5 formCourse8 = new FormCourse5("s2204b");
                         formCourse8.ShowDialog();
+                        formCourse8.Dispose();
                         break;
                     case "pbChinese5a":
                         FormCourse5 formCourse9 = new FormCourse5("s2205a");
                         formCourse9.ShowDialog();
+                        formCourse9.Dispose();
                         break;
                     case "pbChinese5b":
                         FormCourse5 formCourse10 = new FormCourse5("s2205b");
                         formCourse10.ShowDialog();
+                        formCourse10.Dispose();
                         break;
                     case "pbChinese6a":
                         FormCourse5 formCourse11 = new FormCourse5("s2206a");
                         formCourse11.ShowDialog();
+                        formCourse11.Dispose();
                         break;
                     case "pbChinese6b":
                         FormCourse5 formCourse12 = new FormCourse5("s2206b");
                         formCourse12.ShowDialog();
+                        formCourse12.Dispose();
                         break;
                 }
             }
@@ -941,8 +972,12 @@ namespace ZalneRia
                 // rebuilt.
                 rightH = Screen.PrimaryScreen.WorkingArea.Height - formTop.Height - formBottom.Height-1;
             }
-            // Controls.Clear removes controls without disposing them. The controls held in fields
-            // are disposed below before they are replaced.
+            // Controls.Clear removes controls without disposing them, so the page shown so far is
+            // disposed first; each tab's page is built anew below.
+            for (int i = formTable.Controls.Count - 1; i >= 0; i--)
+            {
+                formTable.Controls[i].Dispose();
+            }
             formTable.Controls.Clear();
             if (TabIndex == 1)
             {
@@ -1389,8 +1424,8 @@ namespace ZalneRia
 
         /// <summary>
         /// Takes a single "exe,argument" string so it fits ParameterizedThreadStart. Starts exes[0]
-        /// with exes[1] as its argument. Any failure is swallowed, including a string without a
-        /// comma.
+        /// with exes[1] as its argument. Any failure, including a string without a comma, shows
+        /// the player error on this thread.
         /// </summary>
         public static void PlayEXE(object EXENumber)
         {
@@ -1403,6 +1438,8 @@ namespace ZalneRia
             }
             catch
             {
+                FormMessage formShowMessage = new FormMessage("播放器错误", "确定", "", 1, false);
+                formShowMessage.ShowDialog();
             }
         }
         /// <summary>
@@ -2033,7 +2070,7 @@ namespace ZalneRia
                                 }
                             }
                         }
-                        if (Convert.ToInt32(v.Replace(".", "")) < Convert.ToInt32(v2.Replace(".", "")))
+                        if (new Version(v) < new Version(v2))
                         {
                             // The remote number is recorded before asking, so it is stored even
                             // when the user declines.
@@ -2089,7 +2126,7 @@ namespace ZalneRia
                         xmlDoc.LoadXml(ZenretroJava.ToString());
                         string v = Assembly.GetExecutingAssembly().GetName().Version.ToString();
                         string v2 = ((XmlElement)xmlDoc.SelectSingleNode("PTVersion")).GetAttribute("VersionName");
-                        if (Convert.ToInt32(v.Replace(".", "")) < Convert.ToInt32(v2.Replace(".", "")))
+                        if (new Version(v) < new Version(v2))
                         {
                             FormMessage formMessage = new FormMessage("启明学习客户端检测到新版本，是否立即更新！", "立即更新", "否", 1, false);
                             DialogResult result = formMessage.ShowDialog();

@@ -83,7 +83,7 @@ namespace ZalneRia
             // (1024 - 260) / 2 = 382.
             int location = (this.Width - 260) / 2;
             lblTitle.Location = new Point(location, 5);
-            lblDisk.Location = new Point(location + 65, 5);
+            lblDisk.Location = new Point(location + 85, 5);
         }
         private void UserBottomControl_Load(object sender, EventArgs e)
         {
@@ -125,7 +125,12 @@ namespace ZalneRia
                     {
                         PingNumber = 0;
                         IsHttp = true;
-                        pbHttp.BackgroundImage = PlatformDataBLL.GetImageByName("network");
+                        // GetHtml runs on a background thread, so the icon is set through Invoke
+                        // onto the UI thread.
+                        this.Invoke(new EventHandler(delegate
+                        {
+                            pbHttp.BackgroundImage = PlatformDataBLL.GetImageByName("network");
+                        }));
                     }
                     else
                     {
@@ -133,14 +138,25 @@ namespace ZalneRia
                         if (PingNumber > 10)
                         {
                             IsHttp = false;
-                            pbHttp.BackgroundImage = PlatformDataBLL.GetImageByName("no-network");
+                            this.Invoke(new EventHandler(delegate
+                            {
+                                pbHttp.BackgroundImage = PlatformDataBLL.GetImageByName("no-network");
+                            }));
                         }
                     }
                 }
                 catch
                 {
-                    IsHttp = false;
-                    pbHttp.BackgroundImage = PlatformDataBLL.GetImageByName("no-network");
+                    // Once the bar is gone so is its handle: the Invoke above failed, not the
+                    // network, and another Invoke here would end the process from this thread.
+                    if (IsHandleCreated)
+                    {
+                        IsHttp = false;
+                        this.Invoke(new EventHandler(delegate
+                        {
+                            pbHttp.BackgroundImage = PlatformDataBLL.GetImageByName("no-network");
+                        }));
+                    }
                 }
                 Thread.Sleep(1000);
             }
@@ -324,11 +340,17 @@ namespace ZalneRia
                     }
                     if (IsPingU)
                     {
-                        pbCD.BackgroundImage = PlatformDataBLL.GetImageByName("upan");
+                        this.Invoke(new EventHandler(delegate
+                        {
+                            pbCD.BackgroundImage = PlatformDataBLL.GetImageByName("upan");
+                        }));
                     }
                     else
                     {
-                        pbCD.BackgroundImage = PlatformDataBLL.GetImageByName("no-upan");
+                        this.Invoke(new EventHandler(delegate
+                        {
+                            pbCD.BackgroundImage = PlatformDataBLL.GetImageByName("no-upan");
+                        }));
                         // Created first so that GetDirectories below has a folder to list.
                         if (!Directory.Exists(Environment.CurrentDirectory + "\\Course"))
                         {

@@ -222,6 +222,7 @@ namespace ZalneRia
                     // until the course window closes, so a second click cannot open a second
                     // course at the same time.
                     fm.ShowDialog();
+                    fm.Dispose();
                 }
                 else
                 {
@@ -229,6 +230,7 @@ namespace ZalneRia
                     // "s22" instead of "s12".
                     FormCourse3 fm = new FormCourse3("s2201a");
                     fm.ShowDialog();
+                    fm.Dispose();
                 }
             }
         }
@@ -240,11 +242,13 @@ namespace ZalneRia
                 {
                     FormCourse fm = new FormCourse("s1201b");
                     fm.ShowDialog();
+                    fm.Dispose();
                 }
                 else
                 {
                     FormCourse3 fm = new FormCourse3("s2201b");
                     fm.ShowDialog();
+                    fm.Dispose();
                 }
             }
         }
@@ -256,11 +260,13 @@ namespace ZalneRia
                 {
                     FormCourse fm = new FormCourse("s1202a");
                     fm.ShowDialog();
+                    fm.Dispose();
                 }
                 else
                 {
                     FormCourse3 fm = new FormCourse3("s2202a");
                     fm.ShowDialog();
+                    fm.Dispose();
                 }
             }
         }
@@ -272,11 +278,13 @@ namespace ZalneRia
                 {
                     FormCourse fm = new FormCourse("s1202b");
                     fm.ShowDialog();
+                    fm.Dispose();
                 }
                 else
                 {
                     FormCourse3 fm = new FormCourse3("s2202b");
                     fm.ShowDialog();
+                    fm.Dispose();
                 }
             }
         }
@@ -288,11 +296,13 @@ namespace ZalneRia
                 {
                     FormCourse fm = new FormCourse("s1203a");
                     fm.ShowDialog();
+                    fm.Dispose();
                 }
                 else
                 {
                     FormCourse3 fm = new FormCourse3("s2203a");
                     fm.ShowDialog();
+                    fm.Dispose();
                 }
             }
         }
@@ -304,11 +314,13 @@ namespace ZalneRia
                 {
                     FormCourse fm = new FormCourse("s1203b");
                     fm.ShowDialog();
+                    fm.Dispose();
                 }
                 else
                 {
                     FormCourse3 fm = new FormCourse3("s2203b");
                     fm.ShowDialog();
+                    fm.Dispose();
                 }
             }
         }
@@ -320,11 +332,13 @@ namespace ZalneRia
                 {
                     FormCourse fm = new FormCourse("s1204a");
                     fm.ShowDialog();
+                    fm.Dispose();
                 }
                 else
                 {
                     FormCourse3 fm = new FormCourse3("s2204a");
                     fm.ShowDialog();
+                    fm.Dispose();
                 }
             }
         }
@@ -336,11 +350,13 @@ namespace ZalneRia
                 {
                     FormCourse fm = new FormCourse("s1204b");
                     fm.ShowDialog();
+                    fm.Dispose();
                 }
                 else
                 {
                     FormCourse3 fm = new FormCourse3("s2204b");
                     fm.ShowDialog();
+                    fm.Dispose();
                 }
             }
         }
@@ -352,11 +368,13 @@ namespace ZalneRia
                 {
                     FormCourse fm = new FormCourse("s1205a");
                     fm.ShowDialog();
+                    fm.Dispose();
                 }
                 else
                 {
                     FormCourse3 fm = new FormCourse3("s2205a");
                     fm.ShowDialog();
+                    fm.Dispose();
                 }
             }
         }
@@ -368,11 +386,13 @@ namespace ZalneRia
                 {
                     FormCourse fm = new FormCourse("s1205b");
                     fm.ShowDialog();
+                    fm.Dispose();
                 }
                 else
                 {
                     FormCourse3 fm = new FormCourse3("s2205b");
                     fm.ShowDialog();
+                    fm.Dispose();
                 }
             }
         }
@@ -384,11 +404,13 @@ namespace ZalneRia
                 {
                     FormCourse fm = new FormCourse("s1206a");
                     fm.ShowDialog();
+                    fm.Dispose();
                 }
                 else
                 {
                     FormCourse3 fm = new FormCourse3("s2206a");
                     fm.ShowDialog();
+                    fm.Dispose();
                 }
             }
         }
@@ -400,11 +422,13 @@ namespace ZalneRia
                 {
                     FormCourse fm = new FormCourse("s1206b");
                     fm.ShowDialog();
+                    fm.Dispose();
                 }
                 else
                 {
                     FormCourse3 fm = new FormCourse3("s2206b");
                     fm.ShowDialog();
+                    fm.Dispose();
                 }
             }
         }

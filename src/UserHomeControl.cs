@@ -59,14 +59,16 @@ namespace ZalneRia
         {
             GetBackImageList(); 
             GetCourseList();
+            // The wheel handler is attached whatever the first list, since a later list may
+            // overflow; it does nothing while the grid fits (pageRow - topCount is then 0 or
+            // less).
+            this.panelTab.MouseWheel += new MouseEventHandler(panelTab_MouseWheel);
+            // This check relies on GetCourseList having just set panelTab.Height.
             if (this.panelTab.Height > this.panelCourses.Height)
             {
                 this.pbTop.Visible = true;
                 this.panelScroll.Visible = true;
                 this.pbBottom.Visible = true;
-                // The wheel handler is attached only when the first load overflows the viewport.
-                // This check relies on GetCourseList having just set panelTab.Height.
-                this.panelTab.MouseWheel += new MouseEventHandler(panelTab_MouseWheel);
             }
             else
             {
@@ -95,6 +97,7 @@ namespace ZalneRia
             // count is known.
             this.pageCol = (this.panelCourses.Width - 30) / 183;
             this.pageRow = (this.panelCourses.Height - 20) / 232;
+            this.pageCount = this.pageCol * topCount;
         }
         #endregion
 
@@ -147,7 +150,12 @@ namespace ZalneRia
                 if (selectTab != 0)
                 {
                     selectTab = 0;
+                    // The other list is shown from its first row.
+                    this.panelTab.Top = 0;
+                    pageIndex = 0;
+                    pageCount = pageCol * topCount;
                     GetCourseList();
+                    SetScrollBtn();
                 }
             }
         }
@@ -159,7 +167,12 @@ namespace ZalneRia
                 if (selectTab != 1)
                 {
                     selectTab = 1;
+                    // The other list is shown from its first row.
+                    this.panelTab.Top = 0;
+                    pageIndex = 0;
+                    pageCount = pageCol * topCount;
                     GetCourseList();
+                    SetScrollBtn();
                 }
             }
         }
@@ -201,8 +214,9 @@ namespace ZalneRia
 
         #region  鼠标滚轮控制课件上下
         /// <summary>
-        /// pageCount starts at 6 and changes by pageCol per step, and only the drag release reads
-        /// it. The defaults of pageRow, pageCol and topCount are replaced by the constructor,
+        /// pageCount is the number of tile slots in view: GetBackImageList sets it to pageCol *
+        /// topCount, each step changes it by pageCol, and only the drag release reads it. The
+        /// defaults of pageRow, pageCol, topCount and pageCount are replaced by the constructor,
         /// GetBackImageList and GetCourseList before they are used.
         /// </summary>
         int pageCount = 6;
@@ -297,11 +311,14 @@ namespace ZalneRia
 
         int pageScroll = 0;
         int MouseY = 0;
+        int MouseDownY = 0;
         private void pbScroll_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
-                this.MouseY = e.Location.Y;
+                // MouseY holds the drag distance from the press point, 0 until the thumb moves.
+                this.MouseDownY = e.Location.Y;
+                this.MouseY = 0;
             }
         }
 
@@ -309,13 +326,14 @@ namespace ZalneRia
         {
             if (e.Button == MouseButtons.Left)
             {
-                this.MouseY = e.Location.Y-this.MouseY;
+                this.MouseY = e.Location.Y - this.MouseDownY;
             }
         }
 
         /// <summary>
         /// A drag release moves at most one page. A negative MouseY steps up; a positive one steps
-        /// down while pageCount is below courseList.Count + 1.
+        /// down while pageCount is below courseList.Count + 1, i.e. while a slot (the courses and
+        /// the add tile) lies below the view.
         /// </summary>
         private void pbScroll_MouseUp(object sender, MouseEventArgs e)
         {
@@ -360,7 +378,7 @@ namespace ZalneRia
                 }
 
                 // These fields hold only the tile controls built last in the previous pass. The
-                // other old tiles leave panelTab through Controls.Clear below.
+                // other old tiles are disposed as they leave panelTab below.
                 if (panel != null)
                 {
                     panel.Dispose();
@@ -446,6 +464,9 @@ namespace ZalneRia
                         // topCount 2 move the thumb (450 - 157) / 2 = 146 px per page.
                         pageScroll = (this.panelScroll.Height - this.pbScroll.Height) / (this.pageRow - topCount);
                         this.pbScroll.Location = new Point(0, pageScroll * pageIndex);
+                        this.pbTop.Visible = true;
+                        this.panelScroll.Visible = true;
+                        this.pbBottom.Visible = true;
                     }
                     else
                     {
@@ -454,6 +475,11 @@ namespace ZalneRia
                         this.pbBottom.Visible = false;
                     }
 
+                    // Controls.Clear only removes the old tiles, so each is disposed first.
+                    for (int i = this.panelTab.Controls.Count - 1; i >= 0; i--)
+                    {
+                        this.panelTab.Controls[i].Dispose();
+                    }
                     this.panelTab.Controls.Clear();
 
                     lblExit = new Label();

@@ -79,8 +79,13 @@ namespace ZalneRia
             FormUserLogin.username = "";
             FormUserLogin.userrole = "";
             FormUserLogin.usersrcore = "0";
-            pbUser.BackgroundImage = PlatformDataBLL.GetImageByName("user");
-            lblUser.Text = "请登录";
+            // The warning is shown and confirmed on the polling thread, so the bar is changed
+            // through Invoke onto the UI thread.
+            this.Invoke(new EventHandler(delegate
+            {
+                pbUser.BackgroundImage = PlatformDataBLL.GetImageByName("user");
+                lblUser.Text = "请登录";
+            }));
         }
 
         //判断是否登录成功

@@ -15,8 +15,9 @@ namespace ZalneRia.Tests
 {
     /// <summary>
     /// The main window as Program starts it (new FormPage, Show, the message loop pumped here),
-    /// against the stand-in: tabs, the settings it reads, closing, sign-in at start, sign-out and the
-    /// bottom bar without a course disc. Dialogs are answered from a timer.
+    /// against the stand-in: tabs, the settings it reads, closing, sign-in at start, sign-out, a
+    /// sign-in elsewhere, the bottom bar without a course disc and its pollers; and the home grid's
+    /// tabs and scrolling in a form of its own. Dialogs are answered from a timer.
     /// </summary>
     [Collection("Server")]
     public class MainWindowTests : IDisposable
@@ -25,7 +26,7 @@ namespace ZalneRia.Tests
         private readonly string saved = SqlHelper.GetXml();
         // the static fields the window and its bars change (events, signed-in user, current tab...), put back afterwards
         private readonly Dictionary<FieldInfo, object> statics = new[] { typeof(FormPage), typeof(UserTopControl), typeof(UserBottomControl),
-                typeof(UserCourseCatalogControl), typeof(UserCourseCatalogBListControl), typeof(UserCourseCatalogQueryControl), typeof(UserPageControl),
+                typeof(UserCourseCatalogControl), typeof(UserCourseCatalogBListControl), typeof(UserCourseCatalogQueryControl), typeof(UserPageControl), typeof(UserHomeControl),
                 typeof(FormUserLogin), typeof(UserLoginControl), typeof(NUserBLL), typeof(FormScore), typeof(FormScoreTo), typeof(FormSetT), typeof(FormShow2) }
             .SelectMany(t => t.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.DeclaredOnly))
             .Where(f => !f.IsLiteral && !f.IsInitOnly)
@@ -35,6 +36,8 @@ namespace ZalneRia.Tests
             .SelectMany(n => new[] { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, n), Path.Combine(Environment.CurrentDirectory, n) })
             .Distinct().Where(p => !File.Exists(p) && !Directory.Exists(p)).ToArray();
         private readonly List<FormPage> pages = new List<FormPage>();
+        // forms that host a single control under test
+        private readonly List<Form> forms = new List<Form>();
         private readonly List<System.Windows.Forms.Timer> timers = new List<System.Windows.Forms.Timer>();
 
         public MainWindowTests(ServerFixture server)
@@ -54,6 +57,7 @@ namespace ZalneRia.Tests
                 if (!page.IsDisposed)
                     page.Close();
             }
+            forms.ForEach(f => f.Dispose());
             // closing calls Application.Exit, whose quit message would end the next dialog at once
             for (int i = 0; i < 5; i++)
                 Application.DoEvents();
@@ -126,10 +130,14 @@ namespace ZalneRia.Tests
             timer.Start();
         }
 
-        private FormPage Start()
+        /// <summary>
+        /// Starts the window; before, if given, runs between its construction and Show.
+        /// </summary>
+        private FormPage Start(Action<FormPage> before = null)
         {
             FormPage page = new FormPage();
             pages.Add(page);
+            before?.Invoke(page);
             page.Show();
             Pump(() => Get(page, "formTable") is Control table && table.Controls.Count > 0);
             return page;
@@ -297,6 +305,141 @@ namespace ZalneRia.Tests
             Control disc = Find(page, "lblDisk");
             disc.Text = "1201a";
             Pump(() => disc.Text == "无" && !SqlHelper.GetXml().Contains("CourseType=\"true\""));
+        }
+
+        [Fact]
+        public void TheBottomBarPollersSetTheirIconsOnTheUIThread()
+        {
+            int ui = Thread.CurrentThread.ManagedThreadId;
+            List<int> network = new List<int>(), disc = new List<int>();
+            Start(p =>
+            {
+                Find(p, "pbHttp").BackgroundImageChanged += (s, e) => { lock (network) network.Add(Thread.CurrentThread.ManagedThreadId); };
+                Find(p, "pbCD").BackgroundImageChanged += (s, e) => { lock (disc) disc.Add(Thread.CurrentThread.ManagedThreadId); };
+            });
+            // the first pass of each poller replaces the designer's icon
+            Pump(() => { lock (network) lock (disc) return network.Count > 0 && disc.Count > 0; });
+            lock (network)
+                Assert.All(network, id => Assert.Equal(ui, id));
+            lock (disc)
+                Assert.All(disc, id => Assert.Equal(ui, id));
+        }
+
+        [Fact]
+        public void SignedInElsewhereTheTopBarSignsOutOnTheUIThread()
+        {
+            SaveSignIn("123456", "True", DateTime.Now);
+            FormPage page = Start();
+            Control user = Find(page, "lblUser");
+            Assert.Equal("demo", user.Text);
+            int ui = Thread.CurrentThread.ManagedThreadId, changed = 0;
+            user.TextChanged += (s, e) => changed = Thread.CurrentThread.ManagedThreadId;
+
+            // the same account signs in from another place
+            NUserBLL.Send("user/Login", "login", "demo", "pass", NUserBLL.GetMD5("123456"), "loginid", "elsewhere");
+            // the sign-in poller shows the warning on its own thread; OK is clicked there, as a user's click is
+            Pump(() => Application.OpenForms.OfType<FormShow2>().Any());
+            FormShow2 warning = Application.OpenForms.OfType<FormShow2>().First();
+            Assert.Equal("用户已在其它地方登录", Find(warning, "lblMessage").Text);
+            warning.BeginInvoke(new Action(() => Click(Find(warning, "lblOK"))));
+            Pump(() => user.Text == "请登录");
+            Assert.Equal(ui, changed);
+            Assert.Equal("", FormUserLogin.userid);
+        }
+
+        [Fact]
+        public void RebuildingTheTabZeroPageDisposesTheOldOne()
+        {
+            FormPage page = Start();
+            page.GetTabContral(0);
+            Control old = Content(page);
+            Assert.IsType<UserDzgControl>(old);
+            // a resize rebuilds the page of the current tab
+            page.Width += 10;
+            Assert.NotSame(old, Content(page));
+            Assert.True(old.IsDisposed);
+        }
+
+        private static void Available(params string[] ids)
+        {
+            foreach (string id in ids)
+            {
+                CourseModel course = CourseBLL.GetCourseByID(id);
+                course.CourseType = "true";
+                course.CourseTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                CourseBLL.UpdateCourseType(course, 0);
+            }
+        }
+
+        // two courses fit in one row; with the seven more, nine make four rows of three
+        private static readonly string[] Two = { "1101a", "1101b" }, Seven = { "1201a", "1201b", "1202a", "1301a", "2101a", "2201a", "2201b" };
+
+        /// <summary>
+        /// The home grid at its designer width (three columns), in a form of its own, on the recent tab.
+        /// </summary>
+        private UserHomeControl Home(int height)
+        {
+            Form form = new Form { ClientSize = new Size(611, height) };
+            forms.Add(form);
+            UserHomeControl home = new UserHomeControl(611, height, 0);
+            form.Controls.Add(home);
+            form.Show();
+            Application.DoEvents();
+            return home;
+        }
+
+        private static void Mouse(Control c, string method, int y, int delta = 0)
+        {
+            typeof(Control).GetMethod(method, Any).Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, y, delta) });
+        }
+
+        [Fact]
+        public void TheHomeGridScrollsAListThatGrewAndTheOtherTabStartsAtTheTop()
+        {
+            Available(Two);
+            // two rows in view
+            UserHomeControl home = Home(553);
+            Control tab = Find(home, "panelTab"), scroll = Find(home, "panelScroll");
+            Assert.False(scroll.Visible);
+
+            Available(Seven);
+            Control[] tiles = tab.Controls.Cast<Control>().ToArray();
+            Click(Find(home, "pbHomeCourse"));
+            Assert.All(tiles, t => Assert.True(t.IsDisposed));
+            Assert.True(scroll.Visible);
+            Mouse(tab, "OnMouseWheel", 0, -120);
+            Assert.Equal(-230, tab.Top);
+
+            Click(Find(home, "pbHomeDate"));
+            Assert.Equal(0, tab.Top);
+            Assert.Equal(0, Find(home, "pbScroll").Top);
+        }
+
+        [Fact]
+        public void DraggingTheHomeScrollThumbFollowsTheDragAndStopsAtTheLastRow()
+        {
+            Available(Two);
+            Available(Seven);
+            // three rows in view, so one step reaches the fourth
+            UserHomeControl home = Home(800);
+            Control tab = Find(home, "panelTab"), thumb = Find(home, "pbScroll");
+            Action<int[]> drag = ys =>
+            {
+                Mouse(thumb, "OnMouseDown", ys[0]);
+                foreach (int y in ys.Skip(1))
+                    Mouse(thumb, "OnMouseMove", y);
+                Mouse(thumb, "OnMouseUp", ys.Last());
+            };
+
+            drag(new[] { 50, 60 });
+            Assert.Equal(-230, tab.Top);
+            drag(new[] { 50, 60 });
+            Assert.Equal(-230, tab.Top);
+            drag(new[] { 50, 49, 48 });
+            Assert.Equal(0, tab.Top);
+            // a click on the thumb
+            drag(new[] { 50 });
+            Assert.Equal(0, tab.Top);
         }
     }
 }
