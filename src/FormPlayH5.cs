@@ -580,7 +580,7 @@ namespace ZalneRia
         /// <returns>"aaa"</returns>
         private string flashCallCSharp()
         {
-            FashCallFunction("cSharpCallFlash2", new object[] { "true" });            
+            FlashCallFunction("cSharpCallFlash2", new object[] { "true" });            
             return "aaa";
         }
 
@@ -741,11 +741,11 @@ namespace ZalneRia
                                 fs.Close();
                             }
 
-                            FashCallFunction("cSharpCallFlash", new object[] { res });
+                            FlashCallFunction("cSharpCallFlash", new object[] { res });
                         }
                         catch
                         {
-                            FashCallFunction("cSharpCallFlash", new object[] { "" });
+                            FlashCallFunction("cSharpCallFlash", new object[] { "" });
                         }
                         break;
                     }
@@ -787,11 +787,11 @@ namespace ZalneRia
                     }
                 case "setStatus":
                     {
-                        string resultStr = FashCallFunction("getStatus", new object[] { });
+                        string resultStr = FlashCallFunction("getStatus", new object[] { });
 
                         if ("<string>11232</string>" == resultStr)
                         {
-                            FashCallFunction("outputtttttt", new object[] { "11232" });
+                            FlashCallFunction("outputtttttt", new object[] { "11232" });
                         }  
                         break;
                     }
@@ -862,7 +862,7 @@ namespace ZalneRia
         /// <param name="functionName">方法名称</param>
         /// <param name="arguments">参数</param>
         /// <returns></returns>
-        private string FashCallFunction(string functionName, params object[] arguments)
+        private string FlashCallFunction(string functionName, params object[] arguments)
         {
             try
             {

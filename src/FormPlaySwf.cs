@@ -231,7 +231,7 @@ namespace ZalneRia
                         //flash通信
                         asfPlay.FlashCall += new AxShockwaveFlashObjects._IShockwaveFlashEvents_FlashCallEventHandler(asfPlay_FlashCall);
 
-                        FashCallFunction("cSharpCallFlash", "demouseristrue");
+                        FlashCallFunction("cSharpCallFlash", "demouseristrue");
                     }
                     else
                     {
@@ -442,7 +442,7 @@ namespace ZalneRia
 
         private string flashCallCSharp()
         {
-            FashCallFunction("cSharpCallFlash2", "true");
+            FlashCallFunction("cSharpCallFlash2", "true");
             asfPlay.SetReturnValue("aaa");
             return "aaa";
         }
@@ -567,11 +567,11 @@ namespace ZalneRia
                             fsRead.Dispose();
                             fsRead.Close();
                         }
-                        FashCallFunction("cSharpCallFlash",strConcent);
+                        FlashCallFunction("cSharpCallFlash",strConcent);
                     }
                     catch 
                     {
-                        FashCallFunction("cSharpCallFlash", "");
+                        FlashCallFunction("cSharpCallFlash", "");
                     }
                     break;
                 case "FlashAlert":
@@ -601,10 +601,10 @@ namespace ZalneRia
                     checkislogin();
                     break;
                 case "setStatus":
-                    string bLogin = FashCallFunction("getStatus");
+                    string bLogin = FlashCallFunction("getStatus");
                     if (bLogin == "<string>11232</string>")
                     {
-                        FashCallFunction("outputtttttt", "11232");
+                        FlashCallFunction("outputtttttt", "11232");
                     }
                     break;
                     #endregion
@@ -669,7 +669,7 @@ namespace ZalneRia
         {
             asfPlay.SetReturnValue("<true />");
         }
-        private string FashCallFunction(string functionName, params object[] arguments)
+        private string FlashCallFunction(string functionName, params object[] arguments)
         {
             try
             {
