@@ -64,7 +64,7 @@ namespace ZalneRia
         /// </summary>
         public static int MaxHeight = Screen.PrimaryScreen.Bounds.Height;
         private int playType = 1;
-        private bool isColse = false;
+        private bool isClose = false;
 
         #region 第三方 Flash OCX加载处理
 
@@ -812,7 +812,7 @@ namespace ZalneRia
         /// </summary>
         private void FormClose()
         {
-            isColse = true;
+            isClose = true;
         }
 
         /// <summary>
@@ -1281,7 +1281,7 @@ namespace ZalneRia
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            if (isColse)
+            if (isClose)
             {
                 timer1.Enabled = false;
                 this.Close();

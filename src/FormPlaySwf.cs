@@ -70,7 +70,7 @@ namespace ZalneRia
         [DllImport("user32.dll", CharSet = CharSet.Auto)]
         public static extern IntPtr CallWindowProc(IntPtr wndProc, IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
 
-        private bool isColse = false;
+        private bool isClose = false;
         private IntPtr OldWndProc = IntPtr.Zero;
         private FlaWndProc Wpr = null;
 
@@ -615,7 +615,7 @@ namespace ZalneRia
 
         private void FormClose()
         {
-            isColse = true;
+            isClose = true;
         }
 
         private void GetFlashFiles(string fileUrl)
@@ -1006,7 +1006,7 @@ namespace ZalneRia
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            if (isColse)
+            if (isClose)
             {
                 this.timer1.Enabled = false;
                 this.Close();
