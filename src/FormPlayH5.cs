@@ -1295,7 +1295,7 @@ namespace ZalneRia
         private System.Windows.Forms.SaveFileDialog sfdFiles;
         private System.Windows.Forms.ContextMenuStrip cmsPlay;
         private System.Windows.Forms.ToolStripMenuItem tsmiTitle;
-        private System.Windows.Forms.ToolStripMenuItem tsmiConent;
+        private System.Windows.Forms.ToolStripMenuItem tsmiContent;
         private System.Windows.Forms.ToolStripMenuItem tsmiCourseName;
         private System.Windows.Forms.ToolStripMenuItem tsmiCompany;
         private System.Windows.Forms.ToolStripMenuItem tsmiAddress;
@@ -1327,7 +1327,7 @@ namespace ZalneRia
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormPlayH5));
             this.cmsPlay = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.tsmiTitle = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiConent = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiContent = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiCourseName = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiCompany = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiAddress = new System.Windows.Forms.ToolStripMenuItem();
@@ -1350,7 +1350,7 @@ namespace ZalneRia
             this.cmsPlay.Font = new System.Drawing.Font("幼圆", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.cmsPlay.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmiTitle,
-            this.tsmiConent,
+            this.tsmiContent,
             this.tsmiCourseName,
             this.tsmiCompany,
             this.tsmiAddress,
@@ -1366,11 +1366,11 @@ namespace ZalneRia
             this.tsmiTitle.Size = new System.Drawing.Size(382, 22);
             this.tsmiTitle.Text = "科教兴国，立足教育，服务社会";
             // 
-            // tsmiConent
+            // tsmiContent
             // 
-            this.tsmiConent.Name = "tsmiConent";
-            this.tsmiConent.Size = new System.Drawing.Size(382, 22);
-            this.tsmiConent.Text = "义务教育课程标准试验教材配套学习软件V3.0";
+            this.tsmiContent.Name = "tsmiContent";
+            this.tsmiContent.Size = new System.Drawing.Size(382, 22);
+            this.tsmiContent.Text = "义务教育课程标准试验教材配套学习软件V3.0";
             // 
             // tsmiCourseName
             // 
