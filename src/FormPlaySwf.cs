@@ -553,7 +553,7 @@ namespace ZalneRia
                 case "FlashReadFile":
                     try
                     {
-                        string strConcent = "";
+                        string strContent = "";
                         string fileName = Application.StartupPath + "\\data\\" + arrPara[0] + ".txt";
                         if (!IsInsideFolder(Application.StartupPath + "\\data", fileName))
                         {
@@ -563,11 +563,11 @@ namespace ZalneRia
                         {
                             byte[] bText = new byte[fsRead.Length];
                             fsRead.Read(bText, 0, bText.Length);
-                            strConcent = System.Text.Encoding.UTF8.GetString(bText);
+                            strContent = System.Text.Encoding.UTF8.GetString(bText);
                             fsRead.Dispose();
                             fsRead.Close();
                         }
-                        FlashCallFunction("cSharpCallFlash",strConcent);
+                        FlashCallFunction("cSharpCallFlash",strContent);
                     }
                     catch 
                     {
