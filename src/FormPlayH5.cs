@@ -606,34 +606,34 @@ namespace ZalneRia
                     {
                         if (-1 == args[0].ToString().IndexOf("http://"))
                         {
-                            string ssl = "file://////" + UserBottomControl.drives;
+                            string fileUrl = "file://////" + UserBottomControl.drives;
 
                             if (UserBottomControl.courseModel.CourseID.Substring(0, 2) == "14")
                             {
-                                ssl += courseModel.CourseID + "/" + args[0].ToString();
+                                fileUrl += courseModel.CourseID + "/" + args[0].ToString();
                             }
                             else if (UserBottomControl.courseModel.CourseID.Substring(0, 2) == "15")//初中语文
                             {
-                                ssl += courseModel.CourseID + "/" + args[0].ToString();
+                                fileUrl += courseModel.CourseID + "/" + args[0].ToString();
                             }
                             else if (UserBottomControl.courseModel.CourseID.Substring(0, 2) == "16")//初中数学
                             {
-                                ssl += courseModel.CourseID + "/" + args[0].ToString();
+                                fileUrl += courseModel.CourseID + "/" + args[0].ToString();
                             }
                             else if (UserBottomControl.courseModel.CourseID.Substring(0, 2) == "17")//初中英语
                             {
-                                ssl += courseModel.CourseID + "/" + args[0].ToString();
+                                fileUrl += courseModel.CourseID + "/" + args[0].ToString();
                             }
                             else if (UserBottomControl.courseModel.CourseID.Substring(0, 2) == "24")
                             {
-                                ssl += courseModel.CourseID + "/" + args[0].ToString();
+                                fileUrl += courseModel.CourseID + "/" + args[0].ToString();
                             }
                             else
                             {
-                                ssl += args[0].ToString();
+                                fileUrl += args[0].ToString();
                             }
 
-                            ssl = ssl.Replace("\\", "/").Replace("//", "/");
+                            fileUrl = fileUrl.Replace("\\", "/").Replace("//", "/");
 
                             string root = ("file://////" + UserBottomControl.drives).Replace("\\", "/").Replace("//", "/");
                             if (!root.EndsWith("/"))
@@ -643,11 +643,11 @@ namespace ZalneRia
                             Uri rootUri;
                             Uri target;
                             if (Uri.TryCreate(root, UriKind.Absolute, out rootUri)
-                                && Uri.TryCreate(ssl, UriKind.Absolute, out target)
+                                && Uri.TryCreate(fileUrl, UriKind.Absolute, out target)
                                 && target.IsFile
                                 && rootUri.IsBaseOf(target))
                             {
-                                System.Diagnostics.Process.Start(ssl);
+                                System.Diagnostics.Process.Start(fileUrl);
                             }
                         }
                         else
