@@ -291,11 +291,8 @@ namespace ZalneRia
                     {
                         this.panelLeft.Visible = false;
                         this.panelRight.Visible = false;
-                        string bj = courseModel.CoursePlay;
-                        bj = bj.Replace(@"\\", "/");       
-
                         chromiumclient = new CefSharp.Wpf.ChromiumWebBrowser();
-                        chromiumclient.Address = bj;
+                        chromiumclient.Address = courseModel.CoursePlay.Replace(@"\\", "/");
                         elementHost1.Child = chromiumclient;
                         
                         this.Controls.Add(this.pbCalc);

@@ -225,9 +225,7 @@ namespace ZalneRia
                         asfPlay.Controls.Add(pbMin);
                         asfPlay.Controls.Add(pbMax);
                         asfPlay.Controls.Add(pbExit);
-                        string bj = courseModel.CoursePlay;
-                        bj = bj.Replace("\\\\", "\\");
-                        asfPlay.LoadMovie(0, bj);
+                        asfPlay.LoadMovie(0, courseModel.CoursePlay.Replace("\\\\", "\\"));
                         //flash通信
                         asfPlay.FlashCall += new AxShockwaveFlashObjects._IShockwaveFlashEvents_FlashCallEventHandler(asfPlay_FlashCall);
 
