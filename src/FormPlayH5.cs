@@ -885,9 +885,7 @@ namespace ZalneRia
                 writer.Flush();
                 writer.Close();
 
-                string res = "";
-
-                return res;
+                return "";
             }
             catch (Exception ex)
             {
