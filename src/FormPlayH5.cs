@@ -8,6 +8,7 @@ using System.Xml;
 using System.IO;
 using System.Text;
 using ZalneRia.Model;
+using ZalneRia.Business;
 using ZalneRia.Properties;
 using System.Drawing;
 
@@ -680,7 +681,7 @@ namespace ZalneRia
                         }
                         catch
                         {
-                            FormMessage msg = new FormMessage("保存失败！", "确定", "", 1, false);
+                            FormMessage msg = new FormMessage("保存失败！", "确定", "", (int)ActionResult.Yes, false);
                             msg.ShowDialog();
                         }
                         break;
@@ -708,12 +709,12 @@ namespace ZalneRia
                                 fs.Dispose();
                                 fs.Close();
                             }
-                            FormMessage msg = new FormMessage("保存成功！", "确定", "", 1, false);
+                            FormMessage msg = new FormMessage("保存成功！", "确定", "", (int)ActionResult.Yes, false);
                             msg.ShowDialog();
                         }
                         catch
                         {
-                            FormMessage msg = new FormMessage("保存失败！", "确定", "", 1, false);
+                            FormMessage msg = new FormMessage("保存失败！", "确定", "", (int)ActionResult.Yes, false);
                             msg.ShowDialog();
                         }
                         break;
@@ -838,7 +839,7 @@ namespace ZalneRia
             }
             catch
             {
-                FormMessage msg = new FormMessage("试卷正在更新,请稍候下载!", "确定", "", 1, false);
+                FormMessage msg = new FormMessage("试卷正在更新,请稍候下载!", "确定", "", (int)ActionResult.Yes, false);
                 msg.ShowDialog();
             }
         }
@@ -1060,7 +1061,7 @@ namespace ZalneRia
         {
 
             Activate();
-            FormMessage message = new FormMessage("网络连接失败!", "确定", "", 1, false);
+            FormMessage message = new FormMessage("网络连接失败!", "确定", "", (int)ActionResult.Yes, false);
             message.ShowDialog();
             this.Close();
         }
@@ -1068,7 +1069,7 @@ namespace ZalneRia
         private void ShowLoginFrom()
         {
             Activate();
-            FormMessage message = new FormMessage("用户已在其它位置登录!", "确定", "", 1, false);
+            FormMessage message = new FormMessage("用户已在其它位置登录!", "确定", "", (int)ActionResult.Yes, false);
             message.ShowDialog();
             this.Close();
         }
