@@ -280,7 +280,7 @@ namespace ZalneRia
                     this.pbExit.Click += new EventHandler(this.pbExit_Click);
                     this.toolTipSet.SetToolTip(this.pbExit, "退出");
 
-                    if (playType == 1)
+                    if (playType == (int)PlayType.Course)
                     {                        
                         this.Controls.Add(this.pbCalc);
                         this.Controls.Add(this.pbCap);
