@@ -1018,7 +1018,7 @@ namespace ZalneRia
         /// <param name="e"></param>
         private void asfPlay_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            if (e.KeyValue == 27)
+            if (e.KeyCode == Keys.Escape)
             {
                 this.Close();
             }

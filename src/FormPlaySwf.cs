@@ -786,7 +786,7 @@ namespace ZalneRia
 
         private void asfPlay_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            if (e.KeyValue == 27)
+            if (e.KeyCode == Keys.Escape)
             {
                 this.Close();
             }
