@@ -93,7 +93,7 @@ namespace ZalneRia
             foreach (Advertising item in lst)
             {
                 // Runs once per item at construction, before the rotation reads each item's Image.
-                item.SetIamge();
+                item.SetImage();
             }
         }
         /// <summary>

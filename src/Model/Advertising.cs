@@ -58,7 +58,7 @@ namespace ZalneRia.Model
         /// <summary>
         /// 通过网址的形式获取图片
         /// </summary>
-        public void SetIamge()
+        public void SetImage()
         {
             // ImageAddress is appended to AdminUrl with no separator, so exactly one of the two
             // must supply the slash between them. A null ImageAddress concatenates as empty, which
