@@ -36,8 +36,8 @@ namespace ZalneRia.BLL
                     // are gathered.
                     if (userId== xe.GetAttribute("UserID"))
                     {
-                        XmlNodeList funcs = xe.ChildNodes.Item(2).ChildNodes;
-                        foreach (XmlNode xn2 in funcs)
+                        XmlNodeList noteNodes = xe.ChildNodes.Item(2).ChildNodes;
+                        foreach (XmlNode xn2 in noteNodes)
                         {
                             XmlElement xe2 = (XmlElement) xn2;
                             var notes = new NotesModel();
@@ -83,8 +83,8 @@ namespace ZalneRia.BLL
                     XmlElement xe = (XmlElement) xn;
                     if (userId == xe.GetAttribute("UserID"))
                     {
-                        XmlNodeList funcs = xe.ChildNodes.Item(2).ChildNodes;
-                        foreach (XmlNode xn2 in funcs)
+                        XmlNodeList noteNodes = xe.ChildNodes.Item(2).ChildNodes;
+                        foreach (XmlNode xn2 in noteNodes)
                         {
                             XmlElement xe2 = (XmlElement) xn2;
                             // The first note with a matching ID wins; if none matches, the empty
@@ -136,9 +136,9 @@ namespace ZalneRia.BLL
                     var xe = (XmlElement) xn;
                     if (userId == xe.GetAttribute("UserID"))
                     {
-                        XmlNodeList funcs = xe.ChildNodes.Item(2).ChildNodes;
+                        XmlNodeList noteNodes = xe.ChildNodes.Item(2).ChildNodes;
                         bool found = false;
-                        foreach (XmlNode xn2 in funcs)
+                        foreach (XmlNode xn2 in noteNodes)
                         {
                             var xe2 = (XmlElement) xn2;
                             if (NotesID == xe2.GetAttribute("NotesID"))
@@ -188,8 +188,8 @@ namespace ZalneRia.BLL
                     var xe = (XmlElement) xn;
                     if (userId== xe.GetAttribute("UserID"))
                     {
-                        XmlNodeList funcs = xe.ChildNodes.Item(2).ChildNodes;
-                        foreach (XmlNode xn2 in funcs)
+                        XmlNodeList noteNodes = xe.ChildNodes.Item(2).ChildNodes;
+                        foreach (XmlNode xn2 in noteNodes)
                         {
                             XmlElement xe2 = (XmlElement) xn2;
                             // The inner loop does not break, so every note sharing this NotesID is
@@ -237,15 +237,15 @@ namespace ZalneRia.BLL
                     XmlElement xe = (XmlElement) xn;
                     if (userId == xe.GetAttribute("UserID"))
                     {
-                        XmlNode funcs = xe.ChildNodes.Item(2);
+                        XmlNode notesList = xe.ChildNodes.Item(2);
                         // NotesID is not checked for uniqueness, so a repeated ID adds a second
                         // note with that ID.
-                        var createFunc = xd.CreateElement("Notes");
-                        createFunc.SetAttribute("NotesID", notes.NotesID);
-                        createFunc.SetAttribute("NotesTitle", notes.NotesTitle);
-                        createFunc.InnerText = notes.NotesContent;
-                        createFunc.SetAttribute("NotesTime", notes.NotesTime);
-                        funcs.AppendChild(createFunc);
+                        var noteElement = xd.CreateElement("Notes");
+                        noteElement.SetAttribute("NotesID", notes.NotesID);
+                        noteElement.SetAttribute("NotesTitle", notes.NotesTitle);
+                        noteElement.InnerText = notes.NotesContent;
+                        noteElement.SetAttribute("NotesTime", notes.NotesTime);
+                        notesList.AppendChild(noteElement);
                         break;
                     }
                 }
@@ -283,15 +283,15 @@ namespace ZalneRia.BLL
                     XmlElement xe = (XmlElement) xn;
                     if (userId == xe.GetAttribute("UserID"))
                     {
-                        XmlNodeList funcs = xe.ChildNodes.Item(2).ChildNodes;
+                        XmlNodeList noteNodes = xe.ChildNodes.Item(2).ChildNodes;
                         XmlNode parent = xe.ChildNodes.Item(2);
-                        foreach (XmlNode xn2 in funcs)
+                        foreach (XmlNode xn2 in noteNodes)
                         {
                             XmlElement xe2 = (XmlElement) xn2;
-                            string vName = xe2.GetAttribute("NotesID");
+                            string notesID = xe2.GetAttribute("NotesID");
                             // ArrayList.Contains compares with Equals, so list must hold the IDs
                             // as strings for a match.
-                            if (list.Contains(vName))
+                            if (list.Contains(notesID))
                             {
                                 listDelXML.Add(xe2);
                             }
