@@ -308,14 +308,14 @@ namespace ZalneRia.BLL
         public static List<CourseModel> GetCourseListBySubject(string Edition, string Subject)
         {
             // Asks the admin server for the course list of one edition and subject.
-            string dirInfo = HttpHelper.SendRequest(StaticPropertiesUitl.AdminUrl + "Course/GetCourseJson?version=" + Edition + "&subject=" + Subject, Encoding.UTF8);
+            string json = HttpHelper.SendRequest(StaticPropertiesUitl.AdminUrl + "Course/GetCourseJson?version=" + Edition + "&subject=" + Subject, Encoding.UTF8);
             List<CourseModel> cList = new List<CourseModel>();
             // An empty or whitespace reply gives an empty list without deserializing.
-            if (string.IsNullOrWhiteSpace(dirInfo))
+            if (string.IsNullOrWhiteSpace(json))
                 return cList;
             // The server's CourseNameFrom is the course code used as CourseID and as the image
             // name. The server's numeric CourseID goes into Id.
-            List<Courses> courses = Newtonsoft.Json.JsonConvert.DeserializeObject<List<Courses>>(dirInfo);
+            List<Courses> courses = Newtonsoft.Json.JsonConvert.DeserializeObject<List<Courses>>(json);
             CourseModel cModel = null;
             for (int i = 0; i < courses.Count; i++)
             {
@@ -343,8 +343,8 @@ namespace ZalneRia.BLL
         {
             // Only courseID is sent to the server; Subject and Edition do not take part in the
             // request.
-            string dirInfo = HttpHelper.SendRequest(StaticPropertiesUitl.AdminUrl + "Course/GetCourse?id=" + courseID, Encoding.UTF8);
-            Courses courses = Newtonsoft.Json.JsonConvert.DeserializeObject<Courses>(dirInfo);
+            string json = HttpHelper.SendRequest(StaticPropertiesUitl.AdminUrl + "Course/GetCourse?id=" + courseID, Encoding.UTF8);
+            Courses courses = Newtonsoft.Json.JsonConvert.DeserializeObject<Courses>(json);
             // CourseName here is the server name alone, without the subject prefix the list method
             // adds.
             CourseModel cModel = new CourseModel
