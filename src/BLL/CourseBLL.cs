@@ -478,7 +478,7 @@ namespace ZalneRia.BLL
         {
             // Returns the "true" catalogue courses whose IDs are listed under the user's entry.
             List<CourseModel> cList = new List<CourseModel>();
-            List<string> cList1 = new List<string>();
+            List<string> userCourseIDs = new List<string>();
             List<CourseModel> cModelList = new List<CourseModel>();
             try
             {
@@ -487,17 +487,17 @@ namespace ZalneRia.BLL
                 // The second child of Platform holds the users. The first child of each user lists
                 // course references by CourseID. Every user element with a matching UserID adds to
                 // the list.
-                XmlNodeList nodeList1 = xmldoc.SelectSingleNode("Platform").ChildNodes.Item(1).ChildNodes;
-                foreach (XmlNode node2 in nodeList1)
+                XmlNodeList userNodes = xmldoc.SelectSingleNode("Platform").ChildNodes.Item(1).ChildNodes;
+                foreach (XmlNode node2 in userNodes)
                 {
                     XmlElement xe2 = (XmlElement)node2;
                     if (userId == xe2.GetAttribute("UserID"))
                     {
-                        XmlNodeList editionList = xe2.ChildNodes.Item(0).ChildNodes;
-                        foreach (XmlNode node3 in editionList)
+                        XmlNodeList userCourses = xe2.ChildNodes.Item(0).ChildNodes;
+                        foreach (XmlNode node3 in userCourses)
                         {
                             XmlElement xe3 = (XmlElement)node3;
-                            cList1.Add(xe3.GetAttribute("CourseID"));
+                            userCourseIDs.Add(xe3.GetAttribute("CourseID"));
                         }
                     }
                 }
@@ -534,13 +534,13 @@ namespace ZalneRia.BLL
                 }
                 // The output follows catalogue order. An ID listed twice for the user adds the
                 // same model twice.
-                foreach (CourseModel cModel3 in cModelList)
+                foreach (CourseModel cModel in cModelList)
                 {
-                    foreach (string eeeCourseID in cList1)
+                    foreach (string userCourseID in userCourseIDs)
                     {
-                        if (eeeCourseID == cModel3.CourseID)
+                        if (userCourseID == cModel.CourseID)
                         {
-                            cList.Add(cModel3);
+                            cList.Add(cModel);
                         }
                     }
                 }
