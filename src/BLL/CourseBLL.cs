@@ -191,8 +191,8 @@ namespace ZalneRia.BLL
                                             courseModel.CourseContent = xe2.GetAttribute("CourseContent");
                                             courseModel.CourseType = xe2.GetAttribute("CourseType");
                                             courseModel.CourseMoney = xe2.GetAttribute("CourseMoney");
-                                            courseModel.CourseVersion = xe1.GetAttribute("EditoinName"); ;
-                                            courseModel.CourseIVersion = xe.GetAttribute("SubjectVersion"); ;
+                                            courseModel.CourseVersion = xe1.GetAttribute("EditoinName");
+                                            courseModel.CourseIVersion = xe.GetAttribute("SubjectVersion");
                                             cList.Add(courseModel);
                                         }
                                 }
@@ -241,7 +241,7 @@ namespace ZalneRia.BLL
                                             courseModel.CourseContent = xe2.GetAttribute("CourseContent");
                                             courseModel.CourseType = xe2.GetAttribute("CourseType");
                                             courseModel.CourseMoney = xe2.GetAttribute("CourseMoney");
-                                            courseModel.CourseVersion = xe1.GetAttribute("EditoinName"); ;
+                                            courseModel.CourseVersion = xe1.GetAttribute("EditoinName");
                                             courseModel.CourseIVersion = xe.GetAttribute("SubjectVersion");
                                             cList.Add(courseModel);
                                         }
@@ -279,7 +279,7 @@ namespace ZalneRia.BLL
                                             courseModel.CourseContent = xe2.GetAttribute("CourseContent");
                                             courseModel.CourseType = xe2.GetAttribute("CourseType");
                                             courseModel.CourseMoney = xe2.GetAttribute("CourseMoney");
-                                            courseModel.CourseVersion = xe1.GetAttribute("EditoinName"); ;
+                                            courseModel.CourseVersion = xe1.GetAttribute("EditoinName");
                                             courseModel.CourseIVersion = xe.GetAttribute("SubjectVersion");
                                             cList.Add(courseModel);
                                         }
