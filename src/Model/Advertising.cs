@@ -63,7 +63,7 @@ namespace ZalneRia.Model
             // ImageAddress is appended to AdminUrl with no separator, so exactly one of the two
             // must supply the slash between them. A null ImageAddress concatenates as empty, which
             // leaves the request at AdminUrl alone.
-            this.Image = Zenretro_Uitl.HttpHelper.DownloadImage(StaticPropertiesUitl.AdminUrl +this.ImageAddress);
+            this.Image = HttpHelper.DownloadImage(StaticPropertiesUitl.AdminUrl +this.ImageAddress);
         }
 
     }
