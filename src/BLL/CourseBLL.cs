@@ -191,8 +191,8 @@ namespace ZalneRia.BLL
                                             courseModel.CourseContent = xe2.GetAttribute("CourseContent");
                                             courseModel.CourseType = xe2.GetAttribute("CourseType");
                                             courseModel.CourseMoney = xe2.GetAttribute("CourseMoney");
-                                            courseModel.CourseVersion = xe1.GetAttribute("EditoinName"); ;
-                                            courseModel.CourseIVersion = xe.GetAttribute("SubjectVersion"); ;
+                                            courseModel.CourseVersion = xe1.GetAttribute("EditoinName");
+                                            courseModel.CourseIVersion = xe.GetAttribute("SubjectVersion");
                                             cList.Add(courseModel);
                                         }
                                 }
@@ -241,7 +241,7 @@ namespace ZalneRia.BLL
                                             courseModel.CourseContent = xe2.GetAttribute("CourseContent");
                                             courseModel.CourseType = xe2.GetAttribute("CourseType");
                                             courseModel.CourseMoney = xe2.GetAttribute("CourseMoney");
-                                            courseModel.CourseVersion = xe1.GetAttribute("EditoinName"); ;
+                                            courseModel.CourseVersion = xe1.GetAttribute("EditoinName");
                                             courseModel.CourseIVersion = xe.GetAttribute("SubjectVersion");
                                             cList.Add(courseModel);
                                         }
@@ -279,7 +279,7 @@ namespace ZalneRia.BLL
                                             courseModel.CourseContent = xe2.GetAttribute("CourseContent");
                                             courseModel.CourseType = xe2.GetAttribute("CourseType");
                                             courseModel.CourseMoney = xe2.GetAttribute("CourseMoney");
-                                            courseModel.CourseVersion = xe1.GetAttribute("EditoinName"); ;
+                                            courseModel.CourseVersion = xe1.GetAttribute("EditoinName");
                                             courseModel.CourseIVersion = xe.GetAttribute("SubjectVersion");
                                             cList.Add(courseModel);
                                         }
@@ -308,14 +308,14 @@ namespace ZalneRia.BLL
         public static List<CourseModel> GetCourseListBySubject(string Edition, string Subject)
         {
             // Asks the admin server for the course list of one edition and subject.
-            string dirInfo = HttpHelper.SendRequest(StaticPropertiesUitl.AdminUrl + "Course/GetCourseJson?version=" + Edition + "&subject=" + Subject, Encoding.UTF8);
+            string json = HttpHelper.SendRequest(StaticPropertiesUitl.AdminUrl + "Course/GetCourseJson?version=" + Edition + "&subject=" + Subject, Encoding.UTF8);
             List<CourseModel> cList = new List<CourseModel>();
             // An empty or whitespace reply gives an empty list without deserializing.
-            if (string.IsNullOrWhiteSpace(dirInfo))
+            if (string.IsNullOrWhiteSpace(json))
                 return cList;
             // The server's CourseNameFrom is the course code used as CourseID and as the image
             // name. The server's numeric CourseID goes into Id.
-            List<Courses> courses = Newtonsoft.Json.JsonConvert.DeserializeObject<List<Courses>>(dirInfo);
+            List<Courses> courses = Newtonsoft.Json.JsonConvert.DeserializeObject<List<Courses>>(json);
             CourseModel cModel = null;
             for (int i = 0; i < courses.Count; i++)
             {
@@ -343,8 +343,8 @@ namespace ZalneRia.BLL
         {
             // Only courseID is sent to the server; Subject and Edition do not take part in the
             // request.
-            string dirInfo = HttpHelper.SendRequest(StaticPropertiesUitl.AdminUrl + "Course/GetCourse?id=" + courseID, Encoding.UTF8);
-            Courses courses = Newtonsoft.Json.JsonConvert.DeserializeObject<Courses>(dirInfo);
+            string json = HttpHelper.SendRequest(StaticPropertiesUitl.AdminUrl + "Course/GetCourse?id=" + courseID, Encoding.UTF8);
+            Courses courses = Newtonsoft.Json.JsonConvert.DeserializeObject<Courses>(json);
             // CourseName here is the server name alone, without the subject prefix the list method
             // adds.
             CourseModel cModel = new CourseModel
@@ -478,7 +478,7 @@ namespace ZalneRia.BLL
         {
             // Returns the "true" catalogue courses whose IDs are listed under the user's entry.
             List<CourseModel> cList = new List<CourseModel>();
-            List<string> cList1 = new List<string>();
+            List<string> userCourseIDs = new List<string>();
             List<CourseModel> cModelList = new List<CourseModel>();
             try
             {
@@ -487,17 +487,17 @@ namespace ZalneRia.BLL
                 // The second child of Platform holds the users. The first child of each user lists
                 // course references by CourseID. Every user element with a matching UserID adds to
                 // the list.
-                XmlNodeList nodeList1 = xmldoc.SelectSingleNode("Platform").ChildNodes.Item(1).ChildNodes;
-                foreach (XmlNode node2 in nodeList1)
+                XmlNodeList userNodes = xmldoc.SelectSingleNode("Platform").ChildNodes.Item(1).ChildNodes;
+                foreach (XmlNode node2 in userNodes)
                 {
                     XmlElement xe2 = (XmlElement)node2;
                     if (userId == xe2.GetAttribute("UserID"))
                     {
-                        XmlNodeList editionList = xe2.ChildNodes.Item(0).ChildNodes;
-                        foreach (XmlNode node3 in editionList)
+                        XmlNodeList userCourses = xe2.ChildNodes.Item(0).ChildNodes;
+                        foreach (XmlNode node3 in userCourses)
                         {
                             XmlElement xe3 = (XmlElement)node3;
-                            cList1.Add(xe3.GetAttribute("CourseID"));
+                            userCourseIDs.Add(xe3.GetAttribute("CourseID"));
                         }
                     }
                 }
@@ -534,13 +534,13 @@ namespace ZalneRia.BLL
                 }
                 // The output follows catalogue order. An ID listed twice for the user adds the
                 // same model twice.
-                foreach (CourseModel cModel3 in cModelList)
+                foreach (CourseModel cModel in cModelList)
                 {
-                    foreach (string eeeCourseID in cList1)
+                    foreach (string userCourseID in userCourseIDs)
                     {
-                        if (eeeCourseID == cModel3.CourseID)
+                        if (userCourseID == cModel.CourseID)
                         {
-                            cList.Add(cModel3);
+                            cList.Add(cModel);
                         }
                     }
                 }
