@@ -21,7 +21,7 @@ namespace ZalneRia
         private void FormScore_Load(object sender, EventArgs e)
         {
             lblUserName.Text = FormUserLogin.username;
-            lblScoreNum.Text = FormUserLogin.usersrcore;
+            lblScoreNum.Text = FormUserLogin.userscore;
             pbRecord.BackgroundImage = PlatformDataBLL.GetImageByName("myrecord");
         }
 

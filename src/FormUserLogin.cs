@@ -13,7 +13,7 @@ namespace ZalneRia
         public static string userid = "";
         public static string username = "";
         public static string userrole = "";
-        public static string usersrcore = "";
+        public static string userscore = "";
 
         public FormUserLogin()
         {

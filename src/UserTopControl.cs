@@ -78,7 +78,7 @@ namespace ZalneRia
             FormUserLogin.userid = "";
             FormUserLogin.username = "";
             FormUserLogin.userrole = "";
-            FormUserLogin.usersrcore = "0";
+            FormUserLogin.userscore = "0";
             // The warning is shown and confirmed on the polling thread, so the bar is changed
             // through Invoke onto the UI thread.
             this.Invoke(new EventHandler(delegate
@@ -247,7 +247,7 @@ namespace ZalneRia
             FormUserLogin.userid = "";
             FormUserLogin.username = "";
             FormUserLogin.userrole = "";
-            FormUserLogin.usersrcore = "0";
+            FormUserLogin.userscore = "0";
             this.pbUser.BackgroundImage = PlatformDataBLL.GetImageByName("user");
             lblUser.Text = "请登录";
             FormShow frmShow = new FormShow("退出成功");
@@ -415,7 +415,7 @@ namespace ZalneRia
                                 FormUserLogin.userid = str[0];
                                 FormUserLogin.username = str[1];
                                 FormUserLogin.userrole = str[2];
-                                FormUserLogin.usersrcore = str[3];
+                                FormUserLogin.userscore = str[3];
 
                                 // userid must parse as an Int32. If it does not, the exception
                                 // comes after the four static fields are already set, so they keep

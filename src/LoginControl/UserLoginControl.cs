@@ -201,7 +201,7 @@ namespace ZalneRia.LoginControl
                             FormUserLogin.userid = userstr[0];
                             FormUserLogin.username = userstr[1];
                             FormUserLogin.userrole = userstr[2];
-                            FormUserLogin.usersrcore = userstr[3];
+                            FormUserLogin.userscore = userstr[3];
 
                             UserBLL.setAddress(Convert.ToInt32(userstr[0]));
 
@@ -283,7 +283,7 @@ namespace ZalneRia.LoginControl
                             FormUserLogin.userid = userstr[0];
                             FormUserLogin.username = userstr[1];
                             FormUserLogin.userrole = userstr[2];
-                            FormUserLogin.usersrcore = userstr[3];
+                            FormUserLogin.userscore = userstr[3];
 
                             if (picBoxLogin != null)
                             {

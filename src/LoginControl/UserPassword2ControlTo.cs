@@ -142,7 +142,7 @@ namespace ZalneRia.LoginControl
                         FormUserLogin.userid = xx[0];
                         FormUserLogin.username = xx[1];
                         FormUserLogin.userrole = xx[2];
-                        FormUserLogin.usersrcore = xx[3];
+                        FormUserLogin.userscore = xx[3];
                         if (picBoxOk != null)
                         {
                             picBoxOk(sender, e);

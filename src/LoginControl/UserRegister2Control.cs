@@ -336,7 +336,7 @@ namespace ZalneRia.LoginControl
                         FormUserLogin.userid = userId;
                         FormUserLogin.username = MagSplit[1];
                         FormUserLogin.userrole = MagSplit[2];
-                        FormUserLogin.usersrcore = MagSplit[3];
+                        FormUserLogin.userscore = MagSplit[3];
                         FormShow frmShow = new FormShow("注册成功");
                         UserBLL.setAddress(Convert.ToInt32(userId));
                         DialogResult dResult = frmShow.ShowDialog();

@@ -172,7 +172,7 @@ namespace ZalneRia.LoginControl
                                     FormUserLogin.userid = UserInfo[0];
                                     FormUserLogin.username = UserInfo[1];
                                     FormUserLogin.userrole = UserInfo[2];
-                                    FormUserLogin.usersrcore = UserInfo[3];
+                                    FormUserLogin.userscore = UserInfo[3];
                                     if (labelNext != null)
                                     {
                                         labelNext(sender, e);

@@ -21,14 +21,14 @@ namespace ZalneRia.LoginControl
 
         /// <summary>
         /// Runs only when FormUserLogin.userid is non-empty. The balance label shows
-        /// FormUserLogin.usersrcore as set at sign-in or registration.
+        /// FormUserLogin.userscore as set at sign-in or registration.
         /// </summary>
         private void BindScoreList()
         {
             string userId = FormUserLogin.userid;
             if (userId != "")
             {
-                lblScoreNum.Text = FormUserLogin.usersrcore.ToString();
+                lblScoreNum.Text = FormUserLogin.userscore.ToString();
 
                 JObject Json = NUserBLL.ScoreList(userId);
                 if (Json != null)

@@ -31,7 +31,7 @@ namespace ZalneRia.Tests
         private readonly Form host = new Form { ClientSize = new Size(TableWidth, TableHeight), ShowInTaskbar = false };
         private readonly string store = SqlHelper.GetXml(), cwd = Environment.CurrentDirectory, loginID = NUserBLL.loginID;
         private readonly string temp = Path.Combine(Path.GetTempPath(), "ZalneRiaCatalog" + Guid.NewGuid().ToString("N"));
-        private readonly string[] user = { FormUserLogin.userid, FormUserLogin.username, FormUserLogin.userrole, FormUserLogin.usersrcore };
+        private readonly string[] user = { FormUserLogin.userid, FormUserLogin.username, FormUserLogin.userrole, FormUserLogin.userscore };
         private readonly string[] view = { UserCourseCatalogControl.Subject, UserCourseCatalogControl.Edition };
         private readonly bool courseType = UserCourseCatalogControl.CourseType, http = UserBottomControl.IsHttp;
         private readonly string[] strs = UserBottomControl.strs;
@@ -47,7 +47,7 @@ namespace ZalneRia.Tests
             // covers are downloaded to Image\ under the working folder
             Directory.CreateDirectory(temp);
             Environment.CurrentDirectory = temp;
-            FormUserLogin.userid = FormUserLogin.username = FormUserLogin.userrole = FormUserLogin.usersrcore = "";
+            FormUserLogin.userid = FormUserLogin.username = FormUserLogin.userrole = FormUserLogin.userscore = "";
             UserCourseCatalogControl.Subject = UserCourseCatalogControl.Edition = "0";
             UserCourseCatalogControl.CourseType = true;
             // online, and the disc scan found no disc
@@ -64,7 +64,7 @@ namespace ZalneRia.Tests
             FormUserLogin.userid = user[0];
             FormUserLogin.username = user[1];
             FormUserLogin.userrole = user[2];
-            FormUserLogin.usersrcore = user[3];
+            FormUserLogin.userscore = user[3];
             NUserBLL.list = list;
             NUserBLL.loginID = loginID;
             UserCourseCatalogControl.Subject = view[0];
@@ -255,7 +255,7 @@ namespace ZalneRia.Tests
             FormUserLogin.userid = info[0];
             FormUserLogin.username = info[1];
             FormUserLogin.userrole = info[2];
-            FormUserLogin.usersrcore = info[3];
+            FormUserLogin.userscore = info[3];
             return info[0];
         }
 

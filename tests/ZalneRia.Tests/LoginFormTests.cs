@@ -28,7 +28,7 @@ namespace ZalneRia.Tests
         public LoginFormTests(ServerFixture server)
         {
             this.server = server;
-            FormUserLogin.userid = FormUserLogin.username = FormUserLogin.userrole = FormUserLogin.usersrcore = "";
+            FormUserLogin.userid = FormUserLogin.username = FormUserLogin.userrole = FormUserLogin.userscore = "";
         }
 
         public void Dispose()

@@ -42,7 +42,7 @@ namespace ZalneRia.Tests
 
         public MainWindowTests(ServerFixture server)
         {
-            FormUserLogin.userid = FormUserLogin.username = FormUserLogin.userrole = FormUserLogin.usersrcore = "";
+            FormUserLogin.userid = FormUserLogin.username = FormUserLogin.userrole = FormUserLogin.userscore = "";
             UserTopControl.SelectTab = 1;
         }
 
