@@ -162,10 +162,10 @@ namespace ZalneRia.LoginControl
 
         private void pbLogin_Click(object sender, EventArgs e)
         {
-            NewMethod(sender, e);
+            Login(sender, e);
         }
 
-        public static void NewMethod(object sender, EventArgs e)
+        public static void Login(object sender, EventArgs e)
         {
             IsNext = true;
             if (IsNext)

@@ -206,7 +206,7 @@ namespace ZalneRia.LoginControl
             // handles it, so Enter in the username box does not log in.
             if (e.KeyChar == 13)
             {
-                UserLoginControl.NewMethod(sender, e);
+                UserLoginControl.Login(sender, e);
             }
         }
 

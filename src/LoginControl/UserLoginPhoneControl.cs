@@ -251,7 +251,7 @@ namespace ZalneRia.LoginControl
             // Character 13 is Enter. Pressing Enter in the code box starts login.
             if (e.KeyChar == 13)
             {
-                UserLoginControl.NewMethod(sender, e);
+                UserLoginControl.Login(sender, e);
             }
         }
 
