@@ -256,10 +256,10 @@ namespace ZalneRia.LoginControl
                 }
                 else if (LoginIndex == "1")
                 {
-                    string username = UserLoginPhoneControl.phone;//手机号
+                    string phone = UserLoginPhoneControl.phone;//手机号
                     string code = UserLoginPhoneControl.code;//验证码
                     #region 输入校验
-                    if (username == "")
+                    if (phone == "")
                     {
                         lblShowMsg.Text = "请输入手机号！";
                         lblShowMsg.Visible = true;
@@ -272,7 +272,7 @@ namespace ZalneRia.LoginControl
                         return;
                     }
                     #endregion
-                    JObject jb = NUserBLL.UserPhone(username, code);
+                    JObject jb = NUserBLL.UserPhone(phone, code);
                     if (jb != null)
                     {
                         if (((JToken)jb["issuccess"]).ToString() == "1")
