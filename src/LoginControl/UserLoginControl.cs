@@ -193,11 +193,9 @@ namespace ZalneRia.LoginControl
                     JObject jb = NUserBLL.UserLogin(username, userpass);
                     if (jb != null)
                     {
-                        if (((JToken)jb["issuccess"]).ToString() == "1")
+                        if (jb["issuccess"].ToString() == "1")
                         {
-                            string mes = ((JToken)jb["message"]).ToString();
-
-                            string[] userstr = mes.Split(',');
+                            string[] userstr = jb["message"].ToString().Split(',');
                             FormUserLogin.userid = userstr[0];
                             FormUserLogin.username = userstr[1];
                             FormUserLogin.userrole = userstr[2];
@@ -275,11 +273,9 @@ namespace ZalneRia.LoginControl
                     JObject jb = NUserBLL.UserPhone(phone, code);
                     if (jb != null)
                     {
-                        if (((JToken)jb["issuccess"]).ToString() == "1")
+                        if (jb["issuccess"].ToString() == "1")
                         {
-                            string mes = ((JToken)jb["message"]).ToString();
-
-                            string[] userstr = mes.Split(',');
+                            string[] userstr = jb["message"].ToString().Split(',');
                             FormUserLogin.userid = userstr[0];
                             FormUserLogin.username = userstr[1];
                             FormUserLogin.userrole = userstr[2];
@@ -290,9 +286,9 @@ namespace ZalneRia.LoginControl
                                 picBoxLogin(sender, e);
                             }
                         }
-                        else if (((JToken)jb["issuccess"]).ToString() == "2")
+                        else if (jb["issuccess"].ToString() == "2")
                         {
-                            FormUserLogin.userid = ((JToken)jb["message"]).ToString();
+                            FormUserLogin.userid = jb["message"].ToString();
                             if (picBoxLogin != null)
                             {
                                 picBoxLogin(sender, e);
