@@ -6,8 +6,6 @@ using ZalneRia.BLL;
 using ZalneRia.Model;
 using Newtonsoft.Json.Linq;
 
-using ZalneRia.LoginControl;
-
 namespace ZalneRia.LoginControl
 {
     public partial class UserLoginControl : UserControl

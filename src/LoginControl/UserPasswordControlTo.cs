@@ -4,7 +4,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ZalneRia.BLL;
 using Newtonsoft.Json.Linq;
-using ZalneRia.Properties;
 namespace ZalneRia.LoginControl
 {
     public partial class UserPasswordControlTo : UserControl
