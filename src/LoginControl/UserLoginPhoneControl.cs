@@ -12,7 +12,7 @@ namespace ZalneRia.LoginControl
         /// <summary>
         /// This holds the seconds left in the resend countdown.
         /// </summary>
-        int PhoneNumber = 60;
+        int SecondsLeft = 60;
         /// <summary>
         /// These are static, so every instance of this control shares one phone and code value.
         /// </summary>
@@ -154,7 +154,7 @@ namespace ZalneRia.LoginControl
                             {
                                 // The count is reset before the timer starts, so a leftover value
                                 // cannot shorten the countdown.
-                                PhoneNumber = 60;
+                                SecondsLeft = 60;
                                 timer1.Enabled = true;
                             }
                             else
@@ -184,19 +184,19 @@ namespace ZalneRia.LoginControl
         {
             // The interval is 1000 ms and the count starts at 60. The first tick shows 59, the
             // tick at 60 s shows 0, and the tick at 61 s restores the label and stops the timer.
-            if (PhoneNumber > 0)
+            if (SecondsLeft > 0)
             {
-                PhoneNumber--;
+                SecondsLeft--;
                 // Digits are narrower than the five-character prompt, so the label moves from
                 // x=173 to x=203 while counting down.
                 lblGetCode.Location = new Point(203, 13);
-                lblGetCode.Text = PhoneNumber.ToString();
+                lblGetCode.Text = SecondsLeft.ToString();
             }
             else
             {
                 lblGetCode.Location = new Point(173, 13);
                 lblGetCode.Text = "获取验证码";
-                PhoneNumber = 60;
+                SecondsLeft = 60;
                 timer1.Enabled = false;
 
             }

@@ -25,7 +25,7 @@ namespace ZalneRia.LoginControl
         /// Countdown value shown on lblGetCode. It is reset to 60 on a successful send and when the
         /// countdown finishes.
         /// </summary>
-        private int PhoneNumber = 60;
+        private int SecondsLeft = 60;
         private void txtUserPhone_TextChanged(object sender, EventArgs e)
         {
             // Both TextChanged handlers clear IsNext first and set it only when phone length is 11
@@ -186,7 +186,7 @@ namespace ZalneRia.LoginControl
                         {
                             // Timer Interval is 1000 ms. Ticks show 59 through 1, and the 60th
                             // tick restores the request text and stops the timer.
-                            PhoneNumber = 60;
+                            SecondsLeft = 60;
                             timer1.Enabled = true;
                             codeid = dj["message"].ToString();
                         }
@@ -214,19 +214,19 @@ namespace ZalneRia.LoginControl
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            if (PhoneNumber > 1)
+            if (SecondsLeft > 1)
             {
-                PhoneNumber--;
+                SecondsLeft--;
                 // Numbers are drawn at x 201. The full text returns to x 171, the designer
                 // position.
                 this.lblGetCode.Location = new Point(201, 11);
-                this.lblGetCode.Text = PhoneNumber.ToString();
+                this.lblGetCode.Text = SecondsLeft.ToString();
             }
             else
             {
                 this.lblGetCode.Location = new Point(171, 11);
                 this.lblGetCode.Text = "获取验证码";
-                PhoneNumber = 60;
+                SecondsLeft = 60;
                 timer1.Enabled = false;
             }
         }

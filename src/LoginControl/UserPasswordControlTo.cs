@@ -26,7 +26,7 @@ namespace ZalneRia.LoginControl
         /// Seconds left in the resend countdown shown on lblGetCode. It is set back to 60 when a
         /// code is sent and when the countdown ends.
         /// </summary>
-        private int PhoneNumber = 60;
+        private int SecondsLeft = 60;
         //nextstep-on//nextstep-off
         private void txtUserPhone_TextChanged(object sender, EventArgs e)
         {
@@ -189,7 +189,7 @@ namespace ZalneRia.LoginControl
                             // With the 1000 ms timer, the label shows 59 down to 1 at one step per
                             // second. The 60th tick restores "获取验证码", so a new request is possible
                             // about 60 s after sending.
-                            PhoneNumber = 60;
+                            SecondsLeft = 60;
                             timer1.Enabled = true;
                             codeid = dj["message"].ToString();
                         }
@@ -217,19 +217,19 @@ namespace ZalneRia.LoginControl
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            if (PhoneNumber > 1)
+            if (SecondsLeft > 1)
             {
-                PhoneNumber--;
+                SecondsLeft--;
                 // The number is narrower than the full text, so the label moves right to 201. It
                 // moves back to the designer's 171 when the text is restored.
                 this.lblGetCode.Location = new Point(201, 11);
-                this.lblGetCode.Text = PhoneNumber.ToString();
+                this.lblGetCode.Text = SecondsLeft.ToString();
             }
             else
             {
                 this.lblGetCode.Location = new Point(171, 11);
                 this.lblGetCode.Text = "获取验证码";
-                PhoneNumber = 60;
+                SecondsLeft = 60;
                 timer1.Enabled = false;
             }
         }

@@ -22,7 +22,7 @@ namespace ZalneRia.LoginControl
         /// <summary>
         /// Seconds left in the resend countdown. The timer fires every 1000 ms.
         /// </summary>
-        int PhoneNumber = 60;
+        int SecondsLeft = 60;
 
         public UserRegisterControl()
         {
@@ -233,7 +233,7 @@ namespace ZalneRia.LoginControl
                             {
                                 // The countdown starts only after the server accepts the request,
                                 // so a failed request can be retried at once.
-                                PhoneNumber = 60;
+                                SecondsLeft = 60;
                                 timer1.Enabled = true;
                                 codeid = Json["message"].ToString();
                             }
@@ -262,19 +262,19 @@ namespace ZalneRia.LoginControl
         {
             // Starting from 60, the label shows 59 down to 1. The next tick then restores the
             // caption, resets the count and stops the timer, about 60 seconds in all.
-            if (PhoneNumber > 1)
+            if (SecondsLeft > 1)
             {
-                PhoneNumber--;
+                SecondsLeft--;
                 // Digits are moved to x 201 and the caption goes back to its designer position at
                 // x 171.
                 lblGetCode.Location = new Point(201, 11);
-                lblGetCode.Text = PhoneNumber.ToString();
+                lblGetCode.Text = SecondsLeft.ToString();
             }
             else
             {
                 lblGetCode.Location = new Point(171, 11);
                 lblGetCode.Text = "获取验证码";
-                PhoneNumber = 60;
+                SecondsLeft = 60;
                 timer1.Enabled = false;
             }
         }
