@@ -137,12 +137,11 @@ namespace ZalneRia.LoginControl
                     Newtonsoft.Json.Linq.JObject upjo = NUserBLL.UpdateUserPassTo(FormUserLogin.userid, txtUserPassText);
                     if (upjo["issuccess"].ToString() == "1")
                     {
-                        string msg = upjo["message"].ToString();
-                        string[] xx = msg.Split(',');
-                        FormUserLogin.userid = xx[0];
-                        FormUserLogin.username = xx[1];
-                        FormUserLogin.userrole = xx[2];
-                        FormUserLogin.userscore = xx[3];
+                        string[] userstr = upjo["message"].ToString().Split(',');
+                        FormUserLogin.userid = userstr[0];
+                        FormUserLogin.username = userstr[1];
+                        FormUserLogin.userrole = userstr[2];
+                        FormUserLogin.userscore = userstr[3];
                         if (picBoxOk != null)
                         {
                             picBoxOk(sender, e);
