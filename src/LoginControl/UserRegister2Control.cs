@@ -327,16 +327,15 @@ namespace ZalneRia.LoginControl
                     }
                     UserPass = NUserBLL.GetMD5(UserPass);
                     string userId = FormUserLogin.userid;
-                    Newtonsoft.Json.Linq.JObject respone = NUserBLL.UpdateUser(userId, UserName, UserPass, UserRole);
-                    if (respone["issuccess"].ToString() == "1")
+                    Newtonsoft.Json.Linq.JObject response = NUserBLL.UpdateUser(userId, UserName, UserPass, UserRole);
+                    if (response["issuccess"].ToString() == "1")
                     {
                         //注册成功
-                        string Mag = respone["message"].ToString();
-                        string[] MagSplit = Mag.Split(',');
+                        string[] userstr = response["message"].ToString().Split(',');
                         FormUserLogin.userid = userId;
-                        FormUserLogin.username = MagSplit[1];
-                        FormUserLogin.userrole = MagSplit[2];
-                        FormUserLogin.userscore = MagSplit[3];
+                        FormUserLogin.username = userstr[1];
+                        FormUserLogin.userrole = userstr[2];
+                        FormUserLogin.userscore = userstr[3];
                         FormShow frmShow = new FormShow("注册成功");
                         UserBLL.setAddress(Convert.ToInt32(userId));
                         DialogResult dResult = frmShow.ShowDialog();
@@ -352,7 +351,7 @@ namespace ZalneRia.LoginControl
                     }
                     else
                     {
-                        FormUserLogin.lblShowMsg.Text = respone["message"].ToString();
+                        FormUserLogin.lblShowMsg.Text = response["message"].ToString();
                         FormUserLogin.lblShowMsg.Visible = true;
                     }
                 }
