@@ -112,14 +112,12 @@ namespace ZalneRia.LoginControl
                 case "0":
                     pbUser.BackgroundImage = PlatformDataBLL.GetImageByName("user namelogin-on ");
                     panelUser.Controls.Clear();
-                    UserLoginPassControl userLoginPassControl = new UserLoginPassControl();
-                    panelUser.Controls.Add(userLoginPassControl);
+                    panelUser.Controls.Add(new UserLoginPassControl());
                     break;
                 case "1":
                     pbPhone.BackgroundImage = PlatformDataBLL.GetImageByName("phone number log in-on");
                     panelUser.Controls.Clear();
-                    UserLoginPhoneControl userLoginPhoneControl = new UserLoginPhoneControl();
-                    panelUser.Controls.Add(userLoginPhoneControl);
+                    panelUser.Controls.Add(new UserLoginPhoneControl());
                     break;
             }
         }

@@ -140,8 +140,7 @@ namespace ZalneRia.LoginControl
                 else
                 {
                     // 验证手机号是否合法
-                    string strRegex = @"^\d{11}$";
-                    Regex re = new Regex(strRegex);
+                    Regex re = new Regex(@"^\d{11}$");
                     if (re.IsMatch(str_UserPhone))
                     {
                         JObject json = NUserBLL.GetPhoneCode(str_UserPhone, "2");

@@ -179,8 +179,7 @@ namespace ZalneRia.LoginControl
                 }
                 else
                 {
-                    String pattern = @"^\d{11}$";
-                    Regex r = new Regex(pattern);
+                    Regex r = new Regex(@"^\d{11}$");
                     if (r.IsMatch(PhoneNo))
                     {
                         JObject dj = NUserBLL.GetPhoneCode(PhoneNo, "3");

@@ -167,8 +167,7 @@ namespace ZalneRia.LoginControl
                                 if (Json["issuccess"].ToString() == "1")
                                 {
                                     UserLoginControl.LoginIndex = "0";
-                                    string message = Json["message"].ToString();
-                                    string[] UserInfo = message.Split(',');
+                                    string[] UserInfo = Json["message"].ToString().Split(',');
                                     FormUserLogin.userid = UserInfo[0];
                                     FormUserLogin.username = UserInfo[1];
                                     FormUserLogin.userrole = UserInfo[2];
@@ -222,8 +221,7 @@ namespace ZalneRia.LoginControl
                 }
                 else
                 {
-                    string temp = @"^\d{11}$";
-                    System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(temp);
+                    System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(@"^\d{11}$");
                     if (reg.IsMatch(userPhone))
                     {
                         JObject Json = NUserBLL.GetPhoneCode(userPhone, "1");
@@ -325,8 +323,7 @@ namespace ZalneRia.LoginControl
 
         private void lblZenretro_Click(object sender, EventArgs e)
         {
-            string helppath = Application.StartupPath + "/html/Ad/help.html";
-            System.Diagnostics.Process.Start(helppath);
+            System.Diagnostics.Process.Start(Application.StartupPath + "/html/Ad/help.html");
         }
     }
 }

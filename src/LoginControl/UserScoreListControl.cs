@@ -35,8 +35,7 @@ namespace ZalneRia.LoginControl
                 {
                     if (Json["issuccess"].ToString() == "1")
                     {
-                        string message = Json["message"].ToString();
-                        JArray jArray = (JArray)JsonConvert.DeserializeObject(message);
+                        JArray jArray = (JArray)JsonConvert.DeserializeObject(Json["message"].ToString());
                         int jCount = jArray.Count;
                         // There is 141 px of header plus 43 px per row. For example, 5 rows gives
                         // 141 + 215 = 356.
