@@ -22,7 +22,7 @@ namespace ZalneRia.LoginControl
         {
             InitializeComponent();
         }
-        //用户名输入框内容发生改变
+        //手机号输入框内容发生改变
         private void txtUserPhone_TextChanged(object sender, EventArgs e)
         {
             UserLoginControl.lblShowMsg.Visible = false;

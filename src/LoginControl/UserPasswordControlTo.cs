@@ -10,8 +10,7 @@ namespace ZalneRia.LoginControl
     {
         /// <summary>
         /// Phone-number and SMS-code step of the password reset. Messages go to
-        /// FormSetPassword.lblMsg, except the send-failure branch, which writes to
-        /// FormUserLogin.lblShowMsg.
+        /// FormSetPassword.lblMsg.
         /// </summary>
         public UserPasswordControlTo()
         {
