@@ -45,12 +45,12 @@ namespace ZalneRia.LoginControl
                             string Name = jArray[i]["UserName"].ToString();
                             if (Name == "")
                             {
-                                string temp = jArray[i]["UserPhone"].ToString();
+                                string phone = jArray[i]["UserPhone"].ToString();
                                 // Needs a phone of at least 9 characters. For "12345678901",
                                 // Substring(3, 6) is "456789", and Replace yields "123******01".
                                 // Replace masks every occurrence of those six characters.
-                                Name = temp.Substring(3, 6);
-                                Name = temp.Replace(Name, "******");
+                                Name = phone.Substring(3, 6);
+                                Name = phone.Replace(Name, "******");
                             }
                             string type = jArray[i]["UserType"].ToString();
                             // UserType codes "1" to "4" map to fixed role names. Any other value
