@@ -6,8 +6,6 @@ using ZalneRia.BLL;
 using ZalneRia.Model;
 using Newtonsoft.Json.Linq;
 
-using ZalneRia.LoginControl;
-
 namespace ZalneRia.LoginControl
 {
     public partial class UserLoginControl : UserControl
@@ -114,14 +112,12 @@ namespace ZalneRia.LoginControl
                 case "0":
                     pbUser.BackgroundImage = PlatformDataBLL.GetImageByName("user namelogin-on ");
                     panelUser.Controls.Clear();
-                    UserLoginPassControl userLoginPassControl = new UserLoginPassControl();
-                    panelUser.Controls.Add(userLoginPassControl);
+                    panelUser.Controls.Add(new UserLoginPassControl());
                     break;
                 case "1":
                     pbPhone.BackgroundImage = PlatformDataBLL.GetImageByName("phone number log in-on");
                     panelUser.Controls.Clear();
-                    UserLoginPhoneControl userLoginPhoneControl = new UserLoginPhoneControl();
-                    panelUser.Controls.Add(userLoginPhoneControl);
+                    panelUser.Controls.Add(new UserLoginPhoneControl());
                     break;
             }
         }
@@ -162,10 +158,10 @@ namespace ZalneRia.LoginControl
 
         private void pbLogin_Click(object sender, EventArgs e)
         {
-            NewMethod(sender, e);
+            Login(sender, e);
         }
 
-        public static void NewMethod(object sender, EventArgs e)
+        public static void Login(object sender, EventArgs e)
         {
             IsNext = true;
             if (IsNext)
@@ -193,15 +189,13 @@ namespace ZalneRia.LoginControl
                     JObject jb = NUserBLL.UserLogin(username, userpass);
                     if (jb != null)
                     {
-                        if (((JToken)jb["issuccess"]).ToString() == "1")
+                        if (jb["issuccess"].ToString() == "1")
                         {
-                            string mes = ((JToken)jb["message"]).ToString();
-
-                            string[] userstr = mes.Split(',');
+                            string[] userstr = jb["message"].ToString().Split(',');
                             FormUserLogin.userid = userstr[0];
                             FormUserLogin.username = userstr[1];
                             FormUserLogin.userrole = userstr[2];
-                            FormUserLogin.usersrcore = userstr[3];
+                            FormUserLogin.userscore = userstr[3];
 
                             UserBLL.setAddress(Convert.ToInt32(userstr[0]));
 
@@ -256,10 +250,10 @@ namespace ZalneRia.LoginControl
                 }
                 else if (LoginIndex == "1")
                 {
-                    string username = UserLoginPhoneControl.phone;//手机号
+                    string phone = UserLoginPhoneControl.phone;//手机号
                     string code = UserLoginPhoneControl.code;//验证码
                     #region 输入校验
-                    if (username == "")
+                    if (phone == "")
                     {
                         lblShowMsg.Text = "请输入手机号！";
                         lblShowMsg.Visible = true;
@@ -272,27 +266,25 @@ namespace ZalneRia.LoginControl
                         return;
                     }
                     #endregion
-                    JObject jb = NUserBLL.UserPhone(username, code);
+                    JObject jb = NUserBLL.UserPhone(phone, code);
                     if (jb != null)
                     {
-                        if (((JToken)jb["issuccess"]).ToString() == "1")
+                        if (jb["issuccess"].ToString() == "1")
                         {
-                            string mes = ((JToken)jb["message"]).ToString();
-
-                            string[] userstr = mes.Split(',');
+                            string[] userstr = jb["message"].ToString().Split(',');
                             FormUserLogin.userid = userstr[0];
                             FormUserLogin.username = userstr[1];
                             FormUserLogin.userrole = userstr[2];
-                            FormUserLogin.usersrcore = userstr[3];
+                            FormUserLogin.userscore = userstr[3];
 
                             if (picBoxLogin != null)
                             {
                                 picBoxLogin(sender, e);
                             }
                         }
-                        else if (((JToken)jb["issuccess"]).ToString() == "2")
+                        else if (jb["issuccess"].ToString() == "2")
                         {
-                            FormUserLogin.userid = ((JToken)jb["message"]).ToString();
+                            FormUserLogin.userid = jb["message"].ToString();
                             if (picBoxLogin != null)
                             {
                                 picBoxLogin(sender, e);

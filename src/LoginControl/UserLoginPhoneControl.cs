@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ZalneRia.BLL;
-using Newtonsoft.Json;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
 
@@ -13,7 +12,7 @@ namespace ZalneRia.LoginControl
         /// <summary>
         /// This holds the seconds left in the resend countdown.
         /// </summary>
-        int PhoneNumber = 60;
+        int SecondsLeft = 60;
         /// <summary>
         /// These are static, so every instance of this control shares one phone and code value.
         /// </summary>
@@ -23,7 +22,7 @@ namespace ZalneRia.LoginControl
         {
             InitializeComponent();
         }
-        //用户名输入框内容发生改变
+        //手机号输入框内容发生改变
         private void txtUserPhone_TextChanged(object sender, EventArgs e)
         {
             UserLoginControl.lblShowMsg.Visible = false;
@@ -141,8 +140,7 @@ namespace ZalneRia.LoginControl
                 else
                 {
                     // 验证手机号是否合法
-                    string strRegex = @"^\d{11}$";
-                    Regex re = new Regex(strRegex);
+                    Regex re = new Regex(@"^\d{11}$");
                     if (re.IsMatch(str_UserPhone))
                     {
                         JObject json = NUserBLL.GetPhoneCode(str_UserPhone, "2");
@@ -155,7 +153,7 @@ namespace ZalneRia.LoginControl
                             {
                                 // The count is reset before the timer starts, so a leftover value
                                 // cannot shorten the countdown.
-                                PhoneNumber = 60;
+                                SecondsLeft = 60;
                                 timer1.Enabled = true;
                             }
                             else
@@ -185,19 +183,19 @@ namespace ZalneRia.LoginControl
         {
             // The interval is 1000 ms and the count starts at 60. The first tick shows 59, the
             // tick at 60 s shows 0, and the tick at 61 s restores the label and stops the timer.
-            if (PhoneNumber > 0)
+            if (SecondsLeft > 0)
             {
-                PhoneNumber--;
+                SecondsLeft--;
                 // Digits are narrower than the five-character prompt, so the label moves from
                 // x=173 to x=203 while counting down.
                 lblGetCode.Location = new Point(203, 13);
-                lblGetCode.Text = PhoneNumber.ToString();
+                lblGetCode.Text = SecondsLeft.ToString();
             }
             else
             {
                 lblGetCode.Location = new Point(173, 13);
                 lblGetCode.Text = "获取验证码";
-                PhoneNumber = 60;
+                SecondsLeft = 60;
                 timer1.Enabled = false;
 
             }
@@ -251,7 +249,7 @@ namespace ZalneRia.LoginControl
             // Character 13 is Enter. Pressing Enter in the code box starts login.
             if (e.KeyChar == 13)
             {
-                UserLoginControl.NewMethod(sender, e);
+                UserLoginControl.Login(sender, e);
             }
         }
 

@@ -21,22 +21,21 @@ namespace ZalneRia.LoginControl
 
         /// <summary>
         /// Runs only when FormUserLogin.userid is non-empty. The balance label shows
-        /// FormUserLogin.usersrcore as set at sign-in or registration.
+        /// FormUserLogin.userscore as set at sign-in or registration.
         /// </summary>
         private void BindScoreList()
         {
             string userId = FormUserLogin.userid;
             if (userId != "")
             {
-                lblScoreNum.Text = FormUserLogin.usersrcore.ToString();
+                lblScoreNum.Text = FormUserLogin.userscore.ToString();
 
                 JObject Json = NUserBLL.ScoreList(userId);
                 if (Json != null)
                 {
                     if (Json["issuccess"].ToString() == "1")
                     {
-                        string message = Json["message"].ToString();
-                        JArray jArray = (JArray)JsonConvert.DeserializeObject(message);
+                        JArray jArray = (JArray)JsonConvert.DeserializeObject(Json["message"].ToString());
                         int jCount = jArray.Count;
                         // There is 141 px of header plus 43 px per row. For example, 5 rows gives
                         // 141 + 215 = 356.
@@ -46,12 +45,12 @@ namespace ZalneRia.LoginControl
                             string Name = jArray[i]["UserName"].ToString();
                             if (Name == "")
                             {
-                                string temp = jArray[i]["UserPhone"].ToString();
+                                string phone = jArray[i]["UserPhone"].ToString();
                                 // Needs a phone of at least 9 characters. For "12345678901",
                                 // Substring(3, 6) is "456789", and Replace yields "123******01".
                                 // Replace masks every occurrence of those six characters.
-                                Name = temp.Substring(3, 6);
-                                Name = temp.Replace(Name, "******");
+                                Name = phone.Substring(3, 6);
+                                Name = phone.Replace(Name, "******");
                             }
                             string type = jArray[i]["UserType"].ToString();
                             // UserType codes "1" to "4" map to fixed role names. Any other value
