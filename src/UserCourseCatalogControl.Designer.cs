@@ -47,7 +47,7 @@ namespace ZalneRia
             this.lblDzg = new System.Windows.Forms.Label();
             this.lblComposition = new System.Windows.Forms.Label();
             this.lblChinese = new System.Windows.Forms.Label();
-            this.lblOersted = new System.Windows.Forms.Label();
+            this.lblOlympiad = new System.Windows.Forms.Label();
             this.lblMathematics = new System.Windows.Forms.Label();
             this.lblEnglish = new System.Windows.Forms.Label();
             this.panelEdition = new System.Windows.Forms.Panel();
@@ -92,7 +92,7 @@ namespace ZalneRia
             this.panelFormTop.Controls.Add(this.lblDzg);
             this.panelFormTop.Controls.Add(this.lblComposition);
             this.panelFormTop.Controls.Add(this.lblChinese);
-            this.panelFormTop.Controls.Add(this.lblOersted);
+            this.panelFormTop.Controls.Add(this.lblOlympiad);
             this.panelFormTop.Controls.Add(this.lblMathematics);
             this.panelFormTop.Controls.Add(this.lblEnglish);
             this.panelFormTop.Location = new System.Drawing.Point(0, 0);
@@ -177,20 +177,20 @@ namespace ZalneRia
             this.lblChinese.MouseEnter += new System.EventHandler(this.lblChinese_MouseEnter);
             this.lblChinese.MouseLeave += new System.EventHandler(this.lblChinese_MouseLeave);
             // 
-            // lblOersted
+            // lblOlympiad
             // 
-            this.lblOersted.AutoSize = true;
-            this.lblOersted.BackColor = System.Drawing.Color.Transparent;
-            this.lblOersted.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblOersted.Image = global::ZalneRia.Properties.Resources.pbOlympiad;
-            this.lblOersted.Location = new System.Drawing.Point(0, 195);
-            this.lblOersted.Name = "lblOersted";
-            this.lblOersted.Padding = new System.Windows.Forms.Padding(92, 13, 90, 14);
-            this.lblOersted.Size = new System.Drawing.Size(182, 39);
-            this.lblOersted.TabIndex = 12;
-            this.lblOersted.MouseClick += new System.Windows.Forms.MouseEventHandler(this.lblOersted_MouseClick);
-            this.lblOersted.MouseEnter += new System.EventHandler(this.lblOersted_MouseEnter);
-            this.lblOersted.MouseLeave += new System.EventHandler(this.lblOersted_MouseLeave);
+            this.lblOlympiad.AutoSize = true;
+            this.lblOlympiad.BackColor = System.Drawing.Color.Transparent;
+            this.lblOlympiad.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblOlympiad.Image = global::ZalneRia.Properties.Resources.pbOlympiad;
+            this.lblOlympiad.Location = new System.Drawing.Point(0, 195);
+            this.lblOlympiad.Name = "lblOlympiad";
+            this.lblOlympiad.Padding = new System.Windows.Forms.Padding(92, 13, 90, 14);
+            this.lblOlympiad.Size = new System.Drawing.Size(182, 39);
+            this.lblOlympiad.TabIndex = 12;
+            this.lblOlympiad.MouseClick += new System.Windows.Forms.MouseEventHandler(this.lblOlympiad_MouseClick);
+            this.lblOlympiad.MouseEnter += new System.EventHandler(this.lblOlympiad_MouseEnter);
+            this.lblOlympiad.MouseLeave += new System.EventHandler(this.lblOlympiad_MouseLeave);
             // 
             // lblMathematics
             // 
@@ -346,7 +346,7 @@ namespace ZalneRia
         private System.Windows.Forms.Label lblChinese;
         private System.Windows.Forms.Label lblMathematics;
         private System.Windows.Forms.Label lblEnglish;
-        private System.Windows.Forms.Label lblOersted;
+        private System.Windows.Forms.Label lblOlympiad;
         private System.Windows.Forms.Label lblComposition;
         private System.Windows.Forms.Label lblDzg;
         private System.Windows.Forms.Label lblAll;

@@ -115,7 +115,7 @@ namespace ZalneRia
             lblMathematics.Image = PlatformDataBLL.GetImageByName("pbMathematics");
             lblEnglish.Image = PlatformDataBLL.GetImageByName("pbEnglish");
             lblComposition.Image = PlatformDataBLL.GetImageByName("pbComposition");
-            lblOersted.Image = PlatformDataBLL.GetImageByName("pbOlympiad");
+            lblOlympiad.Image = PlatformDataBLL.GetImageByName("pbOlympiad");
             lblDzg.Image = PlatformDataBLL.GetImageByName("pbDzg");
 
             switch (Subject)
@@ -136,7 +136,7 @@ namespace ZalneRia
                     lblComposition.Image = PlatformDataBLL.GetImageByName("pbCompositionEnter");
                     break;
                 case "5":
-                    lblOersted.Image = PlatformDataBLL.GetImageByName("pbOlympiadEnter");
+                    lblOlympiad.Image = PlatformDataBLL.GetImageByName("pbOlympiadEnter");
                     break;
                 case "6":
                     lblDzg.Image = PlatformDataBLL.GetImageByName("pbDzgEnter");
@@ -929,7 +929,7 @@ namespace ZalneRia
             }
         }
         //奥数 按钮
-        private void lblOersted_MouseClick(object sender, MouseEventArgs e)
+        private void lblOlympiad_MouseClick(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -1042,20 +1042,20 @@ namespace ZalneRia
             }
         }
         //奥数
-        private void lblOersted_MouseEnter(object sender, EventArgs e)
+        private void lblOlympiad_MouseEnter(object sender, EventArgs e)
         {
             IsWheel = true;
-            lblOersted.Image = PlatformDataBLL.GetImageByName("pbOlympiadEnter");
+            lblOlympiad.Image = PlatformDataBLL.GetImageByName("pbOlympiadEnter");
         }
-        private void lblOersted_MouseLeave(object sender, EventArgs e)
+        private void lblOlympiad_MouseLeave(object sender, EventArgs e)
         {
             if (Subject == Olympiad)
             {
-                lblOersted.Image = PlatformDataBLL.GetImageByName("pbOlympiadEnter");
+                lblOlympiad.Image = PlatformDataBLL.GetImageByName("pbOlympiadEnter");
             }
             else
             {
-                lblOersted.Image = PlatformDataBLL.GetImageByName("pbOlympiad");
+                lblOlympiad.Image = PlatformDataBLL.GetImageByName("pbOlympiad");
             }
         }
         //大卓越
