@@ -144,7 +144,7 @@ namespace ZalneRia
             }
 
             // Every refresh re-applies the edition bar layout, including hiding pbE_Simple.
-            UpdEditon();
+            UpdEdition();
 
             // Tab 1 shows either the score list or the B list; every other tab shows the standard
             // list or a single course's query view.
@@ -1210,7 +1210,7 @@ namespace ZalneRia
         {
             CourseType = true;
             Edition = "0";
-            UpdEditon();
+            UpdEdition();
             GetCourseBySubject();
             if (html_Click != null)
             {
@@ -1222,7 +1222,7 @@ namespace ZalneRia
         {
             CourseType = true;
             Edition = "1";
-            UpdEditon();
+            UpdEdition();
             GetCourseBySubject();
             if (html_Click != null)
             {
@@ -1234,7 +1234,7 @@ namespace ZalneRia
         {
             CourseType = true;
             Edition = "2";
-            UpdEditon();
+            UpdEdition();
             GetCourseBySubject();
             if (html_Click != null)
             {
@@ -1246,7 +1246,7 @@ namespace ZalneRia
         {
             CourseType = true;
             Edition = "3";
-            UpdEditon();
+            UpdEdition();
             GetCourseBySubject();
             if (html_Click != null)
             {
@@ -1259,7 +1259,7 @@ namespace ZalneRia
         /// the designer gave pbE_Simple and pbE_Clothbound. This closes the gap. Edition "1"
         /// highlights no button.
         /// </summary>
-        private void UpdEditon()
+        private void UpdEdition()
         {
             pbE_all.BackgroundImage = PlatformDataBLL.GetImageByName("quanbu-off");
             pbE_Simple.Visible = false;
