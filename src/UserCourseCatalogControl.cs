@@ -307,10 +307,10 @@ namespace ZalneRia
             }
             // Makes later refreshes rebuild the query view for CourseID instead of the list.
             CourseType = false;
-            PictureBox label = (PictureBox)sender;
+            PictureBox pictureBox = (PictureBox)sender;
             // This list passes the course ID in the picture's Tag; the other handlers read it from
             // Name. A missing Tag throws here.
-            CourseID = label.Tag.ToString();
+            CourseID = pictureBox.Tag.ToString();
             panelCourse.Controls.Clear();
             userCourseCatalogQuery = new UserCourseCatalogQueryControl(Edition, Subject, CourseID, panelCourse.Width - 20, panelCourse.Height);
             userCourseCatalogQuery.labelExitClick += new UserCourseCatalogQueryControl.LabelExitClick(userCourseCatalogQuery_labelExitClick);
@@ -791,8 +791,8 @@ namespace ZalneRia
                 userCourseCatalogQuery.Dispose();
             }
             CourseType = false;
-            PictureBox label = (PictureBox)sender;
-            CourseID = label.Name.ToString();
+            PictureBox pictureBox = (PictureBox)sender;
+            CourseID = pictureBox.Name.ToString();
             panelCourse.Controls.Clear();
             userCourseCatalogQuery = new UserCourseCatalogQueryControl(Edition, Subject, CourseID, panelCourse.Width - 20, panelCourse.Height);
             userCourseCatalogQuery.labelExitClick += new UserCourseCatalogQueryControl.LabelExitClick(userCourseCatalogQuery_labelExitClick);
