@@ -344,8 +344,8 @@ namespace ZalneRia
         // loads it when an HTML5 lesson is really opened, not whenever Play runs.
         private void ShowPlayH5(CourseModel model)
         {
-            FormPlayH5 formPlaySwf = new FormPlayH5(model, 2);
-            formPlaySwf.Show();
+            FormPlayH5 formPlayH5 = new FormPlayH5(model, 2);
+            formPlayH5.Show();
         }
 
         public void Play(string courseID)
