@@ -764,9 +764,9 @@ namespace ZalneRia
                 // The process name is the last backslash-separated segment of directory + file,
                 // without its extension. For a directory of E:\ and yuwen.exe, the joined
                 // E:\yuwen.exe gives "yuwen", and so does a local course folder.
-                string[] EXENumberss = (EXENumbers[0] + EXENumbers[1]).Split('\\');
-                string EXENumbersss = EXENumberss[EXENumberss.Length - 1].Split('.')[0];
-                Process[] process = Process.GetProcessesByName(EXENumbersss);
+                string[] pathParts = (EXENumbers[0] + EXENumbers[1]).Split('\\');
+                string processName = pathParts[pathParts.Length - 1].Split('.')[0];
+                Process[] process = Process.GetProcessesByName(processName);
                 // A running instance is brought to the front instead of starting a second copy.
                 if (process.Length != 0)
                 {
