@@ -748,7 +748,7 @@ namespace ZalneRia
             {
                 string number = EXENumber.ToString();
                 string[] EXENumbers = number.Split(',');
-                System.Diagnostics.Process.Start(EXENumbers[0].ToString(), EXENumbers[1].ToString());
+                System.Diagnostics.Process.Start(EXENumbers[0], EXENumbers[1]);
                
             }
             catch
@@ -776,8 +776,8 @@ namespace ZalneRia
                 }
                 // Opens the file with the directory part as working directory and show command 1.
                 // The return value is not checked.
-                ShellExecute(IntPtr.Zero, new StringBuilder("Open"), new StringBuilder(EXENumbers[1].ToString()),
-                new StringBuilder(""), new StringBuilder(EXENumbers[0].ToString()), 1);
+                ShellExecute(IntPtr.Zero, new StringBuilder("Open"), new StringBuilder(EXENumbers[1]),
+                new StringBuilder(""), new StringBuilder(EXENumbers[0]), 1);
             }
             catch
             {
