@@ -6,6 +6,7 @@ using System.Threading;
 using System.IO;
 using ZalneRia.Model;
 using ZalneRia.BLL;
+using ZalneRia.Business;
 using System.Runtime.InteropServices;
 using System.Text;
 using ZalneRia.LoginControl;
@@ -580,7 +581,7 @@ namespace ZalneRia
                             formbg.Activate();
                             return;
                         }
-                        FormPlaySwf formPlaySwf = new FormPlaySwf(model, 1);
+                        FormPlaySwf formPlaySwf = new FormPlaySwf(model, (int)PlayType.Course);
                         formPlaySwf.Show();
                         Visible = true;
                     }
@@ -609,7 +610,7 @@ namespace ZalneRia
                                     // Show is non-modal and returns at once, so this control is
                                     // hidden only while the player window is created.
                                     Visible = false;
-                                    FormPlaySwf formPlaySwf = new FormPlaySwf(model, 1);
+                                    FormPlaySwf formPlaySwf = new FormPlaySwf(model, (int)PlayType.Course);
                                     formPlaySwf.Show();
                                     Visible = true;
                                 }
@@ -622,7 +623,7 @@ namespace ZalneRia
                                 {
                                     model.CoursePlay = StaticPropertiesUitl.Path + "flashs/" + newCourseid + "/" + FormMessageTo2.CDIndex + "/start.swf";
                                     Visible = false;
-                                    FormPlaySwf formPlaySwf = new FormPlaySwf(model, 1);
+                                    FormPlaySwf formPlaySwf = new FormPlaySwf(model, (int)PlayType.Course);
                                     formPlaySwf.Show();
                                     Visible = true;
                                 }
@@ -635,7 +636,7 @@ namespace ZalneRia
                                 {
                                     model.CoursePlay = StaticPropertiesUitl.Path + "flashs/" + newCourseid + "/" + FormMessageTo3.CDIndex + "/start.swf";
                                     Visible = false;
-                                    FormPlaySwf formPlaySwf = new FormPlaySwf(model, 1);
+                                    FormPlaySwf formPlaySwf = new FormPlaySwf(model, (int)PlayType.Course);
                                     formPlaySwf.Show();
                                     Visible = true;
                                 }
@@ -644,7 +645,7 @@ namespace ZalneRia
                             {
                                 model.CoursePlay = StaticPropertiesUitl.Path + "flashs/" + newCourseid + "/start.swf";
                                 Visible = false;
-                                FormPlaySwf formPlaySwf = new FormPlaySwf(model, 1);
+                                FormPlaySwf formPlaySwf = new FormPlaySwf(model, (int)PlayType.Course);
                                 formPlaySwf.Show();
                                 Visible = true;
                             }
@@ -656,7 +657,7 @@ namespace ZalneRia
                             if (model.CoursePlay != "")
                             {
                                 Visible = false;
-                                FormPlaySwf formPlaySwf = new FormPlaySwf(model, 1);
+                                FormPlaySwf formPlaySwf = new FormPlaySwf(model, (int)PlayType.Course);
                                 formPlaySwf.Show();
                                 Visible = true;
                             }

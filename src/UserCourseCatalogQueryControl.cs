@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using Zenretro_Uitl;
 using Zenretro_Uitl.Window;
 using ZalneRia.BLL;
+using ZalneRia.Business;
 using ZalneRia.Model;
 using ZalneRia.Properties;
 using System.Diagnostics;
@@ -231,7 +232,7 @@ namespace ZalneRia
                                     model.CoursePlay = StaticPropertiesUitl.Path + "flashs/" + ID + "/" + FormMessageTo.CDIndex + "/start.swf";
                                     //打开课程内容url
                                     this.Visible = false;
-                                    FormPlaySwf form = new FormPlaySwf(model, 1);
+                                    FormPlaySwf form = new FormPlaySwf(model, (int)PlayType.Course);
                                     form.ShowDialog();
                                     this.Visible = true;
                                 }
@@ -246,7 +247,7 @@ namespace ZalneRia
                                     model.CoursePlay = StaticPropertiesUitl.Path + "flashs/" + ID + "/" + FormMessageTo2.CDIndex + "/start.swf";
                                     //打开课程内容url
                                     this.Visible = false;
-                                    FormPlaySwf form = new FormPlaySwf(model, 1);
+                                    FormPlaySwf form = new FormPlaySwf(model, (int)PlayType.Course);
                                     form.ShowDialog();
                                     this.Visible = true;
                                 }
@@ -260,7 +261,7 @@ namespace ZalneRia
                                     model.CoursePlay = StaticPropertiesUitl.Path + "flashs/" + ID + "/" + FormMessageTo3.CDIndex + "/start.swf";
                                     //打开课程内容url
                                     this.Visible = false;
-                                    FormPlaySwf form = new FormPlaySwf(model, 1);
+                                    FormPlaySwf form = new FormPlaySwf(model, (int)PlayType.Course);
                                     form.ShowDialog();
                                     this.Visible = true;
                                 }
@@ -272,7 +273,7 @@ namespace ZalneRia
                                 model.CoursePlay = StaticPropertiesUitl.Path + "flashs/" + ID + "/start.swf";
                                 //打开课程内容url
                                 this.Visible = false;
-                                FormPlaySwf form = new FormPlaySwf(model, 1);
+                                FormPlaySwf form = new FormPlaySwf(model, (int)PlayType.Course);
                                 form.ShowDialog();
                                 this.Visible = true;
                             }
