@@ -663,7 +663,7 @@ namespace ZalneRia
                             }
                             else
                             {
-                                FormMessage frmMessage = new FormMessage(strMessage, "确定", "", 1, false);
+                                FormMessage frmMessage = new FormMessage(strMessage, "确定", "", (int)ActionResult.Yes, false);
                                 frmMessage.ShowDialog();
                             }
                         }
@@ -672,7 +672,7 @@ namespace ZalneRia
             }
             catch (NullReferenceException ex)
             {
-                FormMessage frmMessage = new FormMessage(strMessage, "确定", "", 1, false);
+                FormMessage frmMessage = new FormMessage(strMessage, "确定", "", (int)ActionResult.Yes, false);
                 frmMessage.ShowDialog();
                 byte[] array = Encoding.UTF8.GetBytes(ex.ToString());
                 using (FileStream fsWrite = new FileStream(Application.StartupPath + @"\log.txt", FileMode.Create,
@@ -692,7 +692,7 @@ namespace ZalneRia
                 if (fileExtension == ".swf")
                 {
                     strMessage = "Flash插件未找到，是否前往修复";
-                    FormMessage frmMessage = new FormMessage(strMessage, "确定", "", 1, false);
+                    FormMessage frmMessage = new FormMessage(strMessage, "确定", "", (int)ActionResult.Yes, false);
                     DialogResult result = frmMessage.ShowDialog();
 
                     byte[] array = Encoding.UTF8.GetBytes(ex.ToString());
@@ -718,7 +718,7 @@ namespace ZalneRia
                 else if (fileExtension == ".html")
                 {
                     strMessage = "您的系统可能缺少Microsoft Visual C++ 2012，请下载安装并重启计算机。";
-                    FormMessage frmMessage = new FormMessage(strMessage, "确定", "", 1, false);
+                    FormMessage frmMessage = new FormMessage(strMessage, "确定", "", (int)ActionResult.Yes, false);
                     DialogResult result = frmMessage.ShowDialog();
                     byte[] array = Encoding.UTF8.GetBytes(ex.ToString());
                     using (FileStream fsWrite = new FileStream(Application.StartupPath + @"\log.txt", FileMode.Create,
