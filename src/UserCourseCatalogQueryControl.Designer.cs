@@ -41,7 +41,7 @@ namespace ZalneRia
             this.lblCourseIType = new System.Windows.Forms.Label();
             this.pbCourseUrl = new System.Windows.Forms.PictureBox();
             this.lblExit = new System.Windows.Forms.Label();
-            this.panelConent = new System.Windows.Forms.Panel();
+            this.panelContent = new System.Windows.Forms.Panel();
             this.pbCourse = new System.Windows.Forms.PictureBox();
             this.panelTab.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbCatalog)).BeginInit();
@@ -208,16 +208,16 @@ namespace ZalneRia
             this.lblExit.MouseEnter += new System.EventHandler(this.lblExit_MouseEnter);
             this.lblExit.MouseLeave += new System.EventHandler(this.lblExit_MouseLeave);
             // 
-            // panelConent
+            // panelContent
             // 
-            this.panelConent.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.panelContent.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left)));
-            this.panelConent.BackColor = System.Drawing.Color.White;
-            this.panelConent.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
-            this.panelConent.Location = new System.Drawing.Point(20, 260);
-            this.panelConent.Name = "panelConent";
-            this.panelConent.Size = new System.Drawing.Size(800, 8000);
-            this.panelConent.TabIndex = 5;
+            this.panelContent.BackColor = System.Drawing.Color.White;
+            this.panelContent.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.panelContent.Location = new System.Drawing.Point(20, 260);
+            this.panelContent.Name = "panelContent";
+            this.panelContent.Size = new System.Drawing.Size(800, 8000);
+            this.panelContent.TabIndex = 5;
             // 
             // pbCourse
             // 
@@ -241,7 +241,7 @@ namespace ZalneRia
             this.Controls.Add(this.lblCourseTypeName);
             this.Controls.Add(this.lblCourseName);
             this.Controls.Add(this.lblExit);
-            this.Controls.Add(this.panelConent);
+            this.Controls.Add(this.panelContent);
             this.Controls.Add(this.lblCourseType);
             this.Controls.Add(this.pbCourse);
             this.Controls.Add(this.lblCourse);
@@ -275,6 +275,6 @@ namespace ZalneRia
         private System.Windows.Forms.PictureBox pbCatalog;
         private System.Windows.Forms.PictureBox pbDetailed;
         private System.Windows.Forms.PictureBox pbCourse;
-        private System.Windows.Forms.Panel panelConent;
+        private System.Windows.Forms.Panel panelContent;
     }
 }

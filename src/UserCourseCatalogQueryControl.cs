@@ -100,7 +100,7 @@ namespace ZalneRia
                 pbCourseUrl.BackgroundImage = PlatformDataBLL.GetImageByName("study-now-off");
             }
 
-            // panelConent sits at Y=260. 260 + 8000 for the snapshot = 8260, and 8300 leaves 40
+            // panelContent sits at Y=260. 260 + 8000 for the snapshot = 8260, and 8300 leaves 40
             // below it. The offline branch overrides this with 487.
             Height = 8300;
 
@@ -108,12 +108,12 @@ namespace ZalneRia
             {
                 string path = StaticPropertiesUitl.Path + "webs/" + courseid + "/index.html";
                 Bitmap image = WebSnapshotsHelper.GetWebSiteThumbnail(path, 600, 8000, 600, 8000);
-                panelConent.BackgroundImage = image;
+                panelContent.BackgroundImage = image;
             }
             else
             {
                 Height = 487;
-                panelConent.BackgroundImage = PlatformDataBLL.GetImageByName("courseremark_no");
+                panelContent.BackgroundImage = PlatformDataBLL.GetImageByName("courseremark_no");
             }
         }
         private void UserCourseCatalogQueryControl_Load(object sender, EventArgs e)
@@ -352,12 +352,12 @@ namespace ZalneRia
             {
                 string url = StaticPropertiesUitl.Path + "webs/" + courseid + "/index.html";
                 Bitmap image = WebSnapshotsHelper.GetWebSiteThumbnail(url, 600, 8000, 600, 8000);
-                panelConent.BackgroundImage = image;
+                panelContent.BackgroundImage = image;
             }
             else
             {
                 Height = 487;
-                panelConent.BackgroundImage = PlatformDataBLL.GetImageByName("courseremark_no");
+                panelContent.BackgroundImage = PlatformDataBLL.GetImageByName("courseremark_no");
             }
         }
 
@@ -374,12 +374,12 @@ namespace ZalneRia
                 // folder key.
                 string url = StaticPropertiesUitl.AdminUrl + "Chapter/Index?id=" + id;
                 Bitmap image = WebSnapshotsHelper.GetWebSiteThumbnail(url, 600, 2000, 600, 2000);
-                panelConent.BackgroundImage = image;
+                panelContent.BackgroundImage = image;
             }
             else
             {
                 Height = 487;
-                panelConent.BackgroundImage = PlatformDataBLL.GetImageByName("courseremark_no");
+                panelContent.BackgroundImage = PlatformDataBLL.GetImageByName("courseremark_no");
             }
         }
 
@@ -490,7 +490,7 @@ namespace ZalneRia
                 {
                     Height = 487;
                 }));
-                panelConent.BackgroundImage = PlatformDataBLL.GetImageByName("courseremark_yes");
+                panelContent.BackgroundImage = PlatformDataBLL.GetImageByName("courseremark_yes");
             }
         }
     }
