@@ -29,17 +29,17 @@ namespace ZalneRia
         string id;
         string courseid = "";
         Dictionary<string, string> courseYList = new Dictionary<string, string>();
-        public UserCourseCatalogQueryControl(string Edition, string Subject, string couseId, int width, int height)
+        public UserCourseCatalogQueryControl(string Edition, string Subject, string courseId, int width, int height)
         {
             InitializeComponent();
 
             // Some records carry "0" for subject or edition, so both are taken from the first two
-            // characters of couseId. For example, "13…" gives Subject "1" and Edition "3". couseId
+            // characters of courseId. For example, "13…" gives Subject "1" and Edition "3". courseId
             // must then have at least two characters.
             if (Subject == "0" || Edition == "0")     //解决连词填空问题，这些不规范的数据
             {
-                Subject = couseId.Substring(0, 1);
-                Edition = couseId.Substring(1, 1);
+                Subject = courseId.Substring(0, 1);
+                Edition = courseId.Substring(1, 1);
             }
             // If loading the learner's courses fails, array stays empty and the course is treated
             // as not owned.
@@ -52,7 +52,7 @@ namespace ZalneRia
             }
             catch { }
 
-            model = CourseBLL.GetCourseByID(Subject, Edition, couseId);
+            model = CourseBLL.GetCourseByID(Subject, Edition, courseId);
 
             Width = width;
             id = model.Id;
