@@ -223,8 +223,8 @@ namespace ZalneRia
                             // is shown. After OK, its static CDIndex names the disc folder.
                             if (ID.Substring(0, 2) == "13" || ID.Substring(0, 2) == "23" || ID.Substring(0, 2) == "23" || ID.Substring(0, 2) == "33" || ID.Substring(0, 2) == "42")
                             {
-                                FormMessageTo from = new FormMessageTo();
-                                var result = from.ShowDialog();
+                                FormMessageTo formMessageTo = new FormMessageTo();
+                                var result = formMessageTo.ShowDialog();
                                 if (result == DialogResult.OK)
                                 {
                                     // The path becomes Path + "flashs/" + ID + "/" + CDIndex +
@@ -240,8 +240,8 @@ namespace ZalneRia
                             }
                             else if (ID.Substring(0, 2) == "62")
                             {
-                                FormMessageTo2 from = new FormMessageTo2();
-                                var result = from.ShowDialog();
+                                FormMessageTo2 formMessageTo2 = new FormMessageTo2();
+                                var result = formMessageTo2.ShowDialog();
                                 if (result == DialogResult.OK)
                                 {
                                     model.CoursePlay = StaticPropertiesUitl.Path + "flashs/" + ID + "/" + FormMessageTo2.CDIndex + "/start.swf";
@@ -254,8 +254,8 @@ namespace ZalneRia
                             }
                             else if (ID.Substring(0, 2) == "32" || ID.Substring(0, 2) == "52")
                             {
-                                FormMessageTo3 from = new FormMessageTo3();
-                                var result = from.ShowDialog();
+                                FormMessageTo3 formMessageTo3 = new FormMessageTo3();
+                                var result = formMessageTo3.ShowDialog();
                                 if (result == DialogResult.OK)
                                 {
                                     model.CoursePlay = StaticPropertiesUitl.Path + "flashs/" + ID + "/" + FormMessageTo3.CDIndex + "/start.swf";
