@@ -218,7 +218,7 @@ namespace ZalneRia
                         String cid = model.CourseID;
                         if (array.Count > 0 && array.Where(it => it.CourseID == cid).FirstOrDefault() != null)
                         {
-                            String ID = model.CourseID.ToString();
+                            String ID = model.CourseID;
                             // The first two characters of the course ID choose which disc picker
                             // is shown. After OK, its static CDIndex names the disc folder.
                             if (ID.Substring(0, 2) == "13" || ID.Substring(0, 2) == "23" || ID.Substring(0, 2) == "23" || ID.Substring(0, 2) == "33" || ID.Substring(0, 2) == "42")
