@@ -306,7 +306,7 @@ namespace ZalneRia
         /// This is static, so the selected tab is shared across all instances. True means the
         /// detail tab is selected.
         /// </summary>
-        public static bool CourseType = true;
+        public static bool DetailTabSelected = true;
 
         private void pbDetailed_MouseEnter(object sender, EventArgs e)
         {
@@ -316,7 +316,7 @@ namespace ZalneRia
         private void pbDetailed_MouseLeave(object sender, EventArgs e)
         {
             // On leave, the selected tab keeps its "on" image and the other tab reverts to "off".
-            if (CourseType)
+            if (DetailTabSelected)
             {
                 pbDetailed.BackgroundImage = PlatformDataBLL.GetImageByName("xiangqing-on");
             }
@@ -332,7 +332,7 @@ namespace ZalneRia
 
         private void pbCatalog_MouseLeave(object sender, EventArgs e)
         {
-            if (!CourseType)
+            if (!DetailTabSelected)
             {
                 pbCatalog.BackgroundImage = PlatformDataBLL.GetImageByName("mulu-on");
             }
@@ -344,7 +344,7 @@ namespace ZalneRia
 
         private void pbDetailed_Click(object sender, EventArgs e)
         {
-            CourseType = true;
+            DetailTabSelected = true;
             pbDetailed.BackgroundImage = PlatformDataBLL.GetImageByName("xiangqing-on");
             pbCatalog.BackgroundImage = PlatformDataBLL.GetImageByName("mulu-off");
             Height = 8300;
@@ -363,7 +363,7 @@ namespace ZalneRia
 
         private void pbCatalog_Click(object sender, EventArgs e)
         {
-            CourseType = false;
+            DetailTabSelected = false;
             pbDetailed.BackgroundImage = PlatformDataBLL.GetImageByName("xiangqing-off");
             pbCatalog.BackgroundImage = PlatformDataBLL.GetImageByName("mulu-on");
             // Same layout as the detail tab: 260 + 2000 = 2260, plus 40 spare.
