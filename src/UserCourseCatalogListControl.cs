@@ -745,7 +745,6 @@ namespace ZalneRia
                 }
                 // The run-time AppSettings are read-only, so the mark is kept in Initial.
                 Initial = 1;
-                string initial = Initial.ToString();
                 // flage counts the courses whose cover was found; list collects the rest but is
                 // not read afterwards.
                 isOverReasources = (flage + 5 < xmlCourseList.Count) ? false : true;//判断缺失课程封面，如缺少5个封面，默认重新下载
