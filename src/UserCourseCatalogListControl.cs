@@ -700,7 +700,7 @@ namespace ZalneRia
             // GetFileSystemInfos throws, the catch swallows it and the method returns false, so a
             // download pass is started.
             String path = Environment.CurrentDirectory + @"/Image/";
-            Boolean isOverReasources = false;
+            Boolean resourcesComplete = false;
             try
             {
                 List<string> localList = new List<string>();
@@ -727,7 +727,7 @@ namespace ZalneRia
                 // list is empty.
                 if (localList == null || localList.Count < 1) return false;
                 List<string> list = new List<string>();//下载缺少的课程
-                int flage = 0;
+                int foundCount = 0;
                 for (int l = 0; l < xmlCourseList.Count; l++)
                 {
                     // The course side uses the same rule: the text before the first underscore of
@@ -736,7 +736,7 @@ namespace ZalneRia
                     String CoverImage = xmlCourseList[l].CourseImage.Split('_')[0];
                     if (localList.Contains(CoverImage) || localList.Contains(CoverImage + ".png"))
                     {
-                        flage++;
+                        foundCount++;
                     }
                     else
                     {
@@ -745,14 +745,14 @@ namespace ZalneRia
                 }
                 // The run-time AppSettings are read-only, so the mark is kept in Initial.
                 Initial = 1;
-                // flage counts the courses whose cover was found; list collects the rest but is
+                // foundCount counts the courses whose cover was found; list collects the rest but is
                 // not read afterwards.
-                isOverReasources = (flage + 5 < xmlCourseList.Count) ? false : true;//判断缺失课程封面，如缺少5个封面，默认重新下载
+                resourcesComplete = (foundCount + 5 < xmlCourseList.Count) ? false : true;//判断缺失课程封面，如缺少5个封面，默认重新下载
             }
             catch (Exception)
             {
             }
-            return isOverReasources;
+            return resourcesComplete;
         }
 
         public delegate void AddPan(Panel value);
