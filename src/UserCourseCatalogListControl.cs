@@ -708,14 +708,14 @@ namespace ZalneRia
                 FileSystemInfo[] fileInfo = theFolder.GetFileSystemInfos();
                 for (int i = 0; i < fileInfo.Length; i++)
                 {
-                    FileInfo File = fileInfo[i] as FileInfo;
-                    if (File != null)
+                    FileInfo file = fileInfo[i] as FileInfo;
+                    if (file != null)
                     {
                         // A local file is keyed by the part of its name before the first
                         // underscore. Split never returns an empty array, so index 0 always
                         // exists; a name that starts with "_" gives an empty key, which is
                         // dropped.
-                        string[] fileName = File.Name.Split('_');
+                        string[] fileName = file.Name.Split('_');
                         string courseLocal = (fileName != null && fileName.Length > 0) ? fileName[0] : "";
                         if (!string.IsNullOrEmpty(courseLocal))
                         {
