@@ -186,7 +186,7 @@ namespace ZalneRia
                         {
                             pbPay.BackgroundImage = PlatformDataBLL.GetImageByName("buyclass");
                         }
-                        pbPay.MouseClick += pbName_Click;
+                        pbPay.MouseClick += pbPay_Click;
                         #endregion
                         #region 版本
                         Label lbVersion = new Label();
@@ -433,7 +433,7 @@ namespace ZalneRia
                         {
                             pbPay.BackgroundImage = PlatformDataBLL.GetImageByName("buyclass");
                         }
-                        pbPay.MouseClick += pbName_Click;
+                        pbPay.MouseClick += pbPay_Click;
                         #endregion
                         #region 版本
                         Label lbVersion = new Label();
@@ -651,7 +651,7 @@ namespace ZalneRia
                         {
                             pbPay.BackgroundImage = PlatformDataBLL.GetImageByName("buyclass");
                         }
-                        pbPay.MouseClick += pbName_Click;
+                        pbPay.MouseClick += pbPay_Click;
                         #endregion
                         #region 版本
                         Label lbVersion = new Label();
@@ -846,7 +846,7 @@ namespace ZalneRia
         }
         public delegate void PictureBox2Click(object sender, MouseEventArgs e);
         public event PictureBox2Click pictureBox_Click2;
-        private void pbName_Click(object sender, MouseEventArgs e)
+        private void pbPay_Click(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
