@@ -293,10 +293,9 @@ namespace ZalneRia
                 if (rows * columns < xmlCourseList.Count)
                 {
                     rows = (int)Math.Ceiling((Convert.ToDouble(xmlCourseList.Count) / Convert.ToDouble(columns)));
-                    SetHeight delegateRecommendEvent = new SetHeight(SetHeightFn);
                     // This runs on a worker thread, so the height is changed through BeginInvoke
                     // on the UI thread.
-                    this.BeginInvoke(delegateRecommendEvent, new object[] { 255 * rows });
+                    this.BeginInvoke(new SetHeight(SetHeightFn), new object[] { 255 * rows });
                 }
                 for (int r = 0; r < rows; r++)
                 {
@@ -455,11 +454,10 @@ namespace ZalneRia
                         panel.Controls.Add(pbPay);
                         panel.Controls.Add(pictureBox);
                         panel.Controls.Add(lblName);
-                        AddPan DelegateAddPanel = new AddPan(AddPanel);
                         // The card is built on the worker thread and handed to the UI thread to be
                         // added. Calls are queued in loop order, so the cards appear in list
                         // order.
-                        this.BeginInvoke(DelegateAddPanel, new object[] { panel });
+                        this.BeginInvoke(new AddPan(AddPanel), new object[] { panel });
                         pageIndex++;
                     }
                 }
@@ -511,8 +509,7 @@ namespace ZalneRia
                 if (rows * columns < xmlCourseList.Count)
                 {
                     rows = (int)Math.Ceiling((Convert.ToDouble(xmlCourseList.Count) / Convert.ToDouble(columns)));
-                    SetHeight delegateRecommendEvent = new SetHeight(SetHeightFn);
-                    this.BeginInvoke(delegateRecommendEvent, new object[] { 255 * rows });
+                    this.BeginInvoke(new SetHeight(SetHeightFn), new object[] { 255 * rows });
                 }
                 for (int r = 0; r < rows; r++)
                 {
@@ -672,8 +669,7 @@ namespace ZalneRia
                         panel.Controls.Add(pbPay);
                         panel.Controls.Add(pictureBox);
                         panel.Controls.Add(lblName);
-                        AddPan delegateRecommendEvent = new AddPan(AddPanel);
-                        this.BeginInvoke(delegateRecommendEvent, new object[] { panel });
+                        this.BeginInvoke(new AddPan(AddPanel), new object[] { panel });
                         pageIndex++;
                     }
                 }
