@@ -1320,7 +1320,7 @@ namespace ZalneRia
         /// The first grid is built on the UI thread during Load, after the constructor has set the
         /// final size that the layout math reads.
         /// </summary>
-        private void UserCourseCatalogListControl_Load(object sender, EventArgs e)
+        private void UserCourseCatalogBListControl_Load(object sender, EventArgs e)
         {
             GetCourseListXml();
         }
@@ -1434,7 +1434,7 @@ namespace ZalneRia
         /// <summary>
         /// Takes focus when the pointer enters and clears UserCourseCatalogControl.IsWheel.
         /// </summary>
-        private void UserCourseCatalogListControl_MouseEnter(object sender, EventArgs e)
+        private void UserCourseCatalogBListControl_MouseEnter(object sender, EventArgs e)
         {
             this.Focus();
             this.Cursor = Cursors.Arrow;
@@ -1463,8 +1463,8 @@ namespace ZalneRia
             this.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.Name = "UserCourseCatalogBListControl";
             this.Size = new System.Drawing.Size(650, 487);
-            this.Load += new System.EventHandler(this.UserCourseCatalogListControl_Load);
-            this.MouseEnter += new System.EventHandler(this.UserCourseCatalogListControl_MouseEnter);
+            this.Load += new System.EventHandler(this.UserCourseCatalogBListControl_Load);
+            this.MouseEnter += new System.EventHandler(this.UserCourseCatalogBListControl_MouseEnter);
             this.ResumeLayout(false);
         }
         #endregion
