@@ -1215,8 +1215,8 @@ namespace ZalneRia
                     if (activeResult == DialogResult.OK)
                     {
                         FormShow FormShowmessage = new FormShow("激活成功");
-                        DialogResult Wsory = FormShowmessage.ShowDialog();
-                        if (Wsory == DialogResult.OK)
+                        DialogResult showResult = FormShowmessage.ShowDialog();
+                        if (showResult == DialogResult.OK)
                         {
                             if (picBoxLogin != null)
                             {
