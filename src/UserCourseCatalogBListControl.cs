@@ -421,11 +421,10 @@ namespace ZalneRia
                     // Here the height is set to 255 px per row while rows are still placed 241
                     // apart. For 3 rows that gives 765.
                     int totalHeight = 255 * rowCount;
-                    SetHeight height = new SetHeight(SetHeightFn);
                     // The height change and each finished panel are posted to the UI thread with
                     // BeginInvoke, because this method also runs off the UI thread through
                     // GetCourseListXmlThread.
-                    this.BeginInvoke(height, new object[] { totalHeight });
+                    this.BeginInvoke(new SetHeight(SetHeightFn), new object[] { totalHeight });
                 }
                 for (int row = 0; row < rowCount; row++)
                 {
@@ -588,10 +587,9 @@ namespace ZalneRia
 
                         panel.Controls.Add(pictureBox);
                         panel.Controls.Add(lblName);
-                        AddPan add = new AddPan(AddPanelItem);
                         // The panel is passed as an argument because the panel field is replaced
                         // on the next pass before the posted call may run.
-                        this.BeginInvoke(add, new object[] { panel });
+                        this.BeginInvoke(new AddPan(AddPanelItem), new object[] { panel });
                         j++;
                     }
                 }
@@ -694,8 +692,7 @@ namespace ZalneRia
                 {
                     rowCount = (int)Math.Ceiling((double)(xmlCourseList.Count) / columnCount);
                     int totalHeight = 255 * rowCount;
-                    SetHeight height = new SetHeight(SetHeightFn);
-                    this.BeginInvoke(height, new object[] { totalHeight });
+                    this.BeginInvoke(new SetHeight(SetHeightFn), new object[] { totalHeight });
                 }
                 for (int row = 0; row < rowCount; row++)
                 {
@@ -858,8 +855,7 @@ namespace ZalneRia
 
                         panel.Controls.Add(pictureBox);
                         panel.Controls.Add(lblName);
-                        AddPan add = new AddPan(AddPanelItem);
-                        this.BeginInvoke(add, new object[] { panel });
+                        this.BeginInvoke(new AddPan(AddPanelItem), new object[] { panel });
                         j++;
                     }
                 }
@@ -932,8 +928,7 @@ namespace ZalneRia
                 {
                     rowCount = (int)Math.Ceiling((double)(xmlCourseList.Count) / columnCount);
                     int totalHeight = 255 * rowCount;
-                    SetHeight height = new SetHeight(SetHeightFn);
-                    this.BeginInvoke(height, new object[] { totalHeight });
+                    this.BeginInvoke(new SetHeight(SetHeightFn), new object[] { totalHeight });
                 }
                 for (int row = 0; row < rowCount; row++)
                 {
@@ -1099,8 +1094,7 @@ namespace ZalneRia
 
                         panel.Controls.Add(pictureBox);
                         panel.Controls.Add(lblName);
-                        AddPan add = new AddPan(AddPanelItem);
-                        this.BeginInvoke(add, new object[] { panel });
+                        this.BeginInvoke(new AddPan(AddPanelItem), new object[] { panel });
                         j++;
                     }
                 }
