@@ -1266,7 +1266,7 @@ namespace ZalneRia
         {
             Label lb = (Label)sender;
             lb.ForeColor = Color.FromArgb(233, 81, 119);
-            lb.Font = new Font("微软雅黑", 10.5f, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+            lb.Font = new Font("微软雅黑", 10.5f, FontStyle.Underline, GraphicsUnit.Point, 134);
             Panel pl = (Panel)lb.Parent;
             pl.BackgroundImage = PlatformDataBLL.GetImageByName("courseImgEnter");
         }
@@ -1274,7 +1274,7 @@ namespace ZalneRia
         {
             Label lb = (Label)sender;
             lb.ForeColor = Color.FromArgb(85, 85, 85);
-            lb.Font = new Font("微软雅黑", 10.5f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            lb.Font = new Font("微软雅黑", 10.5f, FontStyle.Regular, GraphicsUnit.Point, 134);
             Panel pl = (Panel)lb.Parent;
             pl.BackgroundImage = PlatformDataBLL.GetImageByName("courseImg");
         }
@@ -1359,7 +1359,7 @@ namespace ZalneRia
         {
             Label lb = (Label)sender;
             lb.ForeColor = Color.FromArgb(233, 81, 119);
-            lb.Font = new Font("宋体", 9f, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+            lb.Font = new Font("宋体", 9f, FontStyle.Underline, GraphicsUnit.Point, 134);
         }
         /// <summary>
         /// On leave, the label of the currently selected edition keeps the highlighted style, so
@@ -1371,19 +1371,19 @@ namespace ZalneRia
             if (Edition == "2")
             {
                 lb.ForeColor = Color.FromArgb(233, 81, 119);
-                lb.Font = new Font("宋体", 9f, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+                lb.Font = new Font("宋体", 9f, FontStyle.Underline, GraphicsUnit.Point, 134);
             }
             else
             {
                 lb.ForeColor = Color.FromArgb(85, 85, 85);
-                lb.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                lb.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
             }
         }
         private void lblSimple_MouseEnter(object sender, EventArgs e)
         {
             Label lb = (Label)sender;
             lb.ForeColor = Color.FromArgb(233, 81, 119);
-            lb.Font = new Font("宋体", 9f, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+            lb.Font = new Font("宋体", 9f, FontStyle.Underline, GraphicsUnit.Point, 134);
         }
         /// <summary>
         /// Edition "1" is the one that stays highlighted on leave.
@@ -1394,19 +1394,19 @@ namespace ZalneRia
             if (Edition == "1")
             {
                 lb.ForeColor = Color.FromArgb(233, 81, 119);
-                lb.Font = new Font("宋体", 9f, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+                lb.Font = new Font("宋体", 9f, FontStyle.Underline, GraphicsUnit.Point, 134);
             }
             else
             {
                 lb.ForeColor = Color.FromArgb(85, 85, 85);
-                lb.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                lb.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
             }
         }
         private void lblTeacher_MouseEnter(object sender, EventArgs e)
         {
             Label lb = (Label)sender;
             lb.ForeColor = Color.FromArgb(233, 81, 119);
-            lb.Font = new Font("宋体", 9f, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+            lb.Font = new Font("宋体", 9f, FontStyle.Underline, GraphicsUnit.Point, 134);
         }
         /// <summary>
         /// Edition "3" is the one that stays highlighted on leave.
@@ -1417,12 +1417,12 @@ namespace ZalneRia
             if (Edition == "3")
             {
                 lb.ForeColor = Color.FromArgb(233, 81, 119);
-                lb.Font = new Font("宋体", 9f, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+                lb.Font = new Font("宋体", 9f, FontStyle.Underline, GraphicsUnit.Point, 134);
             }
             else
             {
                 lb.ForeColor = Color.FromArgb(85, 85, 85);
-                lb.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                lb.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
             }
         }
         /// <summary>
