@@ -37,8 +37,8 @@ namespace ZalneRia
             this.panelTab = new System.Windows.Forms.Panel();
             this.pbCatalog = new System.Windows.Forms.PictureBox();
             this.pbDetailed = new System.Windows.Forms.PictureBox();
-            this.lblCourseITypeName = new System.Windows.Forms.Label();
-            this.lblCourseIType = new System.Windows.Forms.Label();
+            this.lblCourseGradeName = new System.Windows.Forms.Label();
+            this.lblCourseGrade = new System.Windows.Forms.Label();
             this.pbCourseUrl = new System.Windows.Forms.PictureBox();
             this.lblExit = new System.Windows.Forms.Label();
             this.panelContent = new System.Windows.Forms.Panel();
@@ -155,27 +155,27 @@ namespace ZalneRia
             this.pbDetailed.MouseEnter += new System.EventHandler(this.pbDetailed_MouseEnter);
             this.pbDetailed.MouseLeave += new System.EventHandler(this.pbDetailed_MouseLeave);
             // 
-            // lblCourseITypeName
+            // lblCourseGradeName
             // 
-            this.lblCourseITypeName.AutoSize = true;
-            this.lblCourseITypeName.Font = new System.Drawing.Font("微软雅黑", 12.05F);
-            this.lblCourseITypeName.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
-            this.lblCourseITypeName.Location = new System.Drawing.Point(275, 43);
-            this.lblCourseITypeName.Name = "lblCourseITypeName";
-            this.lblCourseITypeName.Size = new System.Drawing.Size(61, 23);
-            this.lblCourseITypeName.TabIndex = 16;
-            this.lblCourseITypeName.Text = "人教版";
+            this.lblCourseGradeName.AutoSize = true;
+            this.lblCourseGradeName.Font = new System.Drawing.Font("微软雅黑", 12.05F);
+            this.lblCourseGradeName.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
+            this.lblCourseGradeName.Location = new System.Drawing.Point(275, 43);
+            this.lblCourseGradeName.Name = "lblCourseGradeName";
+            this.lblCourseGradeName.Size = new System.Drawing.Size(61, 23);
+            this.lblCourseGradeName.TabIndex = 16;
+            this.lblCourseGradeName.Text = "人教版";
             // 
-            // lblCourseIType
+            // lblCourseGrade
             // 
-            this.lblCourseIType.AutoSize = true;
-            this.lblCourseIType.Font = new System.Drawing.Font("微软雅黑", 12.05F);
-            this.lblCourseIType.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
-            this.lblCourseIType.Location = new System.Drawing.Point(210, 43);
-            this.lblCourseIType.Name = "lblCourseIType";
-            this.lblCourseIType.Size = new System.Drawing.Size(61, 23);
-            this.lblCourseIType.TabIndex = 4;
-            this.lblCourseIType.Text = "年级：";
+            this.lblCourseGrade.AutoSize = true;
+            this.lblCourseGrade.Font = new System.Drawing.Font("微软雅黑", 12.05F);
+            this.lblCourseGrade.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
+            this.lblCourseGrade.Location = new System.Drawing.Point(210, 43);
+            this.lblCourseGrade.Name = "lblCourseGrade";
+            this.lblCourseGrade.Size = new System.Drawing.Size(61, 23);
+            this.lblCourseGrade.TabIndex = 4;
+            this.lblCourseGrade.Text = "年级：";
             // 
             // pbCourseUrl
             // 
@@ -237,7 +237,7 @@ namespace ZalneRia
             this.Controls.Add(this.lblMoney);
             this.Controls.Add(this.pbCourseUrl);
             this.Controls.Add(this.lblMoneyName);
-            this.Controls.Add(this.lblCourseITypeName);
+            this.Controls.Add(this.lblCourseGradeName);
             this.Controls.Add(this.lblCourseTypeName);
             this.Controls.Add(this.lblCourseName);
             this.Controls.Add(this.lblExit);
@@ -245,7 +245,7 @@ namespace ZalneRia
             this.Controls.Add(this.lblCourseType);
             this.Controls.Add(this.pbCourse);
             this.Controls.Add(this.lblCourse);
-            this.Controls.Add(this.lblCourseIType);
+            this.Controls.Add(this.lblCourseGrade);
             this.Name = "UserCourseCatalogQueryControl";
             this.Size = new System.Drawing.Size(630, 8260);
             this.Load += new System.EventHandler(this.UserCourseCatalogQueryControl_Load);
@@ -270,8 +270,8 @@ namespace ZalneRia
         private System.Windows.Forms.Label lblMoneyName;
         private System.Windows.Forms.PictureBox pbCourseUrl;
         private System.Windows.Forms.Panel panelTab;
-        private System.Windows.Forms.Label lblCourseITypeName;
-        private System.Windows.Forms.Label lblCourseIType;
+        private System.Windows.Forms.Label lblCourseGradeName;
+        private System.Windows.Forms.Label lblCourseGrade;
         private System.Windows.Forms.PictureBox pbCatalog;
         private System.Windows.Forms.PictureBox pbDetailed;
         private System.Windows.Forms.PictureBox pbCourse;

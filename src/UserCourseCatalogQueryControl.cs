@@ -62,17 +62,17 @@ namespace ZalneRia
                 if (model.CourseImage == "6201")
                 {
                     lblCourseName.Text = "弟子规";
-                    lblCourseITypeName.Text = "第一辑";
+                    lblCourseGradeName.Text = "第一辑";
                 }
                 else if (model.CourseImage == "6202")
                 {
                     lblCourseName.Text = "弟子规";
-                    lblCourseITypeName.Text = "第二辑";
+                    lblCourseGradeName.Text = "第二辑";
                 }
                 else
                 {
                     lblCourseName.Text = "弟子规";
-                    lblCourseITypeName.Text = "第三辑";
+                    lblCourseGradeName.Text = "第三辑";
                 }
 
                 pbCourse.BackgroundImage = PlatformDataBLL.GetImageByName(model.CourseImage);
@@ -89,7 +89,7 @@ namespace ZalneRia
                 lblCourseType.Text = "版本：";
                 lblCourseTypeName.Text = model.CourseVersion;
                 lblCourseName.Text = model.SubjectName;//学科
-                lblCourseITypeName.Text = model.CourseName;
+                lblCourseGradeName.Text = model.CourseName;
                 pbCourse.BackgroundImage = PlatformDataBLL.GetImageByName(model.CourseImage);
 
                 courseid = model.CourseID;

@@ -306,7 +306,7 @@ namespace ZalneRia.Tests
             UserCourseCatalogQueryControl page = Page(cat);
             JToken course = courses.First(c => (string)c["CourseNameFrom"] == "1201a");
             Assert.Equal(new[] { "语文", (string)course["CourseName"], "精装版", "￥" + course["CoursePrice"] },
-                new[] { Text(page, "lblCourseName"), Text(page, "lblCourseITypeName"), Text(page, "lblCourseTypeName"), Text(page, "lblMoneyName") });
+                new[] { Text(page, "lblCourseName"), Text(page, "lblCourseGradeName"), Text(page, "lblCourseTypeName"), Text(page, "lblMoneyName") });
 
             // signed out, buy asks for the sign-in and opens no payment
             int logins = 0;
