@@ -421,11 +421,10 @@ namespace ZalneRia
                     // Here the height is set to 255 px per row while rows are still placed 241
                     // apart. For 3 rows that gives 765.
                     int totalHeight = 255 * rowCount;
-                    SetHeight height = new SetHeight(SetHeightFn);
                     // The height change and each finished panel are posted to the UI thread with
                     // BeginInvoke, because this method also runs off the UI thread through
                     // GetCourseListXmlThread.
-                    this.BeginInvoke(height, new object[] { totalHeight });
+                    this.BeginInvoke(new SetHeight(SetHeightFn), new object[] { totalHeight });
                 }
                 for (int row = 0; row < rowCount; row++)
                 {
@@ -588,10 +587,9 @@ namespace ZalneRia
 
                         panel.Controls.Add(pictureBox);
                         panel.Controls.Add(lblName);
-                        AddPan add = new AddPan(AddPanelItem);
                         // The panel is passed as an argument because the panel field is replaced
                         // on the next pass before the posted call may run.
-                        this.BeginInvoke(add, new object[] { panel });
+                        this.BeginInvoke(new AddPan(AddPanelItem), new object[] { panel });
                         j++;
                     }
                 }
@@ -694,8 +692,7 @@ namespace ZalneRia
                 {
                     rowCount = (int)Math.Ceiling((double)(xmlCourseList.Count) / columnCount);
                     int totalHeight = 255 * rowCount;
-                    SetHeight height = new SetHeight(SetHeightFn);
-                    this.BeginInvoke(height, new object[] { totalHeight });
+                    this.BeginInvoke(new SetHeight(SetHeightFn), new object[] { totalHeight });
                 }
                 for (int row = 0; row < rowCount; row++)
                 {
@@ -858,8 +855,7 @@ namespace ZalneRia
 
                         panel.Controls.Add(pictureBox);
                         panel.Controls.Add(lblName);
-                        AddPan add = new AddPan(AddPanelItem);
-                        this.BeginInvoke(add, new object[] { panel });
+                        this.BeginInvoke(new AddPan(AddPanelItem), new object[] { panel });
                         j++;
                     }
                 }
@@ -932,8 +928,7 @@ namespace ZalneRia
                 {
                     rowCount = (int)Math.Ceiling((double)(xmlCourseList.Count) / columnCount);
                     int totalHeight = 255 * rowCount;
-                    SetHeight height = new SetHeight(SetHeightFn);
-                    this.BeginInvoke(height, new object[] { totalHeight });
+                    this.BeginInvoke(new SetHeight(SetHeightFn), new object[] { totalHeight });
                 }
                 for (int row = 0; row < rowCount; row++)
                 {
@@ -1099,8 +1094,7 @@ namespace ZalneRia
 
                         panel.Controls.Add(pictureBox);
                         panel.Controls.Add(lblName);
-                        AddPan add = new AddPan(AddPanelItem);
-                        this.BeginInvoke(add, new object[] { panel });
+                        this.BeginInvoke(new AddPan(AddPanelItem), new object[] { panel });
                         j++;
                     }
                 }
@@ -1215,8 +1209,8 @@ namespace ZalneRia
                     if (activeResult == DialogResult.OK)
                     {
                         FormShow FormShowmessage = new FormShow("激活成功");
-                        DialogResult Wsory = FormShowmessage.ShowDialog();
-                        if (Wsory == DialogResult.OK)
+                        DialogResult showResult = FormShowmessage.ShowDialog();
+                        if (showResult == DialogResult.OK)
                         {
                             if (picBoxLogin != null)
                             {
@@ -1272,7 +1266,7 @@ namespace ZalneRia
         {
             Label lb = (Label)sender;
             lb.ForeColor = Color.FromArgb(233, 81, 119);
-            lb.Font = new Font("微软雅黑", 10.5f, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+            lb.Font = new Font("微软雅黑", 10.5f, FontStyle.Underline, GraphicsUnit.Point, 134);
             Panel pl = (Panel)lb.Parent;
             pl.BackgroundImage = PlatformDataBLL.GetImageByName("courseImgEnter");
         }
@@ -1280,7 +1274,7 @@ namespace ZalneRia
         {
             Label lb = (Label)sender;
             lb.ForeColor = Color.FromArgb(85, 85, 85);
-            lb.Font = new Font("微软雅黑", 10.5f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            lb.Font = new Font("微软雅黑", 10.5f, FontStyle.Regular, GraphicsUnit.Point, 134);
             Panel pl = (Panel)lb.Parent;
             pl.BackgroundImage = PlatformDataBLL.GetImageByName("courseImg");
         }
@@ -1320,7 +1314,7 @@ namespace ZalneRia
         /// The first grid is built on the UI thread during Load, after the constructor has set the
         /// final size that the layout math reads.
         /// </summary>
-        private void UserCourseCatalogListControl_Load(object sender, EventArgs e)
+        private void UserCourseCatalogBListControl_Load(object sender, EventArgs e)
         {
             GetCourseListXml();
         }
@@ -1365,7 +1359,7 @@ namespace ZalneRia
         {
             Label lb = (Label)sender;
             lb.ForeColor = Color.FromArgb(233, 81, 119);
-            lb.Font = new Font("宋体", 9f, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+            lb.Font = new Font("宋体", 9f, FontStyle.Underline, GraphicsUnit.Point, 134);
         }
         /// <summary>
         /// On leave, the label of the currently selected edition keeps the highlighted style, so
@@ -1377,19 +1371,19 @@ namespace ZalneRia
             if (Edition == "2")
             {
                 lb.ForeColor = Color.FromArgb(233, 81, 119);
-                lb.Font = new Font("宋体", 9f, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+                lb.Font = new Font("宋体", 9f, FontStyle.Underline, GraphicsUnit.Point, 134);
             }
             else
             {
                 lb.ForeColor = Color.FromArgb(85, 85, 85);
-                lb.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                lb.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
             }
         }
         private void lblSimple_MouseEnter(object sender, EventArgs e)
         {
             Label lb = (Label)sender;
             lb.ForeColor = Color.FromArgb(233, 81, 119);
-            lb.Font = new Font("宋体", 9f, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+            lb.Font = new Font("宋体", 9f, FontStyle.Underline, GraphicsUnit.Point, 134);
         }
         /// <summary>
         /// Edition "1" is the one that stays highlighted on leave.
@@ -1400,19 +1394,19 @@ namespace ZalneRia
             if (Edition == "1")
             {
                 lb.ForeColor = Color.FromArgb(233, 81, 119);
-                lb.Font = new Font("宋体", 9f, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+                lb.Font = new Font("宋体", 9f, FontStyle.Underline, GraphicsUnit.Point, 134);
             }
             else
             {
                 lb.ForeColor = Color.FromArgb(85, 85, 85);
-                lb.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                lb.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
             }
         }
         private void lblTeacher_MouseEnter(object sender, EventArgs e)
         {
             Label lb = (Label)sender;
             lb.ForeColor = Color.FromArgb(233, 81, 119);
-            lb.Font = new Font("宋体", 9f, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+            lb.Font = new Font("宋体", 9f, FontStyle.Underline, GraphicsUnit.Point, 134);
         }
         /// <summary>
         /// Edition "3" is the one that stays highlighted on leave.
@@ -1423,18 +1417,18 @@ namespace ZalneRia
             if (Edition == "3")
             {
                 lb.ForeColor = Color.FromArgb(233, 81, 119);
-                lb.Font = new Font("宋体", 9f, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+                lb.Font = new Font("宋体", 9f, FontStyle.Underline, GraphicsUnit.Point, 134);
             }
             else
             {
                 lb.ForeColor = Color.FromArgb(85, 85, 85);
-                lb.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                lb.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
             }
         }
         /// <summary>
         /// Takes focus when the pointer enters and clears UserCourseCatalogControl.IsWheel.
         /// </summary>
-        private void UserCourseCatalogListControl_MouseEnter(object sender, EventArgs e)
+        private void UserCourseCatalogBListControl_MouseEnter(object sender, EventArgs e)
         {
             this.Focus();
             this.Cursor = Cursors.Arrow;
@@ -1463,8 +1457,8 @@ namespace ZalneRia
             this.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.Name = "UserCourseCatalogBListControl";
             this.Size = new System.Drawing.Size(650, 487);
-            this.Load += new System.EventHandler(this.UserCourseCatalogListControl_Load);
-            this.MouseEnter += new System.EventHandler(this.UserCourseCatalogListControl_MouseEnter);
+            this.Load += new System.EventHandler(this.UserCourseCatalogBListControl_Load);
+            this.MouseEnter += new System.EventHandler(this.UserCourseCatalogBListControl_MouseEnter);
             this.ResumeLayout(false);
         }
         #endregion

@@ -6,6 +6,7 @@ using System.Threading;
 using System.IO;
 using ZalneRia.Model;
 using ZalneRia.BLL;
+using ZalneRia.Business;
 using System.Runtime.InteropServices;
 using System.Text;
 using ZalneRia.LoginControl;
@@ -115,7 +116,7 @@ namespace ZalneRia
             lblMathematics.Image = PlatformDataBLL.GetImageByName("pbMathematics");
             lblEnglish.Image = PlatformDataBLL.GetImageByName("pbEnglish");
             lblComposition.Image = PlatformDataBLL.GetImageByName("pbComposition");
-            lblOersted.Image = PlatformDataBLL.GetImageByName("pbOlympiad");
+            lblOlympiad.Image = PlatformDataBLL.GetImageByName("pbOlympiad");
             lblDzg.Image = PlatformDataBLL.GetImageByName("pbDzg");
 
             switch (Subject)
@@ -136,7 +137,7 @@ namespace ZalneRia
                     lblComposition.Image = PlatformDataBLL.GetImageByName("pbCompositionEnter");
                     break;
                 case "5":
-                    lblOersted.Image = PlatformDataBLL.GetImageByName("pbOlympiadEnter");
+                    lblOlympiad.Image = PlatformDataBLL.GetImageByName("pbOlympiadEnter");
                     break;
                 case "6":
                     lblDzg.Image = PlatformDataBLL.GetImageByName("pbDzgEnter");
@@ -144,7 +145,7 @@ namespace ZalneRia
             }
 
             // Every refresh re-applies the edition bar layout, including hiding pbE_Simple.
-            UpdEditon();
+            UpdEdition();
 
             // Tab 1 shows either the score list or the B list; every other tab shows the standard
             // list or a single course's query view.
@@ -307,10 +308,10 @@ namespace ZalneRia
             }
             // Makes later refreshes rebuild the query view for CourseID instead of the list.
             CourseType = false;
-            PictureBox label = (PictureBox)sender;
+            PictureBox pictureBox = (PictureBox)sender;
             // This list passes the course ID in the picture's Tag; the other handlers read it from
             // Name. A missing Tag throws here.
-            CourseID = label.Tag.ToString();
+            CourseID = pictureBox.Tag.ToString();
             panelCourse.Controls.Clear();
             userCourseCatalogQuery = new UserCourseCatalogQueryControl(Edition, Subject, CourseID, panelCourse.Width - 20, panelCourse.Height);
             userCourseCatalogQuery.labelExitClick += new UserCourseCatalogQueryControl.LabelExitClick(userCourseCatalogQuery_labelExitClick);
@@ -344,8 +345,8 @@ namespace ZalneRia
         // loads it when an HTML5 lesson is really opened, not whenever Play runs.
         private void ShowPlayH5(CourseModel model)
         {
-            FormPlayH5 formPlaySwf = new FormPlayH5(model, 2);
-            formPlaySwf.Show();
+            FormPlayH5 formPlayH5 = new FormPlayH5(model, 2);
+            formPlayH5.Show();
         }
 
         public void Play(string courseID)
@@ -580,7 +581,7 @@ namespace ZalneRia
                             formbg.Activate();
                             return;
                         }
-                        FormPlaySwf formPlaySwf = new FormPlaySwf(model, 1);
+                        FormPlaySwf formPlaySwf = new FormPlaySwf(model, (int)PlayType.Course);
                         formPlaySwf.Show();
                         Visible = true;
                     }
@@ -609,7 +610,7 @@ namespace ZalneRia
                                     // Show is non-modal and returns at once, so this control is
                                     // hidden only while the player window is created.
                                     Visible = false;
-                                    FormPlaySwf formPlaySwf = new FormPlaySwf(model, 1);
+                                    FormPlaySwf formPlaySwf = new FormPlaySwf(model, (int)PlayType.Course);
                                     formPlaySwf.Show();
                                     Visible = true;
                                 }
@@ -622,7 +623,7 @@ namespace ZalneRia
                                 {
                                     model.CoursePlay = StaticPropertiesUitl.Path + "flashs/" + newCourseid + "/" + FormMessageTo2.CDIndex + "/start.swf";
                                     Visible = false;
-                                    FormPlaySwf formPlaySwf = new FormPlaySwf(model, 1);
+                                    FormPlaySwf formPlaySwf = new FormPlaySwf(model, (int)PlayType.Course);
                                     formPlaySwf.Show();
                                     Visible = true;
                                 }
@@ -635,7 +636,7 @@ namespace ZalneRia
                                 {
                                     model.CoursePlay = StaticPropertiesUitl.Path + "flashs/" + newCourseid + "/" + FormMessageTo3.CDIndex + "/start.swf";
                                     Visible = false;
-                                    FormPlaySwf formPlaySwf = new FormPlaySwf(model, 1);
+                                    FormPlaySwf formPlaySwf = new FormPlaySwf(model, (int)PlayType.Course);
                                     formPlaySwf.Show();
                                     Visible = true;
                                 }
@@ -644,7 +645,7 @@ namespace ZalneRia
                             {
                                 model.CoursePlay = StaticPropertiesUitl.Path + "flashs/" + newCourseid + "/start.swf";
                                 Visible = false;
-                                FormPlaySwf formPlaySwf = new FormPlaySwf(model, 1);
+                                FormPlaySwf formPlaySwf = new FormPlaySwf(model, (int)PlayType.Course);
                                 formPlaySwf.Show();
                                 Visible = true;
                             }
@@ -656,13 +657,13 @@ namespace ZalneRia
                             if (model.CoursePlay != "")
                             {
                                 Visible = false;
-                                FormPlaySwf formPlaySwf = new FormPlaySwf(model, 1);
+                                FormPlaySwf formPlaySwf = new FormPlaySwf(model, (int)PlayType.Course);
                                 formPlaySwf.Show();
                                 Visible = true;
                             }
                             else
                             {
-                                FormMessage frmMessage = new FormMessage(strMessage, "确定", "", 1, false);
+                                FormMessage frmMessage = new FormMessage(strMessage, "确定", "", (int)ActionResult.Yes, false);
                                 frmMessage.ShowDialog();
                             }
                         }
@@ -671,7 +672,7 @@ namespace ZalneRia
             }
             catch (NullReferenceException ex)
             {
-                FormMessage frmMessage = new FormMessage(strMessage, "确定", "", 1, false);
+                FormMessage frmMessage = new FormMessage(strMessage, "确定", "", (int)ActionResult.Yes, false);
                 frmMessage.ShowDialog();
                 byte[] array = Encoding.UTF8.GetBytes(ex.ToString());
                 using (FileStream fsWrite = new FileStream(Application.StartupPath + @"\log.txt", FileMode.Create,
@@ -691,7 +692,7 @@ namespace ZalneRia
                 if (fileExtension == ".swf")
                 {
                     strMessage = "Flash插件未找到，是否前往修复";
-                    FormMessage frmMessage = new FormMessage(strMessage, "确定", "", 1, false);
+                    FormMessage frmMessage = new FormMessage(strMessage, "确定", "", (int)ActionResult.Yes, false);
                     DialogResult result = frmMessage.ShowDialog();
 
                     byte[] array = Encoding.UTF8.GetBytes(ex.ToString());
@@ -717,7 +718,7 @@ namespace ZalneRia
                 else if (fileExtension == ".html")
                 {
                     strMessage = "您的系统可能缺少Microsoft Visual C++ 2012，请下载安装并重启计算机。";
-                    FormMessage frmMessage = new FormMessage(strMessage, "确定", "", 1, false);
+                    FormMessage frmMessage = new FormMessage(strMessage, "确定", "", (int)ActionResult.Yes, false);
                     DialogResult result = frmMessage.ShowDialog();
                     byte[] array = Encoding.UTF8.GetBytes(ex.ToString());
                     using (FileStream fsWrite = new FileStream(Application.StartupPath + @"\log.txt", FileMode.Create,
@@ -748,7 +749,7 @@ namespace ZalneRia
             {
                 string number = EXENumber.ToString();
                 string[] EXENumbers = number.Split(',');
-                System.Diagnostics.Process.Start(EXENumbers[0].ToString(), EXENumbers[1].ToString());
+                System.Diagnostics.Process.Start(EXENumbers[0], EXENumbers[1]);
                
             }
             catch
@@ -764,9 +765,9 @@ namespace ZalneRia
                 // The process name is the last backslash-separated segment of directory + file,
                 // without its extension. For a directory of E:\ and yuwen.exe, the joined
                 // E:\yuwen.exe gives "yuwen", and so does a local course folder.
-                string[] EXENumberss = (EXENumbers[0] + EXENumbers[1]).Split('\\');
-                string EXENumbersss = EXENumberss[EXENumberss.Length - 1].Split('.')[0];
-                Process[] process = Process.GetProcessesByName(EXENumbersss);
+                string[] pathParts = (EXENumbers[0] + EXENumbers[1]).Split('\\');
+                string processName = pathParts[pathParts.Length - 1].Split('.')[0];
+                Process[] process = Process.GetProcessesByName(processName);
                 // A running instance is brought to the front instead of starting a second copy.
                 if (process.Length != 0)
                 {
@@ -776,8 +777,8 @@ namespace ZalneRia
                 }
                 // Opens the file with the directory part as working directory and show command 1.
                 // The return value is not checked.
-                ShellExecute(IntPtr.Zero, new StringBuilder("Open"), new StringBuilder(EXENumbers[1].ToString()),
-                new StringBuilder(""), new StringBuilder(EXENumbers[0].ToString()), 1);
+                ShellExecute(IntPtr.Zero, new StringBuilder("Open"), new StringBuilder(EXENumbers[1]),
+                new StringBuilder(""), new StringBuilder(EXENumbers[0]), 1);
             }
             catch
             {
@@ -791,8 +792,8 @@ namespace ZalneRia
                 userCourseCatalogQuery.Dispose();
             }
             CourseType = false;
-            PictureBox label = (PictureBox)sender;
-            CourseID = label.Name.ToString();
+            PictureBox pictureBox = (PictureBox)sender;
+            CourseID = pictureBox.Name.ToString();
             panelCourse.Controls.Clear();
             userCourseCatalogQuery = new UserCourseCatalogQueryControl(Edition, Subject, CourseID, panelCourse.Width - 20, panelCourse.Height);
             userCourseCatalogQuery.labelExitClick += new UserCourseCatalogQueryControl.LabelExitClick(userCourseCatalogQuery_labelExitClick);
@@ -929,7 +930,7 @@ namespace ZalneRia
             }
         }
         //奥数 按钮
-        private void lblOersted_MouseClick(object sender, MouseEventArgs e)
+        private void lblOlympiad_MouseClick(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -1042,20 +1043,20 @@ namespace ZalneRia
             }
         }
         //奥数
-        private void lblOersted_MouseEnter(object sender, EventArgs e)
+        private void lblOlympiad_MouseEnter(object sender, EventArgs e)
         {
             IsWheel = true;
-            lblOersted.Image = PlatformDataBLL.GetImageByName("pbOlympiadEnter");
+            lblOlympiad.Image = PlatformDataBLL.GetImageByName("pbOlympiadEnter");
         }
-        private void lblOersted_MouseLeave(object sender, EventArgs e)
+        private void lblOlympiad_MouseLeave(object sender, EventArgs e)
         {
             if (Subject == Olympiad)
             {
-                lblOersted.Image = PlatformDataBLL.GetImageByName("pbOlympiadEnter");
+                lblOlympiad.Image = PlatformDataBLL.GetImageByName("pbOlympiadEnter");
             }
             else
             {
-                lblOersted.Image = PlatformDataBLL.GetImageByName("pbOlympiad");
+                lblOlympiad.Image = PlatformDataBLL.GetImageByName("pbOlympiad");
             }
         }
         //大卓越
@@ -1210,7 +1211,7 @@ namespace ZalneRia
         {
             CourseType = true;
             Edition = "0";
-            UpdEditon();
+            UpdEdition();
             GetCourseBySubject();
             if (html_Click != null)
             {
@@ -1222,7 +1223,7 @@ namespace ZalneRia
         {
             CourseType = true;
             Edition = "1";
-            UpdEditon();
+            UpdEdition();
             GetCourseBySubject();
             if (html_Click != null)
             {
@@ -1234,7 +1235,7 @@ namespace ZalneRia
         {
             CourseType = true;
             Edition = "2";
-            UpdEditon();
+            UpdEdition();
             GetCourseBySubject();
             if (html_Click != null)
             {
@@ -1246,7 +1247,7 @@ namespace ZalneRia
         {
             CourseType = true;
             Edition = "3";
-            UpdEditon();
+            UpdEdition();
             GetCourseBySubject();
             if (html_Click != null)
             {
@@ -1259,7 +1260,7 @@ namespace ZalneRia
         /// the designer gave pbE_Simple and pbE_Clothbound. This closes the gap. Edition "1"
         /// highlights no button.
         /// </summary>
-        private void UpdEditon()
+        private void UpdEdition()
         {
             pbE_all.BackgroundImage = PlatformDataBLL.GetImageByName("quanbu-off");
             pbE_Simple.Visible = false;

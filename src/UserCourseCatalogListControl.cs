@@ -186,7 +186,7 @@ namespace ZalneRia
                         {
                             pbPay.BackgroundImage = PlatformDataBLL.GetImageByName("buyclass");
                         }
-                        pbPay.MouseClick += pbName_Click;
+                        pbPay.MouseClick += pbPay_Click;
                         #endregion
                         #region 版本
                         Label lbVersion = new Label();
@@ -293,10 +293,9 @@ namespace ZalneRia
                 if (rows * columns < xmlCourseList.Count)
                 {
                     rows = (int)Math.Ceiling((Convert.ToDouble(xmlCourseList.Count) / Convert.ToDouble(columns)));
-                    SetHeight delegateRecommendEvent = new SetHeight(SetHeightFn);
                     // This runs on a worker thread, so the height is changed through BeginInvoke
                     // on the UI thread.
-                    this.BeginInvoke(delegateRecommendEvent, new object[] { 255 * rows });
+                    this.BeginInvoke(new SetHeight(SetHeightFn), new object[] { 255 * rows });
                 }
                 for (int r = 0; r < rows; r++)
                 {
@@ -433,7 +432,7 @@ namespace ZalneRia
                         {
                             pbPay.BackgroundImage = PlatformDataBLL.GetImageByName("buyclass");
                         }
-                        pbPay.MouseClick += pbName_Click;
+                        pbPay.MouseClick += pbPay_Click;
                         #endregion
                         #region 版本
                         Label lbVersion = new Label();
@@ -455,11 +454,10 @@ namespace ZalneRia
                         panel.Controls.Add(pbPay);
                         panel.Controls.Add(pictureBox);
                         panel.Controls.Add(lblName);
-                        AddPan DelegateAddPanel = new AddPan(AddPanel);
                         // The card is built on the worker thread and handed to the UI thread to be
                         // added. Calls are queued in loop order, so the cards appear in list
                         // order.
-                        this.BeginInvoke(DelegateAddPanel, new object[] { panel });
+                        this.BeginInvoke(new AddPan(AddPanel), new object[] { panel });
                         pageIndex++;
                     }
                 }
@@ -511,8 +509,7 @@ namespace ZalneRia
                 if (rows * columns < xmlCourseList.Count)
                 {
                     rows = (int)Math.Ceiling((Convert.ToDouble(xmlCourseList.Count) / Convert.ToDouble(columns)));
-                    SetHeight delegateRecommendEvent = new SetHeight(SetHeightFn);
-                    this.BeginInvoke(delegateRecommendEvent, new object[] { 255 * rows });
+                    this.BeginInvoke(new SetHeight(SetHeightFn), new object[] { 255 * rows });
                 }
                 for (int r = 0; r < rows; r++)
                 {
@@ -651,7 +648,7 @@ namespace ZalneRia
                         {
                             pbPay.BackgroundImage = PlatformDataBLL.GetImageByName("buyclass");
                         }
-                        pbPay.MouseClick += pbName_Click;
+                        pbPay.MouseClick += pbPay_Click;
                         #endregion
                         #region 版本
                         Label lbVersion = new Label();
@@ -672,8 +669,7 @@ namespace ZalneRia
                         panel.Controls.Add(pbPay);
                         panel.Controls.Add(pictureBox);
                         panel.Controls.Add(lblName);
-                        AddPan delegateRecommendEvent = new AddPan(AddPanel);
-                        this.BeginInvoke(delegateRecommendEvent, new object[] { panel });
+                        this.BeginInvoke(new AddPan(AddPanel), new object[] { panel });
                         pageIndex++;
                     }
                 }
@@ -700,7 +696,7 @@ namespace ZalneRia
             // GetFileSystemInfos throws, the catch swallows it and the method returns false, so a
             // download pass is started.
             String path = Environment.CurrentDirectory + @"/Image/";
-            Boolean isOverReasources = false;
+            Boolean resourcesComplete = false;
             try
             {
                 List<string> localList = new List<string>();
@@ -708,14 +704,14 @@ namespace ZalneRia
                 FileSystemInfo[] fileInfo = theFolder.GetFileSystemInfos();
                 for (int i = 0; i < fileInfo.Length; i++)
                 {
-                    FileInfo File = fileInfo[i] as FileInfo;
-                    if (File != null)
+                    FileInfo file = fileInfo[i] as FileInfo;
+                    if (file != null)
                     {
                         // A local file is keyed by the part of its name before the first
                         // underscore. Split never returns an empty array, so index 0 always
                         // exists; a name that starts with "_" gives an empty key, which is
                         // dropped.
-                        string[] fileName = File.Name.Split('_');
+                        string[] fileName = file.Name.Split('_');
                         string courseLocal = (fileName != null && fileName.Length > 0) ? fileName[0] : "";
                         if (!string.IsNullOrEmpty(courseLocal))
                         {
@@ -727,7 +723,7 @@ namespace ZalneRia
                 // list is empty.
                 if (localList == null || localList.Count < 1) return false;
                 List<string> list = new List<string>();//下载缺少的课程
-                int flage = 0;
+                int foundCount = 0;
                 for (int l = 0; l < xmlCourseList.Count; l++)
                 {
                     // The course side uses the same rule: the text before the first underscore of
@@ -736,7 +732,7 @@ namespace ZalneRia
                     String CoverImage = xmlCourseList[l].CourseImage.Split('_')[0];
                     if (localList.Contains(CoverImage) || localList.Contains(CoverImage + ".png"))
                     {
-                        flage++;
+                        foundCount++;
                     }
                     else
                     {
@@ -745,15 +741,14 @@ namespace ZalneRia
                 }
                 // The run-time AppSettings are read-only, so the mark is kept in Initial.
                 Initial = 1;
-                string initial = Initial.ToString();
-                // flage counts the courses whose cover was found; list collects the rest but is
+                // foundCount counts the courses whose cover was found; list collects the rest but is
                 // not read afterwards.
-                isOverReasources = (flage + 5 < xmlCourseList.Count) ? false : true;//判断缺失课程封面，如缺少5个封面，默认重新下载
+                resourcesComplete = (foundCount + 5 < xmlCourseList.Count) ? false : true;//判断缺失课程封面，如缺少5个封面，默认重新下载
             }
             catch (Exception)
             {
             }
-            return isOverReasources;
+            return resourcesComplete;
         }
 
         public delegate void AddPan(Panel value);
@@ -847,7 +842,7 @@ namespace ZalneRia
         }
         public delegate void PictureBox2Click(object sender, MouseEventArgs e);
         public event PictureBox2Click pictureBox_Click2;
-        private void pbName_Click(object sender, MouseEventArgs e)
+        private void pbPay_Click(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {

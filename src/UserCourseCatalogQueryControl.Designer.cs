@@ -37,11 +37,11 @@ namespace ZalneRia
             this.panelTab = new System.Windows.Forms.Panel();
             this.pbCatalog = new System.Windows.Forms.PictureBox();
             this.pbDetailed = new System.Windows.Forms.PictureBox();
-            this.lblCourseITypeName = new System.Windows.Forms.Label();
-            this.lblCourseIType = new System.Windows.Forms.Label();
+            this.lblCourseGradeName = new System.Windows.Forms.Label();
+            this.lblCourseGrade = new System.Windows.Forms.Label();
             this.pbCourseUrl = new System.Windows.Forms.PictureBox();
             this.lblExit = new System.Windows.Forms.Label();
-            this.panelConent = new System.Windows.Forms.Panel();
+            this.panelContent = new System.Windows.Forms.Panel();
             this.pbCourse = new System.Windows.Forms.PictureBox();
             this.panelTab.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbCatalog)).BeginInit();
@@ -155,27 +155,27 @@ namespace ZalneRia
             this.pbDetailed.MouseEnter += new System.EventHandler(this.pbDetailed_MouseEnter);
             this.pbDetailed.MouseLeave += new System.EventHandler(this.pbDetailed_MouseLeave);
             // 
-            // lblCourseITypeName
+            // lblCourseGradeName
             // 
-            this.lblCourseITypeName.AutoSize = true;
-            this.lblCourseITypeName.Font = new System.Drawing.Font("微软雅黑", 12.05F);
-            this.lblCourseITypeName.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
-            this.lblCourseITypeName.Location = new System.Drawing.Point(275, 43);
-            this.lblCourseITypeName.Name = "lblCourseITypeName";
-            this.lblCourseITypeName.Size = new System.Drawing.Size(61, 23);
-            this.lblCourseITypeName.TabIndex = 16;
-            this.lblCourseITypeName.Text = "人教版";
+            this.lblCourseGradeName.AutoSize = true;
+            this.lblCourseGradeName.Font = new System.Drawing.Font("微软雅黑", 12.05F);
+            this.lblCourseGradeName.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
+            this.lblCourseGradeName.Location = new System.Drawing.Point(275, 43);
+            this.lblCourseGradeName.Name = "lblCourseGradeName";
+            this.lblCourseGradeName.Size = new System.Drawing.Size(61, 23);
+            this.lblCourseGradeName.TabIndex = 16;
+            this.lblCourseGradeName.Text = "人教版";
             // 
-            // lblCourseIType
+            // lblCourseGrade
             // 
-            this.lblCourseIType.AutoSize = true;
-            this.lblCourseIType.Font = new System.Drawing.Font("微软雅黑", 12.05F);
-            this.lblCourseIType.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
-            this.lblCourseIType.Location = new System.Drawing.Point(210, 43);
-            this.lblCourseIType.Name = "lblCourseIType";
-            this.lblCourseIType.Size = new System.Drawing.Size(61, 23);
-            this.lblCourseIType.TabIndex = 4;
-            this.lblCourseIType.Text = "年级：";
+            this.lblCourseGrade.AutoSize = true;
+            this.lblCourseGrade.Font = new System.Drawing.Font("微软雅黑", 12.05F);
+            this.lblCourseGrade.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
+            this.lblCourseGrade.Location = new System.Drawing.Point(210, 43);
+            this.lblCourseGrade.Name = "lblCourseGrade";
+            this.lblCourseGrade.Size = new System.Drawing.Size(61, 23);
+            this.lblCourseGrade.TabIndex = 4;
+            this.lblCourseGrade.Text = "年级：";
             // 
             // pbCourseUrl
             // 
@@ -208,16 +208,16 @@ namespace ZalneRia
             this.lblExit.MouseEnter += new System.EventHandler(this.lblExit_MouseEnter);
             this.lblExit.MouseLeave += new System.EventHandler(this.lblExit_MouseLeave);
             // 
-            // panelConent
+            // panelContent
             // 
-            this.panelConent.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.panelContent.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left)));
-            this.panelConent.BackColor = System.Drawing.Color.White;
-            this.panelConent.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
-            this.panelConent.Location = new System.Drawing.Point(20, 260);
-            this.panelConent.Name = "panelConent";
-            this.panelConent.Size = new System.Drawing.Size(800, 8000);
-            this.panelConent.TabIndex = 5;
+            this.panelContent.BackColor = System.Drawing.Color.White;
+            this.panelContent.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.panelContent.Location = new System.Drawing.Point(20, 260);
+            this.panelContent.Name = "panelContent";
+            this.panelContent.Size = new System.Drawing.Size(800, 8000);
+            this.panelContent.TabIndex = 5;
             // 
             // pbCourse
             // 
@@ -237,15 +237,15 @@ namespace ZalneRia
             this.Controls.Add(this.lblMoney);
             this.Controls.Add(this.pbCourseUrl);
             this.Controls.Add(this.lblMoneyName);
-            this.Controls.Add(this.lblCourseITypeName);
+            this.Controls.Add(this.lblCourseGradeName);
             this.Controls.Add(this.lblCourseTypeName);
             this.Controls.Add(this.lblCourseName);
             this.Controls.Add(this.lblExit);
-            this.Controls.Add(this.panelConent);
+            this.Controls.Add(this.panelContent);
             this.Controls.Add(this.lblCourseType);
             this.Controls.Add(this.pbCourse);
             this.Controls.Add(this.lblCourse);
-            this.Controls.Add(this.lblCourseIType);
+            this.Controls.Add(this.lblCourseGrade);
             this.Name = "UserCourseCatalogQueryControl";
             this.Size = new System.Drawing.Size(630, 8260);
             this.Load += new System.EventHandler(this.UserCourseCatalogQueryControl_Load);
@@ -270,11 +270,11 @@ namespace ZalneRia
         private System.Windows.Forms.Label lblMoneyName;
         private System.Windows.Forms.PictureBox pbCourseUrl;
         private System.Windows.Forms.Panel panelTab;
-        private System.Windows.Forms.Label lblCourseITypeName;
-        private System.Windows.Forms.Label lblCourseIType;
+        private System.Windows.Forms.Label lblCourseGradeName;
+        private System.Windows.Forms.Label lblCourseGrade;
         private System.Windows.Forms.PictureBox pbCatalog;
         private System.Windows.Forms.PictureBox pbDetailed;
         private System.Windows.Forms.PictureBox pbCourse;
-        private System.Windows.Forms.Panel panelConent;
+        private System.Windows.Forms.Panel panelContent;
     }
 }

@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using Zenretro_Uitl;
 using Zenretro_Uitl.Window;
 using ZalneRia.BLL;
+using ZalneRia.Business;
 using ZalneRia.Model;
 using ZalneRia.Properties;
 using System.Diagnostics;
@@ -28,17 +29,17 @@ namespace ZalneRia
         string id;
         string courseid = "";
         Dictionary<string, string> courseYList = new Dictionary<string, string>();
-        public UserCourseCatalogQueryControl(string Edition, string Subject, string couseId, int width, int height)
+        public UserCourseCatalogQueryControl(string Edition, string Subject, string courseId, int width, int height)
         {
             InitializeComponent();
 
             // Some records carry "0" for subject or edition, so both are taken from the first two
-            // characters of couseId. For example, "13…" gives Subject "1" and Edition "3". couseId
+            // characters of courseId. For example, "13…" gives Subject "1" and Edition "3". courseId
             // must then have at least two characters.
             if (Subject == "0" || Edition == "0")     //解决连词填空问题，这些不规范的数据
             {
-                Subject = couseId.Substring(0, 1);
-                Edition = couseId.Substring(1, 1);
+                Subject = courseId.Substring(0, 1);
+                Edition = courseId.Substring(1, 1);
             }
             // If loading the learner's courses fails, array stays empty and the course is treated
             // as not owned.
@@ -51,7 +52,7 @@ namespace ZalneRia
             }
             catch { }
 
-            model = CourseBLL.GetCourseByID(Subject, Edition, couseId);
+            model = CourseBLL.GetCourseByID(Subject, Edition, courseId);
 
             Width = width;
             id = model.Id;
@@ -61,17 +62,17 @@ namespace ZalneRia
                 if (model.CourseImage == "6201")
                 {
                     lblCourseName.Text = "弟子规";
-                    lblCourseITypeName.Text = "第一辑";
+                    lblCourseGradeName.Text = "第一辑";
                 }
                 else if (model.CourseImage == "6202")
                 {
                     lblCourseName.Text = "弟子规";
-                    lblCourseITypeName.Text = "第二辑";
+                    lblCourseGradeName.Text = "第二辑";
                 }
                 else
                 {
                     lblCourseName.Text = "弟子规";
-                    lblCourseITypeName.Text = "第三辑";
+                    lblCourseGradeName.Text = "第三辑";
                 }
 
                 pbCourse.BackgroundImage = PlatformDataBLL.GetImageByName(model.CourseImage);
@@ -88,7 +89,7 @@ namespace ZalneRia
                 lblCourseType.Text = "版本：";
                 lblCourseTypeName.Text = model.CourseVersion;
                 lblCourseName.Text = model.SubjectName;//学科
-                lblCourseITypeName.Text = model.CourseName;
+                lblCourseGradeName.Text = model.CourseName;
                 pbCourse.BackgroundImage = PlatformDataBLL.GetImageByName(model.CourseImage);
 
                 courseid = model.CourseID;
@@ -99,7 +100,7 @@ namespace ZalneRia
                 pbCourseUrl.BackgroundImage = PlatformDataBLL.GetImageByName("study-now-off");
             }
 
-            // panelConent sits at Y=260. 260 + 8000 for the snapshot = 8260, and 8300 leaves 40
+            // panelContent sits at Y=260. 260 + 8000 for the snapshot = 8260, and 8300 leaves 40
             // below it. The offline branch overrides this with 487.
             Height = 8300;
 
@@ -107,12 +108,12 @@ namespace ZalneRia
             {
                 string path = StaticPropertiesUitl.Path + "webs/" + courseid + "/index.html";
                 Bitmap image = WebSnapshotsHelper.GetWebSiteThumbnail(path, 600, 8000, 600, 8000);
-                panelConent.BackgroundImage = image;
+                panelContent.BackgroundImage = image;
             }
             else
             {
                 Height = 487;
-                panelConent.BackgroundImage = PlatformDataBLL.GetImageByName("courseremark_no");
+                panelContent.BackgroundImage = PlatformDataBLL.GetImageByName("courseremark_no");
             }
         }
         private void UserCourseCatalogQueryControl_Load(object sender, EventArgs e)
@@ -217,13 +218,13 @@ namespace ZalneRia
                         String cid = model.CourseID;
                         if (array.Count > 0 && array.Where(it => it.CourseID == cid).FirstOrDefault() != null)
                         {
-                            String ID = model.CourseID.ToString();
+                            String ID = model.CourseID;
                             // The first two characters of the course ID choose which disc picker
                             // is shown. After OK, its static CDIndex names the disc folder.
                             if (ID.Substring(0, 2) == "13" || ID.Substring(0, 2) == "23" || ID.Substring(0, 2) == "23" || ID.Substring(0, 2) == "33" || ID.Substring(0, 2) == "42")
                             {
-                                FormMessageTo from = new FormMessageTo();
-                                var result = from.ShowDialog();
+                                FormMessageTo formMessageTo = new FormMessageTo();
+                                var result = formMessageTo.ShowDialog();
                                 if (result == DialogResult.OK)
                                 {
                                     // The path becomes Path + "flashs/" + ID + "/" + CDIndex +
@@ -231,7 +232,7 @@ namespace ZalneRia
                                     model.CoursePlay = StaticPropertiesUitl.Path + "flashs/" + ID + "/" + FormMessageTo.CDIndex + "/start.swf";
                                     //打开课程内容url
                                     this.Visible = false;
-                                    FormPlaySwf form = new FormPlaySwf(model, 1);
+                                    FormPlaySwf form = new FormPlaySwf(model, (int)PlayType.Course);
                                     form.ShowDialog();
                                     this.Visible = true;
                                 }
@@ -239,28 +240,28 @@ namespace ZalneRia
                             }
                             else if (ID.Substring(0, 2) == "62")
                             {
-                                FormMessageTo2 from = new FormMessageTo2();
-                                var result = from.ShowDialog();
+                                FormMessageTo2 formMessageTo2 = new FormMessageTo2();
+                                var result = formMessageTo2.ShowDialog();
                                 if (result == DialogResult.OK)
                                 {
                                     model.CoursePlay = StaticPropertiesUitl.Path + "flashs/" + ID + "/" + FormMessageTo2.CDIndex + "/start.swf";
                                     //打开课程内容url
                                     this.Visible = false;
-                                    FormPlaySwf form = new FormPlaySwf(model, 1);
+                                    FormPlaySwf form = new FormPlaySwf(model, (int)PlayType.Course);
                                     form.ShowDialog();
                                     this.Visible = true;
                                 }
                             }
                             else if (ID.Substring(0, 2) == "32" || ID.Substring(0, 2) == "52")
                             {
-                                FormMessageTo3 from = new FormMessageTo3();
-                                var result = from.ShowDialog();
+                                FormMessageTo3 formMessageTo3 = new FormMessageTo3();
+                                var result = formMessageTo3.ShowDialog();
                                 if (result == DialogResult.OK)
                                 {
                                     model.CoursePlay = StaticPropertiesUitl.Path + "flashs/" + ID + "/" + FormMessageTo3.CDIndex + "/start.swf";
                                     //打开课程内容url
                                     this.Visible = false;
-                                    FormPlaySwf form = new FormPlaySwf(model, 1);
+                                    FormPlaySwf form = new FormPlaySwf(model, (int)PlayType.Course);
                                     form.ShowDialog();
                                     this.Visible = true;
                                 }
@@ -272,7 +273,7 @@ namespace ZalneRia
                                 model.CoursePlay = StaticPropertiesUitl.Path + "flashs/" + ID + "/start.swf";
                                 //打开课程内容url
                                 this.Visible = false;
-                                FormPlaySwf form = new FormPlaySwf(model, 1);
+                                FormPlaySwf form = new FormPlaySwf(model, (int)PlayType.Course);
                                 form.ShowDialog();
                                 this.Visible = true;
                             }
@@ -305,7 +306,7 @@ namespace ZalneRia
         /// This is static, so the selected tab is shared across all instances. True means the
         /// detail tab is selected.
         /// </summary>
-        public static bool CourseType = true;
+        public static bool DetailTabSelected = true;
 
         private void pbDetailed_MouseEnter(object sender, EventArgs e)
         {
@@ -315,7 +316,7 @@ namespace ZalneRia
         private void pbDetailed_MouseLeave(object sender, EventArgs e)
         {
             // On leave, the selected tab keeps its "on" image and the other tab reverts to "off".
-            if (CourseType)
+            if (DetailTabSelected)
             {
                 pbDetailed.BackgroundImage = PlatformDataBLL.GetImageByName("xiangqing-on");
             }
@@ -331,7 +332,7 @@ namespace ZalneRia
 
         private void pbCatalog_MouseLeave(object sender, EventArgs e)
         {
-            if (!CourseType)
+            if (!DetailTabSelected)
             {
                 pbCatalog.BackgroundImage = PlatformDataBLL.GetImageByName("mulu-on");
             }
@@ -343,7 +344,7 @@ namespace ZalneRia
 
         private void pbDetailed_Click(object sender, EventArgs e)
         {
-            CourseType = true;
+            DetailTabSelected = true;
             pbDetailed.BackgroundImage = PlatformDataBLL.GetImageByName("xiangqing-on");
             pbCatalog.BackgroundImage = PlatformDataBLL.GetImageByName("mulu-off");
             Height = 8300;
@@ -351,18 +352,18 @@ namespace ZalneRia
             {
                 string url = StaticPropertiesUitl.Path + "webs/" + courseid + "/index.html";
                 Bitmap image = WebSnapshotsHelper.GetWebSiteThumbnail(url, 600, 8000, 600, 8000);
-                panelConent.BackgroundImage = image;
+                panelContent.BackgroundImage = image;
             }
             else
             {
                 Height = 487;
-                panelConent.BackgroundImage = PlatformDataBLL.GetImageByName("courseremark_no");
+                panelContent.BackgroundImage = PlatformDataBLL.GetImageByName("courseremark_no");
             }
         }
 
         private void pbCatalog_Click(object sender, EventArgs e)
         {
-            CourseType = false;
+            DetailTabSelected = false;
             pbDetailed.BackgroundImage = PlatformDataBLL.GetImageByName("xiangqing-off");
             pbCatalog.BackgroundImage = PlatformDataBLL.GetImageByName("mulu-on");
             // Same layout as the detail tab: 260 + 2000 = 2260, plus 40 spare.
@@ -373,12 +374,12 @@ namespace ZalneRia
                 // folder key.
                 string url = StaticPropertiesUitl.AdminUrl + "Chapter/Index?id=" + id;
                 Bitmap image = WebSnapshotsHelper.GetWebSiteThumbnail(url, 600, 2000, 600, 2000);
-                panelConent.BackgroundImage = image;
+                panelContent.BackgroundImage = image;
             }
             else
             {
                 Height = 487;
-                panelConent.BackgroundImage = PlatformDataBLL.GetImageByName("courseremark_no");
+                panelContent.BackgroundImage = PlatformDataBLL.GetImageByName("courseremark_no");
             }
         }
 
@@ -489,7 +490,7 @@ namespace ZalneRia
                 {
                     Height = 487;
                 }));
-                panelConent.BackgroundImage = PlatformDataBLL.GetImageByName("courseremark_yes");
+                panelContent.BackgroundImage = PlatformDataBLL.GetImageByName("courseremark_yes");
             }
         }
     }
