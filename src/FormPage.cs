@@ -243,7 +243,7 @@ namespace ZalneRia
             // last, on a background thread.
             SetImageList();
             SetFormTopClick();
-            GetTabContral(UserTopControl.SelectTab);
+            GetTabControl(UserTopControl.SelectTab);
             Thread thread = new Thread(ZenretroNews);
             thread.IsBackground = true;
             thread.Start();
@@ -464,7 +464,7 @@ namespace ZalneRia
                 m_MousePointPosition = EnumMousePointPosition.MouseSizeNone;
                 // Setting Size already raises SizeChanged, which rebuilds the content; this call
                 // rebuilds it again.
-                GetTabContral(UserTopControl.SelectTab);
+                GetTabControl(UserTopControl.SelectTab);
             }
         }
 
@@ -940,7 +940,7 @@ namespace ZalneRia
         }
 
         //加载 用户中心  事件实例对象
-        public void GetTabContral(int TabIndex)
+        public void GetTabControl(int TabIndex)
         {
             // Closes all popups, sets rightH, clears formTable and builds the control for
             // TabIndex. Every size change and every left release on the form calls this, so the
@@ -1036,27 +1036,27 @@ namespace ZalneRia
         #region "顶部控件事件实现"
         private void formTop_addPageControl_Click(object sender, MouseEventArgs e)
         {
-            GetTabContral(UserTopControl.SelectTab);
+            GetTabControl(UserTopControl.SelectTab);
         }
 
         private void formTop_addCenterControl_Click(object sender, MouseEventArgs e)
         {
-            GetTabContral(UserTopControl.SelectTab);
+            GetTabControl(UserTopControl.SelectTab);
         }
 
         private void formTop_addCourseControl_Click(object sender, MouseEventArgs e)
         {
-            GetTabContral(UserTopControl.SelectTab);
+            GetTabControl(UserTopControl.SelectTab);
         }
 
         private void formTop_addResourceControl_Click(object sender, MouseEventArgs e)
         {
-            GetTabContral(UserTopControl.SelectTab);
+            GetTabControl(UserTopControl.SelectTab);
         }
 
         private void formTop_addHelpControl_Click(object sender, MouseEventArgs e)
         {
-            GetTabContral(UserTopControl.SelectTab);
+            GetTabControl(UserTopControl.SelectTab);
         }
 
         private void UserTopControl_getSetUpOrWeb_Click(object sender, EventArgs e)
@@ -1164,7 +1164,7 @@ namespace ZalneRia
             {
                 formScore.Close();
             }
-            // rightH set here is recomputed by GetTabContral when SizeChanged fires. setWindow is
+            // rightH set here is recomputed by GetTabControl when SizeChanged fires. setWindow is
             // not updated on this path.
             if (WindowState == FormWindowState.Normal)
             {
@@ -1399,7 +1399,7 @@ namespace ZalneRia
 
         private void UserBottomControl_getUserHome_Click(object sender, EventArgs e)
         {
-            GetTabContral(UserTopControl.SelectTab);
+            GetTabControl(UserTopControl.SelectTab);
         }
         private void UserHomeControl_pBoxPlay_Click(object sender, MouseEventArgs e)
         {
@@ -1931,7 +1931,7 @@ namespace ZalneRia
                     courseModel.CourseTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     courseModel.CourseType = "false";
                     CourseBLL.UpdateCourseType(courseModel, 0);
-                    GetTabContral(UserTopControl.SelectTab);
+                    GetTabControl(UserTopControl.SelectTab);
                 }
             }
         }
@@ -1939,7 +1939,7 @@ namespace ZalneRia
 
         private void FormPage_SizeChanged(object sender, EventArgs e)
         {
-            GetTabContral(UserTopControl.SelectTab);
+            GetTabControl(UserTopControl.SelectTab);
         }
 
         private void FormPage_FormClosing(object sender, FormClosingEventArgs e)

@@ -158,9 +158,9 @@ namespace ZalneRia
         {
             // The flag is set before the switch and refresh so the rebuilt home tab can read it.
             ZalneRia.FormScore.ScoreLisShow = true;
-            // GetTabContral only changes images and SelectTab. The home tab event is raised once,
+            // GetTabControl only changes images and SelectTab. The home tab event is raised once,
             // by UpdateTab.
-            GetTabContral(1);
+            GetTabControl(1);
             UpdateTab(sender,e);
         }
 
@@ -169,7 +169,7 @@ namespace ZalneRia
         /// </summary>
         void FormPage_LoginClick(object sender, MouseEventArgs e)
         {
-            GetTabContral(1);
+            GetTabControl(1);
             UpdateTab(sender,e);
         }
 
@@ -574,7 +574,7 @@ namespace ZalneRia
         /// Lights the tab picture for TabIndex (1 to 5, as in SelectTab) and records that tab as
         /// current.
         /// </summary>
-        private void GetTabContral(int TabIndex)
+        private void GetTabControl(int TabIndex)
         {
             // Choosing the tab already shown does nothing and leaves the images alone.
             if (SelectTab != TabIndex)
@@ -625,7 +625,7 @@ namespace ZalneRia
             {
                 if (SelectTab != IsPage)
                 {
-                    GetTabContral(IsPage);
+                    GetTabControl(IsPage);
                     if (addPageControl_Click != null)
                     {
                         addPageControl_Click(sender, e);
@@ -646,7 +646,7 @@ namespace ZalneRia
             {
                 if (SelectTab != IsIndividual)
                 {
-                    GetTabContral(IsIndividual);
+                    GetTabControl(IsIndividual);
                     if (addCenterControl_Click != null)
                     {
                         addCenterControl_Click(sender, e);
@@ -664,7 +664,7 @@ namespace ZalneRia
             {
                 if (SelectTab != IsCourseCatalo)
                 {
-                    GetTabContral(IsCourseCatalo);
+                    GetTabControl(IsCourseCatalo);
                     if (addCourseControl_Click != null)
                     {
                         addCourseControl_Click(sender, e);
@@ -686,7 +686,7 @@ namespace ZalneRia
             {
                 if (SelectTab != IsResource)
                 {
-                    GetTabContral(IsResource);
+                    GetTabControl(IsResource);
                     if (addResourceControl_Click != null)
                     {
                         addResourceControl_Click(sender, e);
@@ -704,7 +704,7 @@ namespace ZalneRia
             {
                 if (SelectTab != IsHelp)
                 {
-                    GetTabContral(IsHelp);
+                    GetTabControl(IsHelp);
                     if (addHelpControl_Click != null)
                     {
                         addHelpControl_Click(sender, e);

@@ -351,7 +351,7 @@ namespace ZalneRia.Tests
         public void RebuildingTheTabZeroPageDisposesTheOldOne()
         {
             FormPage page = Start();
-            page.GetTabContral(0);
+            page.GetTabControl(0);
             Control old = Content(page);
             Assert.IsType<UserDzgControl>(old);
             // a resize rebuilds the page of the current tab
