@@ -24,7 +24,7 @@ namespace ZalneRia
         public static int SelectTab = 1; //1、选项卡：首页。2、中心。3、课件列表。4、题库列表。5、帮助
         private int IsPage = 1;
         private int IsIndividual = 2;
-        private int IsCourseCatalo = 3;
+        private int IsCourseCatalog = 3;
         private int IsResource = 4;
         private int IsHelp = 5;
 
@@ -483,7 +483,7 @@ namespace ZalneRia
             {
                 addCenterControl_Click(sender, e);
             }
-            else if (SelectTab == IsCourseCatalo)
+            else if (SelectTab == IsCourseCatalog)
             {
                 addCourseControl_Click(sender, e);
             }
@@ -593,7 +593,7 @@ namespace ZalneRia
                 {
 
                 }
-                else if (TabIndex == IsCourseCatalo)
+                else if (TabIndex == IsCourseCatalog)
                 {
                     pbCourse.BackgroundImage = imgList[4];
                 }
@@ -662,9 +662,9 @@ namespace ZalneRia
         {
             if (e.Button == MouseButtons.Left)
             {
-                if (SelectTab != IsCourseCatalo)
+                if (SelectTab != IsCourseCatalog)
                 {
-                    GetTabControl(IsCourseCatalo);
+                    GetTabControl(IsCourseCatalog);
                     if (addCourseControl_Click != null)
                     {
                         addCourseControl_Click(sender, e);
