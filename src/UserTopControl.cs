@@ -160,7 +160,7 @@ namespace ZalneRia
             ZalneRia.FormScore.ScoreLisShow = true;
             // GetTabControl only changes images and SelectTab. The home tab event is raised once,
             // by UpdateTab.
-            GetTabControl(1);
+            GetTabControl(IsPage);
             UpdateTab(sender,e);
         }
 
@@ -169,7 +169,7 @@ namespace ZalneRia
         /// </summary>
         void FormPage_LoginClick(object sender, MouseEventArgs e)
         {
-            GetTabControl(1);
+            GetTabControl(IsPage);
             UpdateTab(sender,e);
         }
 
@@ -720,9 +720,8 @@ namespace ZalneRia
 
         private void pbPage_MouseLeave(object sender, EventArgs e)
         { 
-            // Leaving keeps the lit image when this is the current tab. The 1 here is the same
-            // value as IsPage, as 3, 4 and 5 are in the handlers below.
-            if (SelectTab != 1)
+            // Leaving keeps the lit image when this is the current tab.
+            if (SelectTab != IsPage)
             {
                 pbPage.BackgroundImage = imgList[1];
             }
@@ -738,7 +737,7 @@ namespace ZalneRia
 
         private void pbCenter_MouseLeave(object sender, EventArgs e)
         {
-            if (SelectTab != 2)
+            if (SelectTab != IsIndividual)
             {
             }
             else
@@ -753,7 +752,7 @@ namespace ZalneRia
 
         private void pbCourse_MouseLeave(object sender, EventArgs e)
         {
-            if (SelectTab != 3)
+            if (SelectTab != IsCourseCatalog)
             {
                 pbCourse.BackgroundImage = imgList[5];
             }
@@ -770,7 +769,7 @@ namespace ZalneRia
 
         private void pbResource_MouseLeave(object sender, EventArgs e)
         {
-            if (SelectTab != 4)
+            if (SelectTab != IsResource)
             {
                 pbResource.BackgroundImage = imgList[7];
             }
@@ -792,7 +791,7 @@ namespace ZalneRia
 
         private void pbHelp_MouseLeave(object sender, EventArgs e)
         {
-            if (SelectTab != 5)
+            if (SelectTab != IsHelp)
             {
                 pbHelp.BackgroundImage = imgList[9];
             }
