@@ -2018,14 +2018,14 @@ namespace ZalneRia
             }
             if (bShow)
             {
-                Thread thread = new Thread(ZenretroVesion);
+                Thread thread = new Thread(ZenretroVersion);
                 thread.IsBackground = true;
                 thread.Start();                
             }
         }
 
         //看有没有新版本
-        public void ZenretroVesion()
+        public void ZenretroVersion()
         {
             // Runs on the background thread started in FormPage_Shown. The fourth Platform child
             // switches the check on or off. Convert.ToBoolean accepts "true" or "false" in any
@@ -2097,7 +2097,7 @@ namespace ZalneRia
         }
 
         //看有没有新版本
-        public void ZenretroVesion_()
+        public void ZenretroVersion_()
         {
             // The same check without the skip rule. It records the remote version only after the
             // user accepts, and passes false as the last FormMessage argument.

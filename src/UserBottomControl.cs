@@ -1002,7 +1002,7 @@ namespace ZalneRia
         private void pictureBox1_Click(object sender, EventArgs e)
         {
             FormPage f = new FormPage();
-            f.ZenretroVesion_();
+            f.ZenretroVersion_();
         }
 
     }
