@@ -2051,10 +2051,10 @@ namespace ZalneRia
                     {
                         upgradeUrl = "http://pt.learning.example//upload/xc/ZenretroUpgrade.xml";
                     }
-                    string ZenretroJava = SqlHelper.GetHtml(upgradeUrl);
-                    if (ZenretroJava != "")
+                    string upgradeXml = SqlHelper.GetHtml(upgradeUrl);
+                    if (upgradeXml != "")
                     {
-                        xmlDoc.LoadXml(ZenretroJava.ToString());
+                        xmlDoc.LoadXml(upgradeXml);
                         string v = Assembly.GetExecutingAssembly().GetName().Version.ToString();
                         string v2 = ((XmlElement)xmlDoc.SelectSingleNode("PTVersion")).GetAttribute("VersionName");
                         if (File.Exists(path))
@@ -2120,10 +2120,10 @@ namespace ZalneRia
                     {
                         upgradeUrl = "http://pt.learning.example//upload/xc/ZenretroUpgrade.xml";
                     }
-                    string ZenretroJava = SqlHelper.GetHtml(upgradeUrl);
-                    if (ZenretroJava != "")
+                    string upgradeXml = SqlHelper.GetHtml(upgradeUrl);
+                    if (upgradeXml != "")
                     {
-                        xmlDoc.LoadXml(ZenretroJava.ToString());
+                        xmlDoc.LoadXml(upgradeXml);
                         string v = Assembly.GetExecutingAssembly().GetName().Version.ToString();
                         string v2 = ((XmlElement)xmlDoc.SelectSingleNode("PTVersion")).GetAttribute("VersionName");
                         if (new Version(v) < new Version(v2))
