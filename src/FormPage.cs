@@ -635,8 +635,8 @@ namespace ZalneRia
             else
             {
                 FormActivation formActivation = new FormActivation();
-                DialogResult resultaActivation = formActivation.ShowDialog();
-                if (resultaActivation == DialogResult.OK)
+                DialogResult resultActivation = formActivation.ShowDialog();
+                if (resultActivation == DialogResult.OK)
                 {
                     FormShow formShow = new FormShow("激活成功");
                     DialogResult result = formShow.ShowDialog();
