@@ -166,9 +166,9 @@ namespace ZalneRia
         {
             // Image caching starts before InitializeComponent and touches no controls. As a
             // background thread it does not keep the process alive.
-            Thread zip = new Thread(CacheImages);
-            zip.IsBackground = true;
-            zip.Start();
+            Thread cacheThread = new Thread(CacheImages);
+            cacheThread.IsBackground = true;
+            cacheThread.Start();
             InitializeComponent();
         }
         //缓存图片
