@@ -496,7 +496,7 @@ namespace ZalneRia
 
 
             UserTopControl.panelScoreMouseEnter += new UserTopControl.PanelScoreMouseEnter(UserTopControl_panelScoreMouseEnter);
-            UserTopControl.panelBindMouseEnter += new UserTopControl.PanelBindMouseEnter(UserTopControl_panelBindMouseEnter);
+            UserTopControl.panelBindClick += new UserTopControl.PanelBindClick(UserTopControl_panelBindClick);
             UserTopControl.panelTopMouseEnter += new UserTopControl.PanelTopMouseEnter(UserTopControl_panelTopMouseEnter);
 
 
@@ -612,11 +612,11 @@ namespace ZalneRia
         }
         public static event PicBoxLogin picBoxLogin;
         /// <summary>
-        /// Despite its MouseEnter name, this handler opens modal dialogs: login when logged out,
+        /// This handler opens modal dialogs: login when logged out,
         /// activation when logged in. The forwarded event fires only after both the dialog and the
         /// confirmation return OK.
         /// </summary>
-        private void UserTopControl_panelBindMouseEnter(object sender, MouseEventArgs e)
+        private void UserTopControl_panelBindClick(object sender, MouseEventArgs e)
         {
             if (FormUserLogin.userid == "")
             {

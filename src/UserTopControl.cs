@@ -1288,16 +1288,16 @@ namespace ZalneRia
             }
         }
 
-        public delegate void PanelBindMouseEnter(object sender, MouseEventArgs e);
-        public static event PanelBindMouseEnter panelBindMouseEnter;
+        public delegate void PanelBindClick(object sender, MouseEventArgs e);
+        public static event PanelBindClick panelBindClick;
         /// <summary>
         /// Raised on a click of pbBind, not on hover.
         /// </summary>
         private void pbBind_Click(object sender, MouseEventArgs e)
         {
-            if (panelBindMouseEnter != null)
+            if (panelBindClick != null)
             {
-                panelBindMouseEnter(sender, e);
+                panelBindClick(sender, e);
             }
         }
 
