@@ -20,7 +20,7 @@ namespace ZalneRia
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UserBottomControl));
-            this.timerBotton = new System.Windows.Forms.Timer(this.components);
+            this.timerBottom = new System.Windows.Forms.Timer(this.components);
             this.lblUpgrade = new System.Windows.Forms.Label();
             this.lblTitle = new System.Windows.Forms.Label();
             this.lblDisk = new System.Windows.Forms.Label();
@@ -33,10 +33,10 @@ namespace ZalneRia
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.SuspendLayout();
             // 
-            // timerBotton
+            // timerBottom
             // 
-            this.timerBotton.Interval = 2000;
-            this.timerBotton.Tick += new System.EventHandler(this.timerBotton_Tick);
+            this.timerBottom.Interval = 2000;
+            this.timerBottom.Tick += new System.EventHandler(this.timerBottom_Tick);
             // 
             // lblUpgrade
             // 
@@ -157,7 +157,7 @@ namespace ZalneRia
 
         private System.Windows.Forms.Label lblDisk;
         private System.Windows.Forms.Label lblUpgrade;
-        private System.Windows.Forms.Timer timerBotton;
+        private System.Windows.Forms.Timer timerBottom;
         private System.Windows.Forms.Label lblTitle;
         private System.Windows.Forms.PictureBox pbHttp;
         private System.Windows.Forms.PictureBox pbCD;

@@ -101,7 +101,7 @@ namespace ZalneRia
                 }
             }
             lblUpgrade.Text = "平台版本：" + Assembly.GetExecutingAssembly().GetName().Version.ToString();
-            timerBotton.Enabled = true;
+            timerBottom.Enabled = true;
             // Both pollers run as background threads so they do not keep the process alive.
             // thrBottom ends up holding only the second one.
             ThreadStart thrStartupBottom = new ThreadStart(GetHtml);
@@ -610,7 +610,7 @@ namespace ZalneRia
                                         CourseBLL.UpdateCourseType(courseModel, 0);
                                     }
                                 }
-                                // The flag is consumed by timerBotton_Tick on the UI thread, which
+                                // The flag is consumed by timerBottom_Tick on the UI thread, which
                                 // raises getUserHome_Click at most once per 2000 ms tick.
                                 isUpdate = true;
                                 // Only the list and "72" matches in this branch start the per-file
@@ -966,7 +966,7 @@ namespace ZalneRia
         /// Runs on the UI thread. It reads and clears isUpdate, which the background threads set,
         /// and raises the event once per set.
         /// </summary>
-        private void timerBotton_Tick(object sender, EventArgs e)
+        private void timerBottom_Tick(object sender, EventArgs e)
         {
             if (this.isUpdate)
             {
