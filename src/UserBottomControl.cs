@@ -173,7 +173,7 @@ namespace ZalneRia
         /// Must be invoked on the UI thread, and Parent must be a FormPage. IsShow is held true for
         /// the whole modal playback so ReadCD does not change the label or database meanwhile.
         /// </summary>
-        private void ShowPlayFrom()
+        private void ShowPlayForm()
         {
             IsShow = true;
             ((FormPage)(this.Parent)).Activate();
@@ -183,7 +183,7 @@ namespace ZalneRia
             ((FormPage)(this.Parent)).Visible = true;
             IsShow = false;
         }
-        private void ShowInstallFrom()
+        private void ShowInstallForm()
         {
             IsShow = true;
             IsShow = false;
@@ -198,7 +198,7 @@ namespace ZalneRia
             {
                 if (strs[0] == courseModel.CourseID)
                 {
-                    myShow = new ShowHandle(ShowInstallFrom);
+                    myShow = new ShowHandle(ShowInstallForm);
                     this.Invoke(myShow);
                 }
             }
@@ -206,7 +206,7 @@ namespace ZalneRia
             {
                 if (strs[0] == courseModel.CourseID)
                 {
-                    myShow = new ShowHandle(ShowPlayFrom);
+                    myShow = new ShowHandle(ShowPlayForm);
                     this.Invoke(myShow);
                 }
             }
