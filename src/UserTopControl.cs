@@ -58,8 +58,8 @@ namespace ZalneRia
             // Must run before any hover or tab switch, since those read imgList by index.
             GetBackImageList();
             
-            ThreadStart theadstart = new ThreadStart(UserIsLogin);
-            thrIsLogin = new Thread(theadstart);
+            ThreadStart threadStart = new ThreadStart(UserIsLogin);
+            thrIsLogin = new Thread(threadStart);
             // Background, so the endless polling loop does not keep the process alive after the
             // main form closes.
             thrIsLogin.IsBackground = true;
@@ -1083,7 +1083,7 @@ namespace ZalneRia
         }
 
         //登录方法
-        private void GetLoginVisble()
+        private void GetLoginVisible()
         {
             while (!bLogin)
             {
