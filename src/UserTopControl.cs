@@ -202,9 +202,7 @@ namespace ZalneRia
             }
             // HtmlElementEventArgs is not a MouseEventArgs. A left-button argument with zero
             // clicks at (0,0) is built here to pass to UpdateTab and the tab events.
-            MouseButtons mouseButton = new MouseButtons();
-            mouseButton = MouseButtons.Left;
-            MouseEventArgs mes = new MouseEventArgs(mouseButton, 0, 0, 0, 0);
+            MouseEventArgs mes = new MouseEventArgs(MouseButtons.Left, 0, 0, 0, 0);
 
             UpdateTab(sender, mes);
         }
@@ -393,10 +391,7 @@ namespace ZalneRia
                     // Otherwise the bar keeps the signed-out look set in the designer.
                     if (model.VLogin == "True")
                     {
-                        string temp_strLogin = model.UserLogin;
-                        string temp_strPass = model.UserPass;
-
-                        JObject obj = NUserBLL.UserLogin(temp_strLogin, temp_strPass);
+                        JObject obj = NUserBLL.UserLogin(model.UserLogin, model.UserPass);
                         if (obj != null)
                         {
                             // A missing "issuccess" key casts to a null string, and ToString then
@@ -1170,10 +1165,9 @@ namespace ZalneRia
                     if (dialog2 == DialogResult.OK)
                     {
                         //发送活跃消息
-                        string temp_userid = FormUserLogin.userid;
                         // Reports the new session to the admin service with the fresh userid. The
                         // reply is not used.
-                        string aa = HttpHelper.SendRequest(StaticPropertiesUitl.AdminUrl + "user/Liveness?userid=" + temp_userid, Encoding.UTF8);
+                        HttpHelper.SendRequest(StaticPropertiesUitl.AdminUrl + "user/Liveness?userid=" + FormUserLogin.userid, Encoding.UTF8);
 
                         if (FormUserLogin.username.Length < 6)
                         {
