@@ -394,8 +394,7 @@ namespace ZalneRia
                             MouseX = Left;
                             SizeX = Width + (e.X - p.X);
                         }
-                        // This 722 matches NormalHeight's initial value but is not tied to it.
-                        if (Height + (e.Y - p.Y) > 722)
+                        if (Height + (e.Y - p.Y) > NormalHeight)
                         {
                             MouseY = Top;
                             SizeY = Height + (e.Y - p.Y);
