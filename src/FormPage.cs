@@ -13,6 +13,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using ZalneRia.BLL;
+using ZalneRia.Business;
 using ZalneRia.Model;
 using Zenretro_Uitl;
 
@@ -1603,7 +1604,7 @@ namespace ZalneRia
                     }
                     else
                     {
-                        FormPlaySwf formPlay = new FormPlaySwf(courseModel, 1);
+                        FormPlaySwf formPlay = new FormPlaySwf(courseModel, (int)PlayType.Course);
                         formPlay.ShowDialog();
                         this.Visible = true;
                     }
@@ -1616,7 +1617,7 @@ namespace ZalneRia
                     {
                         this.Visible = false;
 
-                        FormPlaySwf formPlay = new FormPlaySwf(courseModel, 1);
+                        FormPlaySwf formPlay = new FormPlaySwf(courseModel, (int)PlayType.Course);
                         formPlay.ShowDialog();
                         this.Visible = true;
                     }
@@ -1760,7 +1761,7 @@ namespace ZalneRia
                 {
                     this.Visible = false;
                     courseModel.CoursePlay = UserBottomControl.drives + course + "\\start.swf";
-                    FormPlaySwf formPlay = new FormPlaySwf(courseModel, 1);
+                    FormPlaySwf formPlay = new FormPlaySwf(courseModel, (int)PlayType.Course);
                     formPlay.ShowDialog();
                     this.Visible = true;
 
@@ -1886,7 +1887,7 @@ namespace ZalneRia
                     if (UserBottomControl.strs[0].ToString() == courseModel.CourseID && UserBottomControl.strs[1].ToString() == "1")
                     {
                         this.Visible = false;
-                        FormPlaySwf formPlay = new FormPlaySwf(courseModel, 1);
+                        FormPlaySwf formPlay = new FormPlaySwf(courseModel, (int)PlayType.Course);
                         formPlay.ShowDialog();
                         this.Visible = true;
                     }

@@ -4,6 +4,7 @@ using System.Threading;
 using System.Xml;
 using System.Windows.Forms;
 using ZalneRia.BLL;
+using ZalneRia.Business;
 using ZalneRia.Model;
 using System.Collections;
 using System.Reflection;
@@ -178,7 +179,7 @@ namespace ZalneRia
             IsShow = true;
             ((FormPage)(this.Parent)).Activate();
             ((FormPage)(this.Parent)).Visible = false;
-            FormPlaySwf play = new FormPlaySwf(courseModel, 1);
+            FormPlaySwf play = new FormPlaySwf(courseModel, (int)PlayType.Course);
             play.ShowDialog();
             ((FormPage)(this.Parent)).Visible = true;
             IsShow = false;
