@@ -436,8 +436,7 @@ namespace ZalneRia
                                     DateTime d2 = Convert.ToDateTime(courseList[j].CourseTime);
                                     if (d1 < d2)
                                     {
-                                        CourseModel courseModel1 = new CourseModel();
-                                        courseModel1 = courseList[i];
+                                        CourseModel courseModel1 = courseList[i];
                                         courseList[i] = courseList[j];
                                         courseList[j] = courseModel1;
                                     }
@@ -867,10 +866,7 @@ namespace ZalneRia
             // One lblExit label serves every tile. It is placed 100 px right of and 18 px above
             // the hovered tile's corner, which puts it over the delete button at the tile's top
             // right.
-            Point p2 = p.Location;
-            int p2x = p2.X + 100;
-            int p2y = p2.Y - 18;
-            lblExit.Location = new Point(p2x, p2y);
+            lblExit.Location = new Point(p.Location.X + 100, p.Location.Y - 18);
 
             lblExit.Visible = true;
         }
