@@ -1911,7 +1911,7 @@ namespace ZalneRia
             }
         }
 
-        private void UserHomeControl_pBoxEdit_Click(object sender, MouseEventArgs e)
+        private void UserHomeControl_pBoxDelete_Click(object sender, MouseEventArgs e)
         {
             if ((e.Button == MouseButtons.Left))
             {

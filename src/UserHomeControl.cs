@@ -946,13 +946,13 @@ namespace ZalneRia
             }
         }
 
-        public delegate void PBoxEdit_Click(object sender, MouseEventArgs e);
-        public static event PBoxEdit_Click pBoxEdit_Click;
+        public delegate void PBoxDelete_Click(object sender, MouseEventArgs e);
+        public static event PBoxDelete_Click pBoxDelete_Click;
         private void pictureBoxExit_Click(object sender, MouseEventArgs e)
         {
-            if (pBoxEdit_Click != null)
+            if (pBoxDelete_Click != null)
             {
-                pBoxEdit_Click(sender, e);
+                pBoxDelete_Click(sender, e);
             }
         }
 
