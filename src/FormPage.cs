@@ -2036,8 +2036,8 @@ namespace ZalneRia
                 System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();
                 xmlDoc.LoadXml(xml);
 
-                bool type = Convert.ToBoolean(xmlDoc.SelectSingleNode("Platform").ChildNodes[3].InnerXml);
-                if (type)
+                bool autoUpdate = Convert.ToBoolean(xmlDoc.SelectSingleNode("Platform").ChildNodes[3].InnerXml);
+                if (autoUpdate)
                 {
                     //网络看服务器有没有新版本
                     string upgradeUrl = Application.StartupPath + "\\ZenretroUpgrade.xml";
@@ -2107,8 +2107,8 @@ namespace ZalneRia
                 System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();
                 xmlDoc.LoadXml(xml);
 
-                bool type = Convert.ToBoolean(xmlDoc.SelectSingleNode("Platform").ChildNodes[3].InnerXml);
-                if (type)
+                bool autoUpdate = Convert.ToBoolean(xmlDoc.SelectSingleNode("Platform").ChildNodes[3].InnerXml);
+                if (autoUpdate)
                 {
                     //网络看服务器有没有新版本
                     string upgradeUrl = Application.StartupPath + "\\ZenretroUpgrade.xml";
