@@ -1427,11 +1427,11 @@ namespace ZalneRia
         /// with exes[1] as its argument. Any failure, including a string without a comma, shows
         /// the player error on this thread.
         /// </summary>
-        public static void PlayEXE(object EXENumber)
+        public static void PlayEXE(object exeAndArgument)
         {
             try
             {
-                string exe = EXENumber.ToString();
+                string exe = exeAndArgument.ToString();
                
                 string[] exes = exe.Split(',');
                 Process.Start(exes[0].ToString(), exes[1].ToString());
