@@ -11,7 +11,7 @@ namespace ZalneRia
         /// <summary>
         /// 下次刷新首页时显示积分记录（UserScoreListControl），由 UserCourseCatalogControl 读取后清除
         /// </summary>
-        public static bool ScoreLisShow = false;
+        public static bool ScoreListShow = false;
 
         public FormScore()
         {

@@ -150,11 +150,11 @@ namespace ZalneRia
             // list or a single course's query view.
             if (UserTopControl.SelectTab == 1)
             {
-                 // ScoreLisShow is one-shot: it is cleared here so the next refresh shows the
+                 // ScoreListShow is one-shot: it is cleared here so the next refresh shows the
                  // course list again.
-                 if (FormScore.ScoreLisShow)
+                 if (FormScore.ScoreListShow)
                  {
-                     FormScore.ScoreLisShow = false;
+                     FormScore.ScoreListShow = false;
                      // Controls.Clear removes child controls without disposing them, so each
                      // previous view is disposed explicitly before being replaced.
                      panelCourse.Controls.Clear();

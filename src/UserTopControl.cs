@@ -157,7 +157,7 @@ namespace ZalneRia
         void FormPage_picRecordClick(object sender, MouseEventArgs e)
         {
             // The flag is set before the switch and refresh so the rebuilt home tab can read it.
-            ZalneRia.FormScore.ScoreLisShow = true;
+            ZalneRia.FormScore.ScoreListShow = true;
             // GetTabControl only changes images and SelectTab. The home tab event is raised once,
             // by UpdateTab.
             GetTabControl(IsPage);
