@@ -1434,7 +1434,7 @@ namespace ZalneRia
                 string exe = exeAndArgument.ToString();
                
                 string[] exes = exe.Split(',');
-                Process.Start(exes[0].ToString(), exes[1].ToString());
+                Process.Start(exes[0], exes[1]);
             }
             catch
             {
@@ -2191,7 +2191,7 @@ namespace ZalneRia
                             if (date > newMsgsDate)
                             {
                                 index = 0;
-                                Byte[] info = System.Text.Encoding.UTF8.GetBytes(ZenretroNewsXml.ToString());
+                                Byte[] info = System.Text.Encoding.UTF8.GetBytes(ZenretroNewsXml);
                                 // FileMode.Create replaces the previous NewMsgs.xml. The "System"
                                 // folder under AppData must already exist, or this throws and
                                 // polling stops.
