@@ -61,8 +61,8 @@ namespace ZalneRia
         private DateTime newMsgsDate;
         private Process pNews = new Process();
         //上次窗口记录大小和状态
-        private int MouseX = 0;
-        private int MouseY = 0;
+        private int LocationX = 0;
+        private int LocationY = 0;
         /// <summary>
         /// This size target is applied on the first left release on the form if no resize happened;
         /// see FormPage_MouseUp.
@@ -278,8 +278,8 @@ namespace ZalneRia
                 p1 = e.Location;
                 // The pending targets start at the present bounds, so a release without a drag
                 // leaves the window where and as it is.
-                MouseX = Left;
-                MouseY = Top;
+                LocationX = Left;
+                LocationY = Top;
                 SizeX = Width;
                 SizeY = Height;
             }
@@ -287,7 +287,7 @@ namespace ZalneRia
 
         /// <summary>
         /// While the left button is held, the zone computed on the last unpressed move stays fixed.
-        /// Only the pending target in MouseX, MouseY, SizeX and SizeY is updated, and the form
+        /// Only the pending target in LocationX, LocationY, SizeX and SizeY is updated, and the form
         /// moves and resizes on MouseUp. Without the button held, the zone and cursor are
         /// refreshed.
         /// </summary>
@@ -297,19 +297,19 @@ namespace ZalneRia
             {
                 // Deltas are measured from the press point p. The form does not move during the
                 // gesture, so e stays relative to its original position. For example, pressing the
-                // top edge at Y=3 and moving to Y=-47 with Height 722 gives SizeY 772 and MouseY =
+                // top edge at Y=3 and moving to Y=-47 with Height 722 gives SizeY 772 and LocationY =
                 // Top - 50.
                 switch (m_MousePointPosition)
                 {
                     // A drag records a move to the new position and leaves the size target
                     // unchanged.
                     case EnumMousePointPosition.MouseSizeNone:
-                        MouseX = this.Left + e.X - p.X;
-                        MouseY = this.Top + e.Y - p.Y;
+                        LocationX = this.Left + e.X - p.X;
+                        LocationY = this.Top + e.Y - p.Y;
                         break;
                     case EnumMousePointPosition.MouseDrag:
-                        MouseX = this.Left + e.X - p.X;
-                        MouseY = this.Top + e.Y - p.Y;
+                        LocationX = this.Left + e.X - p.X;
+                        LocationY = this.Top + e.Y - p.Y;
                         break;
                     case EnumMousePointPosition.MouseSizeTop:
                         // Each axis takes a new value only while the result stays strictly above
@@ -317,8 +317,8 @@ namespace ZalneRia
                         // corner drags the two axes are checked independently.
                         if (this.Height + (p.Y - e.Y) > NormalHeight)
                         {
-                            MouseX = Left;
-                            MouseY = this.Top + (e.Y - p.Y);
+                            LocationX = Left;
+                            LocationY = this.Top + (e.Y - p.Y);
                             SizeX = Width;
                             SizeY = this.Height + (p.Y - e.Y);
                         }
@@ -326,8 +326,8 @@ namespace ZalneRia
                     case EnumMousePointPosition.MouseSizeBottom:
                         if (this.Height + (e.Y - p.Y) > NormalHeight)
                         {
-                            MouseX = Left;
-                            MouseY = Top;
+                            LocationX = Left;
+                            LocationY = Top;
                             SizeX = Width;
                             SizeY = this.Height + (e.Y - p.Y);
                         }
@@ -335,8 +335,8 @@ namespace ZalneRia
                     case EnumMousePointPosition.MouseSizeLeft:
                         if (this.Width + (p.X - e.X) > NormalWidth)
                         {
-                            MouseX = this.Left + (e.X - p.X);
-                            MouseY = Top;
+                            LocationX = this.Left + (e.X - p.X);
+                            LocationY = Top;
                             SizeX = Width + (p.X - e.X);
                             SizeY = Height;
                         }
@@ -344,8 +344,8 @@ namespace ZalneRia
                     case EnumMousePointPosition.MouseSizeRight:
                         if (this.Width + (e.X - p.X) > NormalWidth)
                         {
-                            MouseX = Left;
-                            MouseY = Top;
+                            LocationX = Left;
+                            LocationY = Top;
                             SizeX = Width + (e.X - p.X);
                             SizeY = Height;
                         }
@@ -353,12 +353,12 @@ namespace ZalneRia
                     case EnumMousePointPosition.MouseSizeTopLeft:
                         if (this.Width + (p.X - e.X) > NormalWidth)
                         {
-                            MouseX = this.Left + (e.X - p.X);
+                            LocationX = this.Left + (e.X - p.X);
                             SizeX = this.Width + (p.X - e.X);
                         }
                         if (this.Height + (p.Y - e.Y) > NormalHeight)
                         {
-                            MouseY = this.Top + (e.Y - p.Y);
+                            LocationY = this.Top + (e.Y - p.Y);
                             SizeY = this.Height + (p.Y - e.Y);
 
                         }
@@ -366,12 +366,12 @@ namespace ZalneRia
                     case EnumMousePointPosition.MouseSizeTopRight:
                         if (Width + (e.X - p.X) > NormalWidth)
                         {
-                            MouseX = Left;
+                            LocationX = Left;
                             SizeX = Width + (e.X - p.X);
                         }
                         if (Height + (p.Y - e.Y) > NormalHeight)
                         {
-                            MouseY = this.Top + (e.Y - p.Y);
+                            LocationY = this.Top + (e.Y - p.Y);
                             SizeY = Height + (p.Y - e.Y);
 
                         }
@@ -379,12 +379,12 @@ namespace ZalneRia
                     case EnumMousePointPosition.MouseSizeBottomLeft:
                         if (Width + (p.X - e.X) > NormalWidth)
                         {
-                            MouseX = this.Left + (e.X - p.X);
+                            LocationX = this.Left + (e.X - p.X);
                             SizeX = Width + (p.X - e.X);
                         }
                         if (Height + (e.Y - p.Y) > NormalHeight) 
                         {
-                            MouseY = Top;
+                            LocationY = Top;
                             SizeY = Height + (e.Y - p.Y);
 
                         }
@@ -392,12 +392,12 @@ namespace ZalneRia
                     case EnumMousePointPosition.MouseSizeBottomRight:
                         if (Width + (e.X - p.X) > NormalWidth)
                         {
-                            MouseX = Left;
+                            LocationX = Left;
                             SizeX = Width + (e.X - p.X);
                         }
                         if (Height + (e.Y - p.Y) > NormalHeight)
                         {
-                            MouseY = Top;
+                            LocationY = Top;
                             SizeY = Height + (e.Y - p.Y);
 
                         }
@@ -450,12 +450,12 @@ namespace ZalneRia
             {                
                 // A target of (0,0) is treated as "no move recorded" and leaves Location
                 // unchanged, so a drag ending exactly at the screen origin is not applied.
-                if (MouseX == 0 && MouseY == 0)
+                if (LocationX == 0 && LocationY == 0)
                 {
                 }
                 else
                 {
-                    Location = new Point(MouseX, MouseY);
+                    Location = new Point(LocationX, LocationY);
                 }          
                 this.Cursor = Cursors.Arrow; //设置鼠标指针
                 // MouseDown sets the targets to the present bounds, so a release without a drag
