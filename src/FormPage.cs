@@ -46,7 +46,7 @@ namespace ZalneRia
         /// </summary>
         public static int MaxHeight = Screen.PrimaryScreen.WorkingArea.Height;
         //版本记录文件
-        public static string path = Environment.CurrentDirectory + "\\.version.txt";
+        public static string versionPath = Environment.CurrentDirectory + "\\.version.txt";
 
         #endregion
 
@@ -2008,9 +2008,9 @@ namespace ZalneRia
             bool bShow = true;
             // The automatic check runs unless the version file exists and ReadFun returns more
             // than one entry.
-            if (File.Exists(path))
+            if (File.Exists(versionPath))
             {
-                List<string> lists = FileUitl.ReadFun(path);
+                List<string> lists = FileUitl.ReadFun(versionPath);
                 if (lists.Count > 1)
                 {
                     bShow = false;
@@ -2057,9 +2057,9 @@ namespace ZalneRia
                         xmlDoc.LoadXml(upgradeXml);
                         string v = Assembly.GetExecutingAssembly().GetName().Version.ToString();
                         string v2 = ((XmlElement)xmlDoc.SelectSingleNode("PTVersion")).GetAttribute("VersionName");
-                        if (File.Exists(path))
+                        if (File.Exists(versionPath))
                         {
-                            List<string> lists = FileUitl.ReadFun(path);
+                            List<string> lists = FileUitl.ReadFun(versionPath);
                             if (lists.Count == 2)
                             {
                                 // With exactly two entries in the version file, the check returns
@@ -2074,7 +2074,7 @@ namespace ZalneRia
                         {
                             // The remote number is recorded before asking, so it is stored even
                             // when the user declines.
-                            Zenretro_Uitl.FileUitl.WriteFun(path, v2.Replace(".", ""));
+                            Zenretro_Uitl.FileUitl.WriteFun(versionPath, v2.Replace(".", ""));
                             FormMessage formMessage = new FormMessage("启明学习客户端检测到新版本，是否立即更新！", "立即更新", "否", 1, true);
                             DialogResult result = formMessage.ShowDialog();
                             if (result == DialogResult.OK)
@@ -2132,7 +2132,7 @@ namespace ZalneRia
                             DialogResult result = formMessage.ShowDialog();
                             if (result == DialogResult.OK)
                             {
-                                Zenretro_Uitl.FileUitl.WriteFun(path, v2.Replace(".", ""));
+                                Zenretro_Uitl.FileUitl.WriteFun(versionPath, v2.Replace(".", ""));
                                 string updateExe = Application.StartupPath + "\\ZalneRiaUpgrade.exe";
                                 Process.Start(updateExe);
                                 Environment.Exit(0);

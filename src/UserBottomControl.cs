@@ -88,9 +88,9 @@ namespace ZalneRia
         }
         private void UserBottomControl_Load(object sender, EventArgs e)
         {
-            if (File.Exists(FormPage.path))
+            if (File.Exists(FormPage.versionPath))
             {
-                System.Collections.Generic.List<string> strList = Zenretro_Uitl.FileUitl.ReadFun(FormPage.path);
+                System.Collections.Generic.List<string> strList = Zenretro_Uitl.FileUitl.ReadFun(FormPage.versionPath);
                 if (strList.Count > 1)
                 {
                     string Version = Assembly.GetExecutingAssembly().GetName().Version.ToString();
