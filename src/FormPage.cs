@@ -13,6 +13,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using ZalneRia.BLL;
+using ZalneRia.Business;
 using ZalneRia.Model;
 using Zenretro_Uitl;
 
@@ -45,7 +46,7 @@ namespace ZalneRia
         /// </summary>
         public static int MaxHeight = Screen.PrimaryScreen.WorkingArea.Height;
         //版本记录文件
-        public static string path = Environment.CurrentDirectory + "\\.version.txt";
+        public static string versionPath = Environment.CurrentDirectory + "\\.version.txt";
 
         #endregion
 
@@ -60,8 +61,8 @@ namespace ZalneRia
         private DateTime newMsgsDate;
         private Process pNews = new Process();
         //上次窗口记录大小和状态
-        private int MouseX = 0;
-        private int MouseY = 0;
+        private int LocationX = 0;
+        private int LocationY = 0;
         /// <summary>
         /// This size target is applied on the first left release on the form if no resize happened;
         /// see FormPage_MouseUp.
@@ -166,9 +167,9 @@ namespace ZalneRia
         {
             // Image caching starts before InitializeComponent and touches no controls. As a
             // background thread it does not keep the process alive.
-            Thread zip = new Thread(CacheImages);
-            zip.IsBackground = true;
-            zip.Start();
+            Thread cacheThread = new Thread(CacheImages);
+            cacheThread.IsBackground = true;
+            cacheThread.Start();
             InitializeComponent();
         }
         //缓存图片
@@ -243,7 +244,7 @@ namespace ZalneRia
             // last, on a background thread.
             SetImageList();
             SetFormTopClick();
-            GetTabContral(UserTopControl.SelectTab);
+            GetTabControl(UserTopControl.SelectTab);
             Thread thread = new Thread(ZenretroNews);
             thread.IsBackground = true;
             thread.Start();
@@ -277,8 +278,8 @@ namespace ZalneRia
                 p1 = e.Location;
                 // The pending targets start at the present bounds, so a release without a drag
                 // leaves the window where and as it is.
-                MouseX = Left;
-                MouseY = Top;
+                LocationX = Left;
+                LocationY = Top;
                 SizeX = Width;
                 SizeY = Height;
             }
@@ -286,7 +287,7 @@ namespace ZalneRia
 
         /// <summary>
         /// While the left button is held, the zone computed on the last unpressed move stays fixed.
-        /// Only the pending target in MouseX, MouseY, SizeX and SizeY is updated, and the form
+        /// Only the pending target in LocationX, LocationY, SizeX and SizeY is updated, and the form
         /// moves and resizes on MouseUp. Without the button held, the zone and cursor are
         /// refreshed.
         /// </summary>
@@ -296,19 +297,19 @@ namespace ZalneRia
             {
                 // Deltas are measured from the press point p. The form does not move during the
                 // gesture, so e stays relative to its original position. For example, pressing the
-                // top edge at Y=3 and moving to Y=-47 with Height 722 gives SizeY 772 and MouseY =
+                // top edge at Y=3 and moving to Y=-47 with Height 722 gives SizeY 772 and LocationY =
                 // Top - 50.
                 switch (m_MousePointPosition)
                 {
                     // A drag records a move to the new position and leaves the size target
                     // unchanged.
                     case EnumMousePointPosition.MouseSizeNone:
-                        MouseX = this.Left + e.X - p.X;
-                        MouseY = this.Top + e.Y - p.Y;
+                        LocationX = this.Left + e.X - p.X;
+                        LocationY = this.Top + e.Y - p.Y;
                         break;
                     case EnumMousePointPosition.MouseDrag:
-                        MouseX = this.Left + e.X - p.X;
-                        MouseY = this.Top + e.Y - p.Y;
+                        LocationX = this.Left + e.X - p.X;
+                        LocationY = this.Top + e.Y - p.Y;
                         break;
                     case EnumMousePointPosition.MouseSizeTop:
                         // Each axis takes a new value only while the result stays strictly above
@@ -316,8 +317,8 @@ namespace ZalneRia
                         // corner drags the two axes are checked independently.
                         if (this.Height + (p.Y - e.Y) > NormalHeight)
                         {
-                            MouseX = Left;
-                            MouseY = this.Top + (e.Y - p.Y);
+                            LocationX = Left;
+                            LocationY = this.Top + (e.Y - p.Y);
                             SizeX = Width;
                             SizeY = this.Height + (p.Y - e.Y);
                         }
@@ -325,8 +326,8 @@ namespace ZalneRia
                     case EnumMousePointPosition.MouseSizeBottom:
                         if (this.Height + (e.Y - p.Y) > NormalHeight)
                         {
-                            MouseX = Left;
-                            MouseY = Top;
+                            LocationX = Left;
+                            LocationY = Top;
                             SizeX = Width;
                             SizeY = this.Height + (e.Y - p.Y);
                         }
@@ -334,8 +335,8 @@ namespace ZalneRia
                     case EnumMousePointPosition.MouseSizeLeft:
                         if (this.Width + (p.X - e.X) > NormalWidth)
                         {
-                            MouseX = this.Left + (e.X - p.X);
-                            MouseY = Top;
+                            LocationX = this.Left + (e.X - p.X);
+                            LocationY = Top;
                             SizeX = Width + (p.X - e.X);
                             SizeY = Height;
                         }
@@ -343,8 +344,8 @@ namespace ZalneRia
                     case EnumMousePointPosition.MouseSizeRight:
                         if (this.Width + (e.X - p.X) > NormalWidth)
                         {
-                            MouseX = Left;
-                            MouseY = Top;
+                            LocationX = Left;
+                            LocationY = Top;
                             SizeX = Width + (e.X - p.X);
                             SizeY = Height;
                         }
@@ -352,12 +353,12 @@ namespace ZalneRia
                     case EnumMousePointPosition.MouseSizeTopLeft:
                         if (this.Width + (p.X - e.X) > NormalWidth)
                         {
-                            MouseX = this.Left + (e.X - p.X);
+                            LocationX = this.Left + (e.X - p.X);
                             SizeX = this.Width + (p.X - e.X);
                         }
                         if (this.Height + (p.Y - e.Y) > NormalHeight)
                         {
-                            MouseY = this.Top + (e.Y - p.Y);
+                            LocationY = this.Top + (e.Y - p.Y);
                             SizeY = this.Height + (p.Y - e.Y);
 
                         }
@@ -365,12 +366,12 @@ namespace ZalneRia
                     case EnumMousePointPosition.MouseSizeTopRight:
                         if (Width + (e.X - p.X) > NormalWidth)
                         {
-                            MouseX = Left;
+                            LocationX = Left;
                             SizeX = Width + (e.X - p.X);
                         }
                         if (Height + (p.Y - e.Y) > NormalHeight)
                         {
-                            MouseY = this.Top + (e.Y - p.Y);
+                            LocationY = this.Top + (e.Y - p.Y);
                             SizeY = Height + (p.Y - e.Y);
 
                         }
@@ -378,12 +379,12 @@ namespace ZalneRia
                     case EnumMousePointPosition.MouseSizeBottomLeft:
                         if (Width + (p.X - e.X) > NormalWidth)
                         {
-                            MouseX = this.Left + (e.X - p.X);
+                            LocationX = this.Left + (e.X - p.X);
                             SizeX = Width + (p.X - e.X);
                         }
                         if (Height + (e.Y - p.Y) > NormalHeight) 
                         {
-                            MouseY = Top;
+                            LocationY = Top;
                             SizeY = Height + (e.Y - p.Y);
 
                         }
@@ -391,13 +392,12 @@ namespace ZalneRia
                     case EnumMousePointPosition.MouseSizeBottomRight:
                         if (Width + (e.X - p.X) > NormalWidth)
                         {
-                            MouseX = Left;
+                            LocationX = Left;
                             SizeX = Width + (e.X - p.X);
                         }
-                        // This 722 matches NormalHeight's initial value but is not tied to it.
-                        if (Height + (e.Y - p.Y) > 722)
+                        if (Height + (e.Y - p.Y) > NormalHeight)
                         {
-                            MouseY = Top;
+                            LocationY = Top;
                             SizeY = Height + (e.Y - p.Y);
 
                         }
@@ -450,12 +450,12 @@ namespace ZalneRia
             {                
                 // A target of (0,0) is treated as "no move recorded" and leaves Location
                 // unchanged, so a drag ending exactly at the screen origin is not applied.
-                if (MouseX == 0 && MouseY == 0)
+                if (LocationX == 0 && LocationY == 0)
                 {
                 }
                 else
                 {
-                    Location = new Point(MouseX, MouseY);
+                    Location = new Point(LocationX, LocationY);
                 }          
                 this.Cursor = Cursors.Arrow; //设置鼠标指针
                 // MouseDown sets the targets to the present bounds, so a release without a drag
@@ -464,7 +464,7 @@ namespace ZalneRia
                 m_MousePointPosition = EnumMousePointPosition.MouseSizeNone;
                 // Setting Size already raises SizeChanged, which rebuilds the content; this call
                 // rebuilds it again.
-                GetTabContral(UserTopControl.SelectTab);
+                GetTabControl(UserTopControl.SelectTab);
             }
         }
 
@@ -496,7 +496,7 @@ namespace ZalneRia
 
 
             UserTopControl.panelScoreMouseEnter += new UserTopControl.PanelScoreMouseEnter(UserTopControl_panelScoreMouseEnter);
-            UserTopControl.panelBindMouseEnter += new UserTopControl.PanelBindMouseEnter(UserTopControl_panelBindMouseEnter);
+            UserTopControl.panelBindClick += new UserTopControl.PanelBindClick(UserTopControl_panelBindClick);
             UserTopControl.panelTopMouseEnter += new UserTopControl.PanelTopMouseEnter(UserTopControl_panelTopMouseEnter);
 
 
@@ -612,11 +612,11 @@ namespace ZalneRia
         }
         public static event PicBoxLogin picBoxLogin;
         /// <summary>
-        /// Despite its MouseEnter name, this handler opens modal dialogs: login when logged out,
+        /// This handler opens modal dialogs: login when logged out,
         /// activation when logged in. The forwarded event fires only after both the dialog and the
         /// confirmation return OK.
         /// </summary>
-        private void UserTopControl_panelBindMouseEnter(object sender, MouseEventArgs e)
+        private void UserTopControl_panelBindClick(object sender, MouseEventArgs e)
         {
             if (FormUserLogin.userid == "")
             {
@@ -635,8 +635,8 @@ namespace ZalneRia
             else
             {
                 FormActivation formActivation = new FormActivation();
-                DialogResult resultaActivation = formActivation.ShowDialog();
-                if (resultaActivation == DialogResult.OK)
+                DialogResult resultActivation = formActivation.ShowDialog();
+                if (resultActivation == DialogResult.OK)
                 {
                     FormShow formShow = new FormShow("激活成功");
                     DialogResult result = formShow.ShowDialog();
@@ -940,7 +940,7 @@ namespace ZalneRia
         }
 
         //加载 用户中心  事件实例对象
-        public void GetTabContral(int TabIndex)
+        public void GetTabControl(int TabIndex)
         {
             // Closes all popups, sets rightH, clears formTable and builds the control for
             // TabIndex. Every size change and every left release on the form calls this, so the
@@ -1036,27 +1036,27 @@ namespace ZalneRia
         #region "顶部控件事件实现"
         private void formTop_addPageControl_Click(object sender, MouseEventArgs e)
         {
-            GetTabContral(UserTopControl.SelectTab);
+            GetTabControl(UserTopControl.SelectTab);
         }
 
         private void formTop_addCenterControl_Click(object sender, MouseEventArgs e)
         {
-            GetTabContral(UserTopControl.SelectTab);
+            GetTabControl(UserTopControl.SelectTab);
         }
 
         private void formTop_addCourseControl_Click(object sender, MouseEventArgs e)
         {
-            GetTabContral(UserTopControl.SelectTab);
+            GetTabControl(UserTopControl.SelectTab);
         }
 
         private void formTop_addResourceControl_Click(object sender, MouseEventArgs e)
         {
-            GetTabContral(UserTopControl.SelectTab);
+            GetTabControl(UserTopControl.SelectTab);
         }
 
         private void formTop_addHelpControl_Click(object sender, MouseEventArgs e)
         {
-            GetTabContral(UserTopControl.SelectTab);
+            GetTabControl(UserTopControl.SelectTab);
         }
 
         private void UserTopControl_getSetUpOrWeb_Click(object sender, EventArgs e)
@@ -1164,7 +1164,7 @@ namespace ZalneRia
             {
                 formScore.Close();
             }
-            // rightH set here is recomputed by GetTabContral when SizeChanged fires. setWindow is
+            // rightH set here is recomputed by GetTabControl when SizeChanged fires. setWindow is
             // not updated on this path.
             if (WindowState == FormWindowState.Normal)
             {
@@ -1399,7 +1399,7 @@ namespace ZalneRia
 
         private void UserBottomControl_getUserHome_Click(object sender, EventArgs e)
         {
-            GetTabContral(UserTopControl.SelectTab);
+            GetTabControl(UserTopControl.SelectTab);
         }
         private void UserHomeControl_pBoxPlay_Click(object sender, MouseEventArgs e)
         {
@@ -1427,14 +1427,14 @@ namespace ZalneRia
         /// with exes[1] as its argument. Any failure, including a string without a comma, shows
         /// the player error on this thread.
         /// </summary>
-        public static void PlayEXE(object EXENumber)
+        public static void PlayEXE(object exeAndArgument)
         {
             try
             {
-                string exe = EXENumber.ToString();
+                string exe = exeAndArgument.ToString();
                
                 string[] exes = exe.Split(',');
-                Process.Start(exes[0].ToString(), exes[1].ToString());
+                Process.Start(exes[0], exes[1]);
             }
             catch
             {
@@ -1604,7 +1604,7 @@ namespace ZalneRia
                     }
                     else
                     {
-                        FormPlaySwf formPlay = new FormPlaySwf(courseModel, 1);
+                        FormPlaySwf formPlay = new FormPlaySwf(courseModel, (int)PlayType.Course);
                         formPlay.ShowDialog();
                         this.Visible = true;
                     }
@@ -1617,7 +1617,7 @@ namespace ZalneRia
                     {
                         this.Visible = false;
 
-                        FormPlaySwf formPlay = new FormPlaySwf(courseModel, 1);
+                        FormPlaySwf formPlay = new FormPlaySwf(courseModel, (int)PlayType.Course);
                         formPlay.ShowDialog();
                         this.Visible = true;
                     }
@@ -1761,7 +1761,7 @@ namespace ZalneRia
                 {
                     this.Visible = false;
                     courseModel.CoursePlay = UserBottomControl.drives + course + "\\start.swf";
-                    FormPlaySwf formPlay = new FormPlaySwf(courseModel, 1);
+                    FormPlaySwf formPlay = new FormPlaySwf(courseModel, (int)PlayType.Course);
                     formPlay.ShowDialog();
                     this.Visible = true;
 
@@ -1887,7 +1887,7 @@ namespace ZalneRia
                     if (UserBottomControl.strs[0].ToString() == courseModel.CourseID && UserBottomControl.strs[1].ToString() == "1")
                     {
                         this.Visible = false;
-                        FormPlaySwf formPlay = new FormPlaySwf(courseModel, 1);
+                        FormPlaySwf formPlay = new FormPlaySwf(courseModel, (int)PlayType.Course);
                         formPlay.ShowDialog();
                         this.Visible = true;
                     }
@@ -1911,7 +1911,7 @@ namespace ZalneRia
             }
         }
 
-        private void UserHomeControl_pBoxEdit_Click(object sender, MouseEventArgs e)
+        private void UserHomeControl_pBoxDelete_Click(object sender, MouseEventArgs e)
         {
             if ((e.Button == MouseButtons.Left))
             {
@@ -1931,7 +1931,7 @@ namespace ZalneRia
                     courseModel.CourseTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     courseModel.CourseType = "false";
                     CourseBLL.UpdateCourseType(courseModel, 0);
-                    GetTabContral(UserTopControl.SelectTab);
+                    GetTabControl(UserTopControl.SelectTab);
                 }
             }
         }
@@ -1939,7 +1939,7 @@ namespace ZalneRia
 
         private void FormPage_SizeChanged(object sender, EventArgs e)
         {
-            GetTabContral(UserTopControl.SelectTab);
+            GetTabControl(UserTopControl.SelectTab);
         }
 
         private void FormPage_FormClosing(object sender, FormClosingEventArgs e)
@@ -2008,9 +2008,9 @@ namespace ZalneRia
             bool bShow = true;
             // The automatic check runs unless the version file exists and ReadFun returns more
             // than one entry.
-            if (File.Exists(path))
+            if (File.Exists(versionPath))
             {
-                List<string> lists = FileUitl.ReadFun(path);
+                List<string> lists = FileUitl.ReadFun(versionPath);
                 if (lists.Count > 1)
                 {
                     bShow = false;
@@ -2018,14 +2018,14 @@ namespace ZalneRia
             }
             if (bShow)
             {
-                Thread thread = new Thread(ZenretroVesion);
+                Thread thread = new Thread(ZenretroVersion);
                 thread.IsBackground = true;
                 thread.Start();                
             }
         }
 
         //看有没有新版本
-        public void ZenretroVesion()
+        public void ZenretroVersion()
         {
             // Runs on the background thread started in FormPage_Shown. The fourth Platform child
             // switches the check on or off. Convert.ToBoolean accepts "true" or "false" in any
@@ -2036,8 +2036,8 @@ namespace ZalneRia
                 System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();
                 xmlDoc.LoadXml(xml);
 
-                bool type = Convert.ToBoolean(xmlDoc.SelectSingleNode("Platform").ChildNodes[3].InnerXml);
-                if (type)
+                bool autoUpdate = Convert.ToBoolean(xmlDoc.SelectSingleNode("Platform").ChildNodes[3].InnerXml);
+                if (autoUpdate)
                 {
                     //网络看服务器有没有新版本
                     string upgradeUrl = Application.StartupPath + "\\ZenretroUpgrade.xml";
@@ -2051,15 +2051,15 @@ namespace ZalneRia
                     {
                         upgradeUrl = "http://pt.learning.example//upload/xc/ZenretroUpgrade.xml";
                     }
-                    string ZenretroJava = SqlHelper.GetHtml(upgradeUrl);
-                    if (ZenretroJava != "")
+                    string upgradeXml = SqlHelper.GetHtml(upgradeUrl);
+                    if (upgradeXml != "")
                     {
-                        xmlDoc.LoadXml(ZenretroJava.ToString());
+                        xmlDoc.LoadXml(upgradeXml);
                         string v = Assembly.GetExecutingAssembly().GetName().Version.ToString();
                         string v2 = ((XmlElement)xmlDoc.SelectSingleNode("PTVersion")).GetAttribute("VersionName");
-                        if (File.Exists(path))
+                        if (File.Exists(versionPath))
                         {
-                            List<string> lists = FileUitl.ReadFun(path);
+                            List<string> lists = FileUitl.ReadFun(versionPath);
                             if (lists.Count == 2)
                             {
                                 // With exactly two entries in the version file, the check returns
@@ -2074,7 +2074,7 @@ namespace ZalneRia
                         {
                             // The remote number is recorded before asking, so it is stored even
                             // when the user declines.
-                            Zenretro_Uitl.FileUitl.WriteFun(path, v2.Replace(".", ""));
+                            Zenretro_Uitl.FileUitl.WriteFun(versionPath, v2.Replace(".", ""));
                             FormMessage formMessage = new FormMessage("启明学习客户端检测到新版本，是否立即更新！", "立即更新", "否", 1, true);
                             DialogResult result = formMessage.ShowDialog();
                             if (result == DialogResult.OK)
@@ -2097,7 +2097,7 @@ namespace ZalneRia
         }
 
         //看有没有新版本
-        public void ZenretroVesion_()
+        public void ZenretroVersion_()
         {
             // The same check without the skip rule. It records the remote version only after the
             // user accepts, and passes false as the last FormMessage argument.
@@ -2107,8 +2107,8 @@ namespace ZalneRia
                 System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();
                 xmlDoc.LoadXml(xml);
 
-                bool type = Convert.ToBoolean(xmlDoc.SelectSingleNode("Platform").ChildNodes[3].InnerXml);
-                if (type)
+                bool autoUpdate = Convert.ToBoolean(xmlDoc.SelectSingleNode("Platform").ChildNodes[3].InnerXml);
+                if (autoUpdate)
                 {
                     //网络看服务器有没有新版本
                     string upgradeUrl = Application.StartupPath + "\\ZenretroUpgrade.xml";
@@ -2120,10 +2120,10 @@ namespace ZalneRia
                     {
                         upgradeUrl = "http://pt.learning.example//upload/xc/ZenretroUpgrade.xml";
                     }
-                    string ZenretroJava = SqlHelper.GetHtml(upgradeUrl);
-                    if (ZenretroJava != "")
+                    string upgradeXml = SqlHelper.GetHtml(upgradeUrl);
+                    if (upgradeXml != "")
                     {
-                        xmlDoc.LoadXml(ZenretroJava.ToString());
+                        xmlDoc.LoadXml(upgradeXml);
                         string v = Assembly.GetExecutingAssembly().GetName().Version.ToString();
                         string v2 = ((XmlElement)xmlDoc.SelectSingleNode("PTVersion")).GetAttribute("VersionName");
                         if (new Version(v) < new Version(v2))
@@ -2132,7 +2132,7 @@ namespace ZalneRia
                             DialogResult result = formMessage.ShowDialog();
                             if (result == DialogResult.OK)
                             {
-                                Zenretro_Uitl.FileUitl.WriteFun(path, v2.Replace(".", ""));
+                                Zenretro_Uitl.FileUitl.WriteFun(versionPath, v2.Replace(".", ""));
                                 string updateExe = Application.StartupPath + "\\ZalneRiaUpgrade.exe";
                                 Process.Start(updateExe);
                                 Environment.Exit(0);
@@ -2191,7 +2191,7 @@ namespace ZalneRia
                             if (date > newMsgsDate)
                             {
                                 index = 0;
-                                Byte[] info = System.Text.Encoding.UTF8.GetBytes(ZenretroNewsXml.ToString());
+                                Byte[] info = System.Text.Encoding.UTF8.GetBytes(ZenretroNewsXml);
                                 // FileMode.Create replaces the previous NewMsgs.xml. The "System"
                                 // folder under AppData must already exist, or this throws and
                                 // polling stops.

@@ -4,6 +4,7 @@ using System.Threading;
 using System.Xml;
 using System.Windows.Forms;
 using ZalneRia.BLL;
+using ZalneRia.Business;
 using ZalneRia.Model;
 using System.Collections;
 using System.Reflection;
@@ -87,9 +88,9 @@ namespace ZalneRia
         }
         private void UserBottomControl_Load(object sender, EventArgs e)
         {
-            if (File.Exists(FormPage.path))
+            if (File.Exists(FormPage.versionPath))
             {
-                System.Collections.Generic.List<string> strList = Zenretro_Uitl.FileUitl.ReadFun(FormPage.path);
+                System.Collections.Generic.List<string> strList = Zenretro_Uitl.FileUitl.ReadFun(FormPage.versionPath);
                 if (strList.Count > 1)
                 {
                     string Version = Assembly.GetExecutingAssembly().GetName().Version.ToString();
@@ -101,7 +102,7 @@ namespace ZalneRia
                 }
             }
             lblUpgrade.Text = "平台版本：" + Assembly.GetExecutingAssembly().GetName().Version.ToString();
-            timerBotton.Enabled = true;
+            timerBottom.Enabled = true;
             // Both pollers run as background threads so they do not keep the process alive.
             // thrBottom ends up holding only the second one.
             ThreadStart thrStartupBottom = new ThreadStart(GetHtml);
@@ -173,17 +174,17 @@ namespace ZalneRia
         /// Must be invoked on the UI thread, and Parent must be a FormPage. IsShow is held true for
         /// the whole modal playback so ReadCD does not change the label or database meanwhile.
         /// </summary>
-        private void ShowPlayFrom()
+        private void ShowPlayForm()
         {
             IsShow = true;
             ((FormPage)(this.Parent)).Activate();
             ((FormPage)(this.Parent)).Visible = false;
-            FormPlaySwf play = new FormPlaySwf(courseModel, 1);
+            FormPlaySwf play = new FormPlaySwf(courseModel, (int)PlayType.Course);
             play.ShowDialog();
             ((FormPage)(this.Parent)).Visible = true;
             IsShow = false;
         }
-        private void ShowInstallFrom()
+        private void ShowInstallForm()
         {
             IsShow = true;
             IsShow = false;
@@ -198,7 +199,7 @@ namespace ZalneRia
             {
                 if (strs[0] == courseModel.CourseID)
                 {
-                    myShow = new ShowHandle(ShowInstallFrom);
+                    myShow = new ShowHandle(ShowInstallForm);
                     this.Invoke(myShow);
                 }
             }
@@ -206,7 +207,7 @@ namespace ZalneRia
             {
                 if (strs[0] == courseModel.CourseID)
                 {
-                    myShow = new ShowHandle(ShowPlayFrom);
+                    myShow = new ShowHandle(ShowPlayForm);
                     this.Invoke(myShow);
                 }
             }
@@ -610,7 +611,7 @@ namespace ZalneRia
                                         CourseBLL.UpdateCourseType(courseModel, 0);
                                     }
                                 }
-                                // The flag is consumed by timerBotton_Tick on the UI thread, which
+                                // The flag is consumed by timerBottom_Tick on the UI thread, which
                                 // raises getUserHome_Click at most once per 2000 ms tick.
                                 isUpdate = true;
                                 // Only the list and "72" matches in this branch start the per-file
@@ -966,7 +967,7 @@ namespace ZalneRia
         /// Runs on the UI thread. It reads and clears isUpdate, which the background threads set,
         /// and raises the event once per set.
         /// </summary>
-        private void timerBotton_Tick(object sender, EventArgs e)
+        private void timerBottom_Tick(object sender, EventArgs e)
         {
             if (this.isUpdate)
             {
@@ -1002,7 +1003,7 @@ namespace ZalneRia
         private void pictureBox1_Click(object sender, EventArgs e)
         {
             FormPage f = new FormPage();
-            f.ZenretroVesion_();
+            f.ZenretroVersion_();
         }
 
     }

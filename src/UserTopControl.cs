@@ -24,7 +24,7 @@ namespace ZalneRia
         public static int SelectTab = 1; //1、选项卡：首页。2、中心。3、课件列表。4、题库列表。5、帮助
         private int IsPage = 1;
         private int IsIndividual = 2;
-        private int IsCourseCatalo = 3;
+        private int IsCourseCatalog = 3;
         private int IsResource = 4;
         private int IsHelp = 5;
 
@@ -58,8 +58,8 @@ namespace ZalneRia
             // Must run before any hover or tab switch, since those read imgList by index.
             GetBackImageList();
             
-            ThreadStart theadstart = new ThreadStart(UserIsLogin);
-            thrIsLogin = new Thread(theadstart);
+            ThreadStart threadStart = new ThreadStart(UserIsLogin);
+            thrIsLogin = new Thread(threadStart);
             // Background, so the endless polling loop does not keep the process alive after the
             // main form closes.
             thrIsLogin.IsBackground = true;
@@ -157,10 +157,10 @@ namespace ZalneRia
         void FormPage_picRecordClick(object sender, MouseEventArgs e)
         {
             // The flag is set before the switch and refresh so the rebuilt home tab can read it.
-            ZalneRia.FormScore.ScoreLisShow = true;
-            // GetTabContral only changes images and SelectTab. The home tab event is raised once,
+            ZalneRia.FormScore.ScoreListShow = true;
+            // GetTabControl only changes images and SelectTab. The home tab event is raised once,
             // by UpdateTab.
-            GetTabContral(1);
+            GetTabControl(IsPage);
             UpdateTab(sender,e);
         }
 
@@ -169,7 +169,7 @@ namespace ZalneRia
         /// </summary>
         void FormPage_LoginClick(object sender, MouseEventArgs e)
         {
-            GetTabContral(1);
+            GetTabControl(IsPage);
             UpdateTab(sender,e);
         }
 
@@ -202,9 +202,7 @@ namespace ZalneRia
             }
             // HtmlElementEventArgs is not a MouseEventArgs. A left-button argument with zero
             // clicks at (0,0) is built here to pass to UpdateTab and the tab events.
-            MouseButtons mouseButton = new MouseButtons();
-            mouseButton = MouseButtons.Left;
-            MouseEventArgs mes = new MouseEventArgs(mouseButton, 0, 0, 0, 0);
+            MouseEventArgs mes = new MouseEventArgs(MouseButtons.Left, 0, 0, 0, 0);
 
             UpdateTab(sender, mes);
         }
@@ -393,10 +391,7 @@ namespace ZalneRia
                     // Otherwise the bar keeps the signed-out look set in the designer.
                     if (model.VLogin == "True")
                     {
-                        string temp_strLogin = model.UserLogin;
-                        string temp_strPass = model.UserPass;
-
-                        JObject obj = NUserBLL.UserLogin(temp_strLogin, temp_strPass);
+                        JObject obj = NUserBLL.UserLogin(model.UserLogin, model.UserPass);
                         if (obj != null)
                         {
                             // A missing "issuccess" key casts to a null string, and ToString then
@@ -483,7 +478,7 @@ namespace ZalneRia
             {
                 addCenterControl_Click(sender, e);
             }
-            else if (SelectTab == IsCourseCatalo)
+            else if (SelectTab == IsCourseCatalog)
             {
                 addCourseControl_Click(sender, e);
             }
@@ -574,7 +569,7 @@ namespace ZalneRia
         /// Lights the tab picture for TabIndex (1 to 5, as in SelectTab) and records that tab as
         /// current.
         /// </summary>
-        private void GetTabContral(int TabIndex)
+        private void GetTabControl(int TabIndex)
         {
             // Choosing the tab already shown does nothing and leaves the images alone.
             if (SelectTab != TabIndex)
@@ -593,7 +588,7 @@ namespace ZalneRia
                 {
 
                 }
-                else if (TabIndex == IsCourseCatalo)
+                else if (TabIndex == IsCourseCatalog)
                 {
                     pbCourse.BackgroundImage = imgList[4];
                 }
@@ -625,7 +620,7 @@ namespace ZalneRia
             {
                 if (SelectTab != IsPage)
                 {
-                    GetTabContral(IsPage);
+                    GetTabControl(IsPage);
                     if (addPageControl_Click != null)
                     {
                         addPageControl_Click(sender, e);
@@ -646,7 +641,7 @@ namespace ZalneRia
             {
                 if (SelectTab != IsIndividual)
                 {
-                    GetTabContral(IsIndividual);
+                    GetTabControl(IsIndividual);
                     if (addCenterControl_Click != null)
                     {
                         addCenterControl_Click(sender, e);
@@ -662,9 +657,9 @@ namespace ZalneRia
         {
             if (e.Button == MouseButtons.Left)
             {
-                if (SelectTab != IsCourseCatalo)
+                if (SelectTab != IsCourseCatalog)
                 {
-                    GetTabContral(IsCourseCatalo);
+                    GetTabControl(IsCourseCatalog);
                     if (addCourseControl_Click != null)
                     {
                         addCourseControl_Click(sender, e);
@@ -686,7 +681,7 @@ namespace ZalneRia
             {
                 if (SelectTab != IsResource)
                 {
-                    GetTabContral(IsResource);
+                    GetTabControl(IsResource);
                     if (addResourceControl_Click != null)
                     {
                         addResourceControl_Click(sender, e);
@@ -704,7 +699,7 @@ namespace ZalneRia
             {
                 if (SelectTab != IsHelp)
                 {
-                    GetTabContral(IsHelp);
+                    GetTabControl(IsHelp);
                     if (addHelpControl_Click != null)
                     {
                         addHelpControl_Click(sender, e);
@@ -720,9 +715,8 @@ namespace ZalneRia
 
         private void pbPage_MouseLeave(object sender, EventArgs e)
         { 
-            // Leaving keeps the lit image when this is the current tab. The 1 here is the same
-            // value as IsPage, as 3, 4 and 5 are in the handlers below.
-            if (SelectTab != 1)
+            // Leaving keeps the lit image when this is the current tab.
+            if (SelectTab != IsPage)
             {
                 pbPage.BackgroundImage = imgList[1];
             }
@@ -738,7 +732,7 @@ namespace ZalneRia
 
         private void pbCenter_MouseLeave(object sender, EventArgs e)
         {
-            if (SelectTab != 2)
+            if (SelectTab != IsIndividual)
             {
             }
             else
@@ -753,7 +747,7 @@ namespace ZalneRia
 
         private void pbCourse_MouseLeave(object sender, EventArgs e)
         {
-            if (SelectTab != 3)
+            if (SelectTab != IsCourseCatalog)
             {
                 pbCourse.BackgroundImage = imgList[5];
             }
@@ -770,7 +764,7 @@ namespace ZalneRia
 
         private void pbResource_MouseLeave(object sender, EventArgs e)
         {
-            if (SelectTab != 4)
+            if (SelectTab != IsResource)
             {
                 pbResource.BackgroundImage = imgList[7];
             }
@@ -792,7 +786,7 @@ namespace ZalneRia
 
         private void pbHelp_MouseLeave(object sender, EventArgs e)
         {
-            if (SelectTab != 5)
+            if (SelectTab != IsHelp)
             {
                 pbHelp.BackgroundImage = imgList[9];
             }
@@ -1084,7 +1078,7 @@ namespace ZalneRia
         }
 
         //登录方法
-        private void GetLoginVisble()
+        private void GetLoginVisible()
         {
             while (!bLogin)
             {
@@ -1171,10 +1165,9 @@ namespace ZalneRia
                     if (dialog2 == DialogResult.OK)
                     {
                         //发送活跃消息
-                        string temp_userid = FormUserLogin.userid;
                         // Reports the new session to the admin service with the fresh userid. The
                         // reply is not used.
-                        string aa = HttpHelper.SendRequest(StaticPropertiesUitl.AdminUrl + "user/Liveness?userid=" + temp_userid, Encoding.UTF8);
+                        HttpHelper.SendRequest(StaticPropertiesUitl.AdminUrl + "user/Liveness?userid=" + FormUserLogin.userid, Encoding.UTF8);
 
                         if (FormUserLogin.username.Length < 6)
                         {
@@ -1289,16 +1282,16 @@ namespace ZalneRia
             }
         }
 
-        public delegate void PanelBindMouseEnter(object sender, MouseEventArgs e);
-        public static event PanelBindMouseEnter panelBindMouseEnter;
+        public delegate void PanelBindClick(object sender, MouseEventArgs e);
+        public static event PanelBindClick panelBindClick;
         /// <summary>
         /// Raised on a click of pbBind, not on hover.
         /// </summary>
         private void pbBind_Click(object sender, MouseEventArgs e)
         {
-            if (panelBindMouseEnter != null)
+            if (panelBindClick != null)
             {
-                panelBindMouseEnter(sender, e);
+                panelBindClick(sender, e);
             }
         }
 
