@@ -6,11 +6,11 @@ namespace ZalneRia.Model
     public static class StaticLoad
     {
         /// <summary>
-        /// 未激活课程ID
+        /// 我的课程的本地图片检查已完成时为 1（之后不再检查）
         /// </summary>
         public static int MyCourse { get; set; }
         /// <summary>
-        /// 购买课程ID
+        /// 课程目录的封面下载已完成时为 1（之后不再检查）
         /// </summary>
         public static int PurchaseCourse { get; set; }
     }
